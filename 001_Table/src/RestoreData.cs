@@ -1,0 +1,5 @@
+//画面復帰情報のベースクラスです
+//Viewが持っています
+public class RestoreData
+{
+}

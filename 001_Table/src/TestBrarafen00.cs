@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// これはTEST
+/// </summary>
+public class TestBrarafen00 : MonoBehaviour
+{
+}

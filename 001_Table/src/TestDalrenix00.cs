@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// No members; it only marks the GameObject it is attached to.
+/// </summary>
+public class TestDalrenix00 : MonoBehaviour
+{
+	
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary> test </summary>
+public class TestFenlano00 : MonoBehaviour
+{
+}

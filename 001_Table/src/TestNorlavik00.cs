@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary> test </summary>
+public class TestNorlavik00 : MonoBehaviour
+{
+}

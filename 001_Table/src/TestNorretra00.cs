@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// test
+/// </summary>
+public class TestNorretra00 : MonoBehaviour
+{
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// テスト
+/// </summary>
+public class TestObrenia00 : MonoBehaviour
+{
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// No members; attaching it adds no behaviour to the GameObject.
+/// </summary>
+public class TestSolravia00 : MonoBehaviour
+{
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+using UniRx;
+
+/// <summary>
+/// コンセプトガチャを引く時に使用する部品
+/// </summary>
+public class UIGachaButton_Consept : UIGachaButtonBase
+{
+}

@@ -1,0 +1,38 @@
+using System;
+
+/// <summary>
+/// OnDispose runs at most once, whether reached through Dispose or the finalizer.
+/// </summary>
+public abstract class bsDispose:IDisposable
+{
+	public static string Token = "GcJv4saieWMZnKQX3nZ4O7mI7MkiyOJ9";
+
+	public bool IsDisposed {
+		get;
+		set;
+	}
+
+	~bsDispose()
+	{
+		this.DoDispose(false);
+	}
+
+	public void Dispose()
+	{
+		this.DoDispose(true);
+		GC.SuppressFinalize(this);
+	}
+
+	private void DoDispose(bool flag)
+	{
+		if (!this.IsDisposed)
+		{
+			this.OnDispose();
+		}
+		this.IsDisposed = true;
+	}
+
+	protected virtual void OnDispose()
+	{
+	}
+}

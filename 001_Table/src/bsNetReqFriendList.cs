@@ -1,0 +1,67 @@
+/// <summary>
+/// Fetches the full friend list. It sends no parameters.
+/// </summary>
+public class bsNetReqFriendList : bsNetReqBase<bsNetReqFriendList.Result> {
+	public bsNetReqFriendList(System.Action<Result> callback) : base(callback) {
+	}
+
+	public override int APIDataId {
+		get { return Table.eAPIDataTable.FriendList; }
+	}
+
+	public static void Request(System.Action<Result> callback) {
+		bsSingleton<bsNetworkManager>.Instance.Request(new bsNetReqFriendList(callback));
+	}
+
+	/// <summary>リクエストパラメータ作成</summary>
+	public override bool AddParam(bsJsonForm form) {
+		// No fields are needed, so this always succeeds.
+		return true;
+	}
+
+	/// <summary>成功</summary>
+	public override void Recv(UnityEngine.WWW www, int version, string jsonHeader, int bodyTop, Result.HEADER header) {
+		m_result.header = header;
+
+		// The reply's "result" object maps onto Data.
+		m_result.body = bsJsonMapper.ToObject<Result.BODY>(jsonHeader);
+
+		NativeLog.nPrintI("フレンドリスト取得成功");
+
+	}
+	/// <summary>APIエラー時</summary>
+	public override void Err(BaseResultProtocol.HEADER header) {
+		base.Err(header);
+		UnityEngine.Debug.Log("フレンドリスト取得失敗");
+	}
+
+	/// <summary>結果詳細</summary>
+	public class Result : BaseResultProtocol {
+		public Result() {
+		}
+		public override int APIDataId { get { return Table.eAPIDataTable.FriendList; } }
+
+		public BODY body { get; set; }
+		/// <summary>
+		/// Throws if read before Recv has assigned body.
+		/// </summary>
+		public Data data { get { return this.body.result; } }
+
+		/** BODY */
+		public class BODY {
+			public Data result;
+		}
+		[System.Serializable]	//!< Data
+		public class Data {
+			/// <summary>
+			/// This field may be absent or empty in the JSON. If so, the mapper leaves it unset or
+			/// empty.
+			/// </summary>
+			public System.Collections.Generic.List<bsNetFriend> friend_list;    //!< フレンド情報配列
+			/// <summary>
+			/// The update stamp is stored as a number.
+			/// </summary>
+			public long last_update_date;                                       //!< 最終更新日
+		}
+	}
+}

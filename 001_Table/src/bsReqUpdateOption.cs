@@ -1,0 +1,10 @@
+public class bsReqUpdateOption
+{
+    /// <summary>
+    /// Serialized as the option_value JSON key.
+    /// </summary>
+    public int option_value;
+    public bsReqUpdateOption()
+    {
+    }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Common base for anything that can report whether it is open.
+/// </summary>
+public abstract class gdOutGameQuestPackage
+{
+	public abstract bool IsOpen { get; }
+}
