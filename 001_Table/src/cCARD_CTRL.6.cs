@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using battleCommon;
+using static battleCommon;
 
 public partial class cCARD_CTRL
 {

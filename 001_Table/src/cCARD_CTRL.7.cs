@@ -56,7 +56,9 @@ public partial class cCARD_CTRL
         PUT_TYPE_PLURAL,
         PUT_TYPE_STAIRS,
         PUT_TYPE_REVOLUTION,
-        PUT_TYPE_REVO_CANCEL
+        PUT_TYPE_REVO_CANCEL,
+        PUT_TYPE_FREE = PUT_TYPE_NONE,  // 場が空で何でも出せる.
+        PUT_TYPE_SKIP = PUT_TYPE_PASS   // パス.
     }
 
     // 혁명 상태 타입.
