@@ -1,5 +1,8 @@
 //画面復帰情報のベースクラスです
 //Viewが持っています
-public class RestoreData
+public abstract partial class UIView
 {
+	public class RestoreData
+	{
+	}
 }

@@ -399,7 +399,7 @@ public class UIBattleResultMain : UIBase
 		return null;
 	}
 
-	public void RestoreView( RestoreData data )
+	public void RestoreView( UIView.RestoreData data )
 	{
 		UIBattleResultView.ViewRestoreData conversion = data as UIBattleResultView.ViewRestoreData;
 		restore = conversion;

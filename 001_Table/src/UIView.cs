@@ -8,7 +8,7 @@ using System.Linq;
 /// loaded, Update each frame, then ViewChange and Unload when leaving, PreDestroy when the holder
 /// is destroyed.
 /// </summary>
-public abstract class UIView
+public abstract partial class UIView
 {
 	protected UIViewHolder holder = null;
 	

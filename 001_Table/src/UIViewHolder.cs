@@ -389,12 +389,12 @@ public partial class UIViewHolder : MonoBehaviour
         residentStore.Add(res.resId, go);
 	}
 	
-	Dictionary<int, RestoreData> restoreData = new Dictionary<int, RestoreData>();
+	Dictionary<int, UIView.RestoreData> restoreData = new Dictionary<int, UIView.RestoreData>();
 	
 	/// <summary>
 	/// One state per view id. A later save overwrites the earlier one.
 	/// </summary>
-	public void SetRestoreData(int viewId, RestoreData data)
+	public void SetRestoreData(int viewId, UIView.RestoreData data)
 	{
 		if(restoreData.ContainsKey(viewId))
 		{
@@ -409,9 +409,9 @@ public partial class UIViewHolder : MonoBehaviour
 	/// <summary>
 	/// Null when this view id was never saved.
 	/// </summary>
-	public RestoreData GetRestoreData(int viewId)
+	public UIView.RestoreData GetRestoreData(int viewId)
 	{
-		RestoreData data = null;
+		UIView.RestoreData data = null;
 		restoreData.TryGetValue(viewId, out data);
 
 		return data;
