@@ -44,7 +44,7 @@ public class bsAudioManager : bsSingleton<bsAudioManager> {
     /// <summary>
     /// A request for the BGM id already playing is ignored unless isForce is set.
     /// </summary>
-    public void BGM_LoadPlayFade(int bgmID, float fade, bool isForce)
+    public void BGM_LoadPlayFade(int bgmID, float fade, bool isForce = false)
     {
         // 同じIDで再生中
         if (!isForce && audioCompo.IsPlaying() && audioCompo.BgmId == bgmID)

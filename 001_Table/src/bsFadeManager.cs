@@ -43,14 +43,14 @@ public sealed class bsFadeManager : bsSingleton<bsFadeManager> {
 	}
 
 
-	public	void	Play(bool @in)	{
-		Play( @in, 0.5f, 0, false);
+	public	void	Play(bool bIn)	{
+		Play( bIn, 0.5f, 0, false);
 	}
 	public	void	Play(bool @in, int iCol){
 		Play(@in, 0.5f, iCol, false);
 	}
-	public	void	Play(bool @in, float fduration){
-		Play(@in, fduration, 0, false);
+	public	void	Play(bool bIn, float fadeTime){
+		Play(bIn, fadeTime, 0, false);
 	}
 	/// <summary>
 	/// The panel depth is set even without a tween, so a fade drawn afterwards appears at the
@@ -74,7 +74,7 @@ public sealed class bsFadeManager : bsSingleton<bsFadeManager> {
 	public void PlayDeep(bool @in, float duration,int iCol=0){
 		Play( @in, duration, iCol, true );
 	}
-	public void PlaySuperDeep(bool @in, float duration,int iCol=0){
+	public void PlaySuperDeep(bool @in, float duration=0.5f,int iCol=0){
 		// Overrides the deep depth with 500, which draws above both DeepDepth and DefaultDepth at
 		// their default values.
 		Play (@in, duration, iCol, true);
