@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using MiniJSON;
-using Network;
 
 ///////////////////////////////////////////////////////////
 // リザルト

@@ -1,6 +1,4 @@
 using System;
-using MsgPack;
-using local.managers;
 public partial class MasterConstTbResultProtocol : BaseResultProtocol
 {
 	// マスターのクラス定義の開始地点

@@ -234,7 +234,7 @@ private List<AchievementConditionTable.Param> listParam = new List<AchievementCo
 			/// Does nothing until gdTable has an AchievementCondition instance.
 			/// </summary>
 			public static void CopyFromGDMasterStatic(){
-				if(null != bsSingleton<Table.gdTable>.Instance.AchievementCondition) bsSingleton<Table.gdTable>.Instance.AchievementCondition.CopyFromGDMaster();
+				if(null != bsSingleton<gdTable>.Instance.AchievementCondition) bsSingleton<gdTable>.Instance.AchievementCondition.CopyFromGDMaster();
 			}
 		}
 }

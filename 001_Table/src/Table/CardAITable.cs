@@ -173,8 +173,8 @@ namespace Table
 		/// Does nothing while the shared gdTable has no CardAI table.
 		/// </summary>
 		public static void CopyFromGDMasterStatic() {
-			if(null != bsSingleton<Table.gdTable>.Instance.CardAI) {
-				bsSingleton<Table.gdTable>.Instance.CardAI.CopyFromGDMaster();
+			if(null != bsSingleton<gdTable>.Instance.CardAI) {
+				bsSingleton<gdTable>.Instance.CardAI.CopyFromGDMaster();
 			}
 		}
 

@@ -166,8 +166,8 @@ namespace Table
 		/// Does nothing when gdTable has no CardSkillEnemyAdd table.
 		/// </summary>
 		public static void CopyFromGDMasterStatic() {
-			if(null != bsSingleton<Table.gdTable>.Instance.CardSkillEnemyAdd) {
-				bsSingleton<Table.gdTable>.Instance.CardSkillEnemyAdd.CopyFromGDMaster();
+			if(null != bsSingleton<gdTable>.Instance.CardSkillEnemyAdd) {
+				bsSingleton<gdTable>.Instance.CardSkillEnemyAdd.CopyFromGDMaster();
 			}
 		}
 

@@ -281,7 +281,7 @@ public sealed class FogTable : ScriptableObject {
 
         for (int i=0; i<count;i++)
         {
-            var masterParam = gdMasterData.MasterItem<FogTable.Data>(i) as FogTable.Data;
+            var masterParam = (FogTable.Data)gdMasterData.MasterItem<FogTable.Data>(i);
 
             // A missing master item becomes a placeholder with selfId i and delete_flg 1. This
             // keeps later indexes aligned. For example, a gap at 3 still leaves item 4 at index 4.

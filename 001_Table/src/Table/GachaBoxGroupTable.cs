@@ -246,7 +246,7 @@ public sealed class GachaBoxGroupTable : ScriptableObject {
 
         for (int i=0; i<count;i++)
         {
-            var masterParam = gdMasterData.MasterItem<GachaBoxGroupTable.Data>(i) as GachaBoxGroupTable.Data;
+            var masterParam = (GachaBoxGroupTable.Data)gdMasterData.MasterItem<GachaBoxGroupTable.Data>(i);
 
             // A missing item becomes a placeholder with selfId i and delete_flg 1, so the
             // positions after it stay aligned.

@@ -143,7 +143,7 @@ namespace Table {
 		}
 
 		#region PARAM
-		public class Data : Table.ParamBase
+		public class Data : ParamBase
 		{
 			public Data(){}
 			/// <summary>

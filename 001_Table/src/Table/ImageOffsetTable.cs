@@ -209,8 +209,8 @@ namespace Table
 		public static void CopyFromGDMasterStatic()
 		{
 			// Does nothing until the table has been registered on gdTable.
-			if(bsSingleton<Table.gdTable>.Instance.ImageOffset != null)
-				bsSingleton<Table.gdTable>.Instance.ImageOffset.CopyFromGDMaster();
+			if(bsSingleton<gdTable>.Instance.ImageOffset != null)
+				bsSingleton<gdTable>.Instance.ImageOffset.CopyFromGDMaster();
 		}
 	}
 }

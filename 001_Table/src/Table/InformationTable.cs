@@ -196,8 +196,8 @@ namespace Table
 		public static void CopyFromGDMasterStatic()
 		{
 			// Skipped when gdTable holds no Information table.
-			if(bsSingleton<Table.gdTable>.Instance.Information != null)
-				bsSingleton<Table.gdTable>.Instance.Information.CopyFromGDMaster();
+			if(bsSingleton<gdTable>.Instance.Information != null)
+				bsSingleton<gdTable>.Instance.Information.CopyFromGDMaster();
 		}
 	}
 }

@@ -7,8 +7,6 @@ using System.Collections.Generic;
 using Text = System.Text;
 using UnityEngine;
 using System.Linq;
-using gd;
-using proto;
 
 // マスタテーブル.
 public sealed class LeaderSkillTable : ScriptableObject

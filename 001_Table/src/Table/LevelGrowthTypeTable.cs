@@ -7,8 +7,6 @@ using System.Collections.Generic;
 using Text = System.Text;
 using UnityEngine;
 using System.Linq;
-using gd;
-using proto;
 
 /// <summary>
 /// Fixed growth-type IDs; each value is also the row index in LevelGrowthTypeTable because rows are

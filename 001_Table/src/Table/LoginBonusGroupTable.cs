@@ -7,8 +7,6 @@ using System.Collections.Generic;
 using Text = System.Text;
 using UnityEngine;
 using System.Linq;
-using gd;
-using proto;
 
 /// <summary>
 /// Fixed login bonus group IDs; each value is also the group's row index in LoginBonusGroupTable.

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Util=Util;
 using System.Linq;
 namespace Table
 {

@@ -1,4 +1,3 @@
-using proto;
 using UnityEngine;
 using Ionic.Zip;
 using UnityEngine.UI;

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Galvitia;
 
 namespace Table
 {

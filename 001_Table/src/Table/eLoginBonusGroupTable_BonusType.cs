@@ -2,8 +2,6 @@ namespace Table
 {
 using Text = System.Text;
 using UnityEngine;
-using gd;
-using proto;
 
 /// <summary>
 /// Values for login_bonus_type, as opposed to the group IDs in eLoginBonusGroupTable.
