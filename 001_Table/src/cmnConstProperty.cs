@@ -1,16 +1,18 @@
 using Table;
 
 /// <summary>
-/// Values of the ConstantProperty table by id. A missing row gives 0 and is logged.
+/// Reads a constant of ConstantPropertyTable by its id (eConstantPropertyTable).
 /// </summary>
 public class cmnConstProperty
 {
+	/// <summary>
+	/// The value of the row; a missing row logs an error (in Item) and gives 0.
+	/// </summary>
 	public static int Value(int id)
 	{
 		ConstantPropertyTable.Param param = bsSingleton<gdTable>.Instance.ConstantProperty.Item(id);
 		if (param == null)
 		{
-			NativeLog.nPrintE("ConstantProperty not found. id=" + id);
 			return 0;
 		}
 		return param.value;
