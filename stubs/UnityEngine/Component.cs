@@ -38,12 +38,12 @@ namespace UnityEngine
 		public T GetComponentInChildren<T>(bool includeInactive)
 		{
 			foreach (var c in StandIn.Walk(transform, includeInactive)) if (c is T t) return t;
-			return default(T);
+			return m_gameObject.m_blank ? (T)(object)Placeholder.InChildren(m_gameObject, typeof(T)) : default(T);
 		}
 		public Component GetComponentInChildren(Type type)
 		{
 			foreach (var c in StandIn.Walk(transform, false)) if (type.IsInstanceOfType(c)) return c;
-			return null;
+			return m_gameObject.m_blank ? Placeholder.InChildren(m_gameObject, type) : null;
 		}
 		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive)

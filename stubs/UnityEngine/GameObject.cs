@@ -10,6 +10,8 @@ namespace UnityEngine
 		internal bool m_activeSelf = true;
 		internal int m_sceneHandle = StandIn.CurrentSceneHandle;
 		internal bool m_building;
+		internal bool m_blank, m_asset;	// a blank placeholder (see Placeholder); an asset outside the scene
+		internal int m_blankDepth;
 
 		public string tag = "Untagged";
 		public int layer;
@@ -52,6 +54,7 @@ namespace UnityEngine
 			var c = (Component)Activator.CreateInstance(type, true);
 			c.m_gameObject = this;
 			m_components.Add(c);
+			if (m_blank && !m_building) Placeholder.FillFields(c);
 			StandIn.ComponentAdded(c);
 			return c;
 		}
@@ -60,7 +63,7 @@ namespace UnityEngine
 		public Component GetComponent(Type type)
 		{
 			foreach (var c in m_components) if (!c.m_destroyed && type.IsInstanceOfType(c)) return c;
-			return null;
+			return m_blank ? Placeholder.AddMissing(this, type) : null;
 		}
 		public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
 		public Component GetComponent(string type)

@@ -11,6 +11,8 @@ namespace UnityEngine
 		internal bool m_destroyed;
 		string m_name = "";
 
+		public Object() { if (!(this is GameObject) && !(this is Component)) StandIn.AddAsset(this); }
+
 		public virtual string name { get { return m_name; } set { m_name = value ?? ""; } }
 
 		public int GetInstanceID() { return m_id; }

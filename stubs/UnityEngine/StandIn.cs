@@ -23,6 +23,19 @@ namespace UnityEngine
 
 		internal static int CurrentSceneHandle = 1;
 
+		/// <summary>The scenes the game can load, by name: each builder puts in that scene's root objects
+		/// (SceneManager.LoadScene runs it after unloading the objects of the scene before).</summary>
+		public static readonly Dictionary<string, Action> Scenes = new Dictionary<string, Action>();
+
+		static readonly List<Action> s_nextFrame = new List<Action>();
+		/// <summary>Runs the action at the start of the next frame (an async load completing).</summary>
+		internal static void AtNextFrame(Action a) { s_nextFrame.Add(a); }
+
+		/// <summary>The last URL Application.OpenURL was given.</summary>
+		public static string LastOpenedUrl { get; internal set; }
+		/// <summary>Set by Application.Quit.</summary>
+		public static bool QuitRequested { get; set; }
+
 		/// <summary>Runs one frame: Start for new behaviours, Update, coroutines, Invoke, LateUpdate,
 		/// end-of-frame coroutines, then the destroys that are due.</summary>
 		public static void Frame()
@@ -32,6 +45,9 @@ namespace UnityEngine
 			Time.unscaledTime += Time.FrameSeconds;
 			Time.timeSinceLevelLoad += Time.deltaTime;
 
+			var due = s_nextFrame.ToArray();
+			s_nextFrame.Clear();
+			foreach (var a in due) a();
 			var behaviours = LiveBehaviours();
 			foreach (var b in behaviours) if (!b.m_started && b.isActiveAndEnabled && !b.m_destroyed) RunStart(b);
 			foreach (var b in behaviours) if (b.m_started && b.isActiveAndEnabled && !b.m_destroyed) Call(b, "Update");
@@ -58,13 +74,37 @@ namespace UnityEngine
 		{
 			foreach (var go in s_objects.ToArray()) if (go.transform.m_parent == null) DestroyNow(go);
 			s_objects.Clear(); s_roots.Clear(); s_coroutines.Clear(); s_endOfFrame.Clear();
-			s_destroyQueue.Clear(); s_keep.Clear(); s_invokes.Clear();
+			s_destroyQueue.Clear(); s_keep.Clear(); s_invokes.Clear(); s_assets.Clear(); s_nextFrame.Clear();
+			Resources.ClearCache(); PlayerPrefs.Reload();
+			LastOpenedUrl = null; QuitRequested = false;
 			Time.time = 0f; Time.unscaledTime = 0f; Time.timeSinceLevelLoad = 0f; Time.frameCount = 0; Time.timeScale = 1f;
 		}
 
 		// ---- registry ----
 
 		internal static void Register(GameObject go) { s_objects.Add(go); s_roots.Add(go.transform); }
+		/// <summary>Takes an object out of the scene: an asset (Resources, AssetBundle) that only Instantiate brings in.</summary>
+		internal static void MakeAsset(GameObject go) { go.m_asset = true; s_objects.Remove(go); s_roots.Remove(go.transform); AddAsset(go); }
+
+		static readonly List<WeakReference<Object>> s_assets = new List<WeakReference<Object>>();
+		/// <summary>Objects outside the scene (textures, clips, mixers, ScriptableObjects, prefab assets), for Resources.FindObjectsOfTypeAll.</summary>
+		internal static void AddAsset(Object o) { s_assets.Add(new WeakReference<Object>(o)); }
+		internal static IEnumerable<Object> Assets()
+		{
+			s_assets.RemoveAll(w => !w.TryGetTarget(out var o) || o.m_destroyed);
+			foreach (var w in s_assets.ToArray()) if (w.TryGetTarget(out var o)) yield return o;
+		}
+
+		/// <summary>Every live scene object and component of the type, active or not.</summary>
+		internal static IEnumerable<Object> AllObjects(Type type)
+		{
+			foreach (var go in s_objects.ToArray())
+			{
+				if (go.m_destroyed) continue;
+				if (type.IsInstanceOfType(go)) yield return go;
+				foreach (var c in go.m_components.ToArray()) if (!c.m_destroyed && type.IsInstanceOfType(c)) yield return c;
+			}
+		}
 		internal static void RootRemoved(Transform t) { s_roots.Remove(t); }
 		internal static void RootAdded(Transform t) { if (!s_roots.Contains(t)) s_roots.Add(t); }
 		public static IEnumerable<Transform> Roots { get { return s_roots.ToArray(); } }
@@ -139,13 +179,13 @@ namespace UnityEngine
 
 		internal static void ComponentAdded(Component c)
 		{
-			if (c.m_gameObject.m_building) return;
+			if (c.m_gameObject.m_building || c.m_gameObject.m_asset) return;
 			if (c is MonoBehaviour mb && c.m_gameObject.activeInHierarchy) Wake(mb);
 		}
 
 		static void Wake(MonoBehaviour mb)
 		{
-			if (mb.m_awoken || mb.m_destroyed) return;
+			if (mb.m_awoken || mb.m_destroyed || mb.m_gameObject.m_asset) return;
 			mb.m_awoken = true;
 			Call(mb, "Awake");
 			if (mb.m_enabled && !mb.m_destroyed && mb.m_gameObject.activeInHierarchy) { mb.m_onEnabled = true; Call(mb, "OnEnable"); }
@@ -444,6 +484,7 @@ namespace UnityEngine
 			dst.m_building = true;
 			dst.m_activeSelf = src.m_activeSelf;
 			dst.tag = src.tag; dst.layer = src.layer;
+			dst.m_blank = src.m_blank; dst.m_blankDepth = src.m_blankDepth;
 			map[src] = dst;
 			map[src.transform] = dst.transform;
 			pairs.Add(new KeyValuePair<Component, Component>(src.transform, dst.transform));

@@ -51,7 +51,7 @@ namespace UnityEngine
 		public void DetachChildren() { foreach (var c in m_children.ToArray()) c.SetParent(null); }
 		public bool IsChildOf(Transform p) { for (var t = this; t != null; t = t.m_parent) if (t == p) return true; return false; }
 
-		/// <summary>Finds a child by name, or by a path "a/b/c" below this transform.</summary>
+		/// <summary>Finds a child by name, or by a path "a/b/c" below this transform; below a blank placeholder a missing part is made.</summary>
 		public Transform Find(string path)
 		{
 			if (path == null) return null;
@@ -62,6 +62,7 @@ namespace UnityEngine
 				Transform next = null;
 				if (part == "..") next = t.m_parent;
 				else foreach (var c in t.m_children) if (!c.m_destroyed && c.gameObject.name == part) { next = c; break; }
+				if (next == null && t.gameObject.m_blank && part != "..") next = Placeholder.Child(t, part, t.gameObject.m_blankDepth).transform;
 				if (next == null) return null;
 				t = next;
 			}

@@ -1,0 +1,271 @@
+// Stand-in for the Unity engine: Resources (assets by path) and ResourceRequest, with the blank placeholders
+// that stand for art the checkout does not have (class Placeholder) and the JSON form of ScriptableObjects.
+// Data root: env UNITY_RESOURCES_DIR, else Resources/ beside the running assembly.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Text.Json;
+
+namespace UnityEngine
+{
+	public static class Resources
+	{
+		static readonly Dictionary<string, Object> s_cache = new Dictionary<string, Object>();
+
+		/// <summary>The folder the asset paths are relative to.</summary>
+		public static string RootDir
+		{
+			get
+			{
+				var dir = Environment.GetEnvironmentVariable("UNITY_RESOURCES_DIR");
+				return string.IsNullOrEmpty(dir) ? Path.Combine(AppContext.BaseDirectory, "Resources") : dir;
+			}
+		}
+
+		public static Object Load(string path) { return Load(path, typeof(Object)); }
+		public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
+
+		/// <summary>The same asset object for the same path and type, as the engine gives.</summary>
+		public static Object Load(string path, Type type)
+		{
+			if (path == null) return null;
+			type = type ?? typeof(Object);
+			string key = path + "|" + type.FullName;
+			if (s_cache.TryGetValue(key, out var o) && o) return o;
+			o = LoadNew(path, type);
+			if (!ReferenceEquals(o, null)) s_cache[key] = o;
+			return o;
+		}
+
+		public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
+		public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
+		public static ResourceRequest LoadAsync(string path, Type type) { return new ResourceRequest(Load(path, type)); }
+
+		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
+		public static void UnloadAsset(Object asset) { }
+
+		/// <summary>Scene objects (active or not) and loaded assets of the type.</summary>
+		public static Object[] FindObjectsOfTypeAll(Type type)
+		{
+			var l = new List<Object>(StandIn.AllObjects(type));
+			foreach (var a in StandIn.Assets()) if (type.IsInstanceOfType(a) && !l.Contains(a)) l.Add(a);
+			return l.ToArray();
+		}
+		public static T[] FindObjectsOfTypeAll<T>() where T : Object { return Array.ConvertAll(FindObjectsOfTypeAll(typeof(T)), o => (T)o); }
+
+		internal static void ClearCache() { s_cache.Clear(); }
+
+		static Object LoadNew(string path, Type type)
+		{
+			string name = Path.GetFileName(path);
+			string file = FindFile(path);
+			if (file == null)
+				return typeof(TextAsset).IsAssignableFrom(type) || typeof(ScriptableObject).IsAssignableFrom(type) ? null : Placeholder.Asset(type, name);
+			if (typeof(TextAsset).IsAssignableFrom(type)) return new TextAsset(File.ReadAllBytes(file)) { name = name };
+			bool json = file.EndsWith(".json", StringComparison.OrdinalIgnoreCase);
+			if (json && typeof(ScriptableObject).IsAssignableFrom(type) && type != typeof(ScriptableObject)) return AssetJson.Load(file, type, name);
+			if (type == typeof(Object) || type == typeof(ScriptableObject))
+			{
+				if (json)
+				{
+					var asset = AssetJson.Load(file, null, name);
+					if (!ReferenceEquals(asset, null)) return asset;
+				}
+				return new TextAsset(File.ReadAllBytes(file)) { name = name };
+			}
+			return Placeholder.Asset(type, name);
+		}
+
+		/// <summary>Resources/&lt;path&gt;.* (any extension; .json first), or the path itself if it names a file.</summary>
+		static string FindFile(string path)
+		{
+			string full = Path.Combine(RootDir, path);
+			string dir = Path.GetDirectoryName(full), name = Path.GetFileName(full);
+			if (!Directory.Exists(dir) || name.Length == 0) return null;
+			if (File.Exists(full)) return full;
+			string found = null;
+			foreach (var f in Directory.GetFiles(dir, name + ".*"))
+			{
+				if (Path.GetFileNameWithoutExtension(f) != name || f.EndsWith(".meta")) continue;
+				if (f.EndsWith(".json", StringComparison.OrdinalIgnoreCase)) return f;
+				found = found ?? f;
+			}
+			return found;
+		}
+	}
+
+	public class ResourceRequest : AsyncOperation
+	{
+		readonly Object m_asset;
+		internal ResourceRequest(Object asset) { m_asset = asset; }
+		public Object asset { get { return m_asset; } }
+	}
+
+	/// <summary>
+	/// Blank placeholders: what a prefab or art path gives when the checkout has no file for it.
+	/// A blank object (and every copy of it) is complete on demand: Transform.Find of a missing path
+	/// makes the missing children, GetComponent of a missing concrete component adds it, and a
+	/// component added to it finds its serialized references filled with blank children/assets.
+	/// </summary>
+	internal static class Placeholder
+	{
+		const int MaxDepth = 3;	// how many levels of serialized references get filled
+
+		/// <summary>A blank asset of the asked type named name, or null for types that cannot be blank.</summary>
+		internal static Object Asset(Type type, string name)
+		{
+			if (type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
+			{
+				var go = new GameObject(name) { m_blank = true };
+				StandIn.MakeAsset(go);
+				return typeof(Component).IsAssignableFrom(type) ? go.GetComponent(type) : go;
+			}
+			return Blank(type, name);
+		}
+
+		/// <summary>A blank non-GameObject asset: Texture2D 1x1, Sprite, AudioClip, Material, a ScriptableObject ...</summary>
+		static Object Blank(Type type, string name)
+		{
+			if (type == typeof(Texture)) type = typeof(Texture2D);
+			if (type.IsAbstract || type.IsInterface || typeof(TextAsset).IsAssignableFrom(type) && type != typeof(TextAsset)) return null;
+			Object o;
+			if (typeof(ScriptableObject).IsAssignableFrom(type)) o = ScriptableObject.CreateInstance(type);
+			else if (type == typeof(Texture2D)) o = new Texture2D(1, 1);
+			else
+			{
+				try { o = (Object)Activator.CreateInstance(type, true); }
+				catch (MissingMethodException) { return null; }
+			}
+			o.name = name;
+			return o;
+		}
+
+		internal static GameObject Child(Transform parent, string name, int depth)
+		{
+			var go = new GameObject(name) { m_blank = true, m_blankDepth = depth };
+			if (parent.gameObject.m_asset) StandIn.MakeAsset(go);
+			go.transform.SetParent(parent, false);
+			return go;
+		}
+
+		internal static Component AddMissing(GameObject go, Type type)
+		{
+			if (type.IsAbstract || type.IsInterface || !typeof(Component).IsAssignableFrom(type) || type == typeof(Component)
+				|| type == typeof(Behaviour) || type == typeof(MonoBehaviour) || go.m_destroyed) return null;
+			return go.AddComponent(type);
+		}
+
+		internal static Component InChildren(GameObject go, Type type)
+		{
+			foreach (var c in StandIn.Walk(go.transform, true)) if (type.IsInstanceOfType(c)) return c;
+			return AddMissing(go, type);
+		}
+
+		/// <summary>Fills the null serialized fields of a component just added to a blank object, as if its prefab set them.</summary>
+		internal static void FillFields(Component c)
+		{
+			int depth = c.gameObject.m_blankDepth;
+			if (depth >= MaxDepth) return;
+			for (var t = c.GetType(); t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
+			{
+				foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				{
+					if (f.IsInitOnly || f.IsNotSerialized || !(f.IsPublic || f.IsDefined(typeof(SerializeField), true))) continue;
+					if (!ReferenceEquals(f.GetValue(c), null)) continue;
+					var ft = f.FieldType;
+					object v = null;
+					if (ft == typeof(GameObject)) v = Child(c.transform, f.Name, depth + 1);
+					else if (ft == typeof(Transform)) v = Child(c.transform, f.Name, depth + 1).transform;
+					else if (typeof(Component).IsAssignableFrom(ft)) { if (!ft.IsAbstract) v = AddMissing(Child(c.transform, f.Name, depth + 1), ft); }
+					else if (typeof(Object).IsAssignableFrom(ft)) v = Blank(ft, f.Name);
+					else if (ft == typeof(string)) v = "";
+					else if (ft.IsArray) v = Array.CreateInstance(ft.GetElementType(), 0);
+					else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) v = Activator.CreateInstance(ft);
+					if (v != null) f.SetValue(c, v);
+				}
+			}
+		}
+	}
+
+	/// <summary>A ScriptableObject from JSON whose keys are its serialized field names; "$type" may name the type.</summary>
+	internal static class AssetJson
+	{
+		internal static Object Load(string file, Type type, string name)
+		{
+			using var doc = JsonDocument.Parse(File.ReadAllBytes(file), new JsonDocumentOptions { AllowTrailingCommas = true, CommentHandling = JsonCommentHandling.Skip });
+			var root = doc.RootElement;
+			if (root.ValueKind != JsonValueKind.Object) return null;
+			if (root.TryGetProperty("$type", out var tn))
+			{
+				var named = FindType(tn.GetString());
+				if (named == null) { Debug.LogError("Resources: no type " + tn.GetString() + " for " + file); return null; }
+				if (type == null || type.IsAssignableFrom(named)) type = named;
+			}
+			if (type == null || !typeof(ScriptableObject).IsAssignableFrom(type)) return null;
+			var so = (ScriptableObject)Activator.CreateInstance(type, true);
+			Fill(so, type, root);
+			so.name = name;
+			StandIn.CallMethod(so, "OnEnable", null);
+			return so;
+		}
+
+		static Type FindType(string fullName)
+		{
+			foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+			{
+				var t = asm.GetType(fullName);
+				if (t != null) return t;
+			}
+			return null;
+		}
+
+		static void Fill(object target, Type type, JsonElement obj)
+		{
+			for (var t = type; t != null && t != typeof(object) && t != typeof(ScriptableObject) && t != typeof(Object); t = t.BaseType)
+			{
+				foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				{
+					if (f.IsNotSerialized || !(f.IsPublic || f.IsDefined(typeof(SerializeField), true))) continue;
+					if (obj.TryGetProperty(f.Name, out var v)) f.SetValue(target, Value(v, f.FieldType));
+				}
+			}
+		}
+
+		static object Value(JsonElement v, Type type)
+		{
+			if (v.ValueKind == JsonValueKind.Null) return type.IsValueType ? Activator.CreateInstance(type) : null;
+			if (type == typeof(string)) return v.ValueKind == JsonValueKind.String ? v.GetString() : v.GetRawText();
+			if (type == typeof(bool)) return v.ValueKind == JsonValueKind.Number ? v.GetDouble() != 0 : v.GetBoolean();
+			if (type.IsEnum)
+				return v.ValueKind == JsonValueKind.String ? Enum.Parse(type, v.GetString()) : Enum.ToObject(type, v.GetInt64());
+			if (type.IsPrimitive || type == typeof(decimal))
+			{
+				if (v.ValueKind == JsonValueKind.String) return Convert.ChangeType(v.GetString(), type, System.Globalization.CultureInfo.InvariantCulture);
+				if (type == typeof(float) || type == typeof(double) || type == typeof(decimal)) return Convert.ChangeType(v.GetDouble(), type);
+				if (type == typeof(ulong)) return v.GetUInt64();
+				return Convert.ChangeType(v.GetInt64(), type);
+			}
+			if (typeof(Object).IsAssignableFrom(type)) return v.ValueKind == JsonValueKind.String ? Resources.Load(v.GetString(), type) : null;
+			if (type.IsArray)
+			{
+				var et = type.GetElementType();
+				var a = Array.CreateInstance(et, v.GetArrayLength());
+				int i = 0;
+				foreach (var e in v.EnumerateArray()) a.SetValue(Value(e, et), i++);
+				return a;
+			}
+			if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+			{
+				var l = (IList)Activator.CreateInstance(type);
+				var et = type.GetGenericArguments()[0];
+				foreach (var e in v.EnumerateArray()) l.Add(Value(e, et));
+				return l;
+			}
+			var o = Activator.CreateInstance(type, true);
+			if (v.ValueKind == JsonValueKind.Object) Fill(o, type, v);
+			return o;
+		}
+	}
+}
