@@ -9,7 +9,6 @@ namespace UnityEngine
 {
 	public enum WrapMode { Default = 0, Once = 1, Clamp = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
 	public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
-	public enum QueueMode { CompleteOthers = 0, PlayNow = 2 }
 
 	public sealed class AnimationEvent
 	{
@@ -96,24 +95,8 @@ namespace UnityEngine
 			st.enabled = true;
 			return true;
 		}
-		public void CrossFade(string animation) { Play(animation); }
-		public void CrossFade(string animation, float fadeLength) { Play(animation); }
-		public void CrossFade(string animation, float fadeLength, PlayMode mode) { Play(animation, mode); }
-		public AnimationState PlayQueued(string animation) { Play(animation); return this[animation]; }
-		public AnimationState PlayQueued(string animation, QueueMode queue) { Play(animation); return this[animation]; }
 		public void Stop() { foreach (var s in m_states) s.enabled = false; }
 		public void Stop(string name) { foreach (var s in m_states) if (s.name == name) s.enabled = false; }
-		public void Rewind() { foreach (var s in m_states) s.time = 0f; }
-		public void Rewind(string name) { this[name].time = 0f; }
-		public void Sample() { }
-		public void AddClip(AnimationClip clip, string newName)
-		{
-			RemoveClip(newName);
-			m_states.Add(new AnimationState(newName, clip));
-		}
-		public void RemoveClip(string clipName) { m_states.RemoveAll(s => s.name == clipName); }
-		public AnimationClip GetClip(string name) { foreach (var s in m_states) if (s.name == name) return s.clip; return null; }
-		public int GetClipCount() { return m_states.Count; }
 		public IEnumerator GetEnumerator() { return m_states.ToArray().GetEnumerator(); }
 	}
 
@@ -126,13 +109,6 @@ namespace UnityEngine
 		public bool GetBool(string name) { return m_params.TryGetValue(name, out var v) && v is bool b && b; }
 		public void SetInteger(string name, int value) { m_params[name] = value; }
 		public int GetInteger(string name) { return m_params.TryGetValue(name, out var v) && v is int i ? i : 0; }
-		public void SetFloat(string name, float value) { m_params[name] = value; }
-		public float GetFloat(string name) { return m_params.TryGetValue(name, out var v) && v is float f ? f : 0f; }
-		public void SetTrigger(string name) { m_params[name] = true; }
-		public void ResetTrigger(string name) { m_params.Remove(name); }
-		public void Play(string stateName) { }
-		public void Play(string stateName, int layer) { }
-		public void Play(string stateName, int layer, float normalizedTime) { }
 	}
 
 	[Serializable]
@@ -152,17 +128,6 @@ namespace UnityEngine
 		public AnimationCurve() { keys = new Keyframe[0]; }
 		public AnimationCurve(params Keyframe[] keys) { this.keys = keys ?? new Keyframe[0]; Array.Sort(this.keys, (a, b) => a.time.CompareTo(b.time)); }
 		public int length { get { return keys.Length; } }
-		public Keyframe this[int index] { get { return keys[index]; } }
-		public int AddKey(float time, float value) { return AddKey(new Keyframe(time, value)); }
-		public int AddKey(Keyframe key)
-		{
-			var l = new List<Keyframe>(keys);
-			int i = 0;
-			while (i < l.Count && l[i].time < key.time) i++;
-			l.Insert(i, key);
-			keys = l.ToArray();
-			return i;
-		}
 		public float Evaluate(float time)
 		{
 			if (keys.Length == 0) return 0f;
@@ -177,15 +142,6 @@ namespace UnityEngine
 			if (float.IsInfinity(k0.outTangent) || float.IsInfinity(k1.inTangent)) return k0.value;	// stepped
 			return (2f * t3 - 3f * t2 + 1f) * k0.value + (t3 - 2f * t2 + t) * dt * k0.outTangent
 				+ (-2f * t3 + 3f * t2) * k1.value + (t3 - t2) * dt * k1.inTangent;
-		}
-		public static AnimationCurve Linear(float timeStart, float valueStart, float timeEnd, float valueEnd)
-		{
-			float s = timeEnd != timeStart ? (valueEnd - valueStart) / (timeEnd - timeStart) : 0f;
-			return new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, s), new Keyframe(timeEnd, valueEnd, s, 0f));
-		}
-		public static AnimationCurve EaseInOut(float timeStart, float valueStart, float timeEnd, float valueEnd)
-		{
-			return new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, 0f), new Keyframe(timeEnd, valueEnd, 0f, 0f));
 		}
 	}
 }

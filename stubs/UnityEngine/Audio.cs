@@ -13,10 +13,6 @@ namespace UnityEngine
 		public int samples { get; private set; }
 		public int frequency { get; private set; } = 44100;
 		public int channels { get; private set; } = 2;
-		public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
-		{
-			return new AudioClip { name = name, samples = lengthSamples, channels = channels, frequency = frequency };
-		}
 	}
 
 	public sealed class AudioListener : Behaviour
@@ -33,11 +29,7 @@ namespace UnityEngine
 		public float volume = 1f;
 		public float pitch = 1f;
 		public bool loop;
-		public bool mute;
-		public bool playOnAwake = true;
 		public int priority = 128;
-		public float spatialBlend;
-		public bool ignoreListenerPause, ignoreListenerVolume;
 		public Audio.AudioMixerGroup outputAudioMixerGroup;
 
 		float Length { get { return clip != null ? clip.length : 0f; } }
@@ -51,17 +43,12 @@ namespace UnityEngine
 		public void Play() { PlayDelayed(0f); }
 		public void Play(ulong delay) { PlayDelayed(delay / 44100f); }
 		public void PlayDelayed(float delay) { m_playing = true; m_paused = false; m_start = Time.time + delay; }
-		public void PlayOneShot(AudioClip clip) { }
-		public void PlayOneShot(AudioClip clip, float volumeScale) { }
 		public void Stop() { m_playing = false; m_paused = false; }
 		public void Pause() { if (m_playing && !m_paused) { m_pausedAt = Elapsed; m_paused = true; } }
 		public void UnPause() { if (m_paused) { m_paused = false; m_start = Time.time - m_pausedAt / Math.Max(Math.Abs(pitch), 1e-6f); } }
 		/// <summary>Silence: the samples are zeroes.</summary>
 		public void GetOutputData(float[] samples, int channel) { if (samples != null) Array.Clear(samples, 0, samples.Length); }
-		public void GetSpectrumData(float[] samples, int channel, FFTWindow window) { if (samples != null) Array.Clear(samples, 0, samples.Length); }
 	}
-
-	public enum FFTWindow { Rectangular, Triangle, Hamming, Hanning, Blackman, BlackmanHarris }
 }
 
 namespace UnityEngine.Audio

@@ -25,17 +25,10 @@ namespace UnityEngine
 		public static Vector3 mousePosition { get { return Vector3.zero; } }
 		public static Touch[] touches { get { return new Touch[0]; } }
 		public static int touchCount { get { return 0; } }
-		public static Touch GetTouch(int index) { throw new ArgumentOutOfRangeException(nameof(index)); }
-		public static bool multiTouchEnabled = true;
 		public static bool GetKey(KeyCode key) { return false; }
-		public static bool GetKeyDown(KeyCode key) { return false; }
-		public static bool GetKeyUp(KeyCode key) { return false; }
 		public static bool GetMouseButton(int button) { return false; }
 		public static bool GetMouseButtonDown(int button) { return false; }
 		public static bool GetMouseButtonUp(int button) { return false; }
-		public static float GetAxis(string axisName) { return 0f; }
-		public static bool anyKey { get { return false; } }
-		public static bool anyKeyDown { get { return false; } }
 	}
 
 	public static class SleepTimeout
@@ -44,20 +37,13 @@ namespace UnityEngine
 		public const int SystemSetting = -2;
 	}
 
-	public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation }
-
 	public static class Screen
 	{
 		public static int width { get; private set; } = 1280;
 		public static int height { get; private set; } = 720;
-		public static float dpi { get { return 160f; } }
 		public static int sleepTimeout = SleepTimeout.SystemSetting;
-		public static bool fullScreen = true;
-		public static ScreenOrientation orientation = ScreenOrientation.LandscapeLeft;
-		public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
+		public static void SetResolution(int w, int h, bool full) { width = w; height = h; }
 	}
-
-	public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3, Nothing = 4 }
 
 	/// <summary>A camera: no picture, but its projection maps world and screen points both ways.</summary>
 	public class Camera : Behaviour
@@ -69,10 +55,7 @@ namespace UnityEngine
 		public float farClipPlane = 1000f;
 		public float depth;
 		public int cullingMask = -1;
-		public CameraClearFlags clearFlags = CameraClearFlags.Skybox;
-		public Color backgroundColor = new Color(0.19f, 0.3f, 0.47f, 0f);
 		public Rect rect = new Rect(0, 0, 1, 1);
-		public RenderTexture targetTexture;
 
 		public int pixelWidth { get { return (int)(Screen.width * rect.width); } }
 		public int pixelHeight { get { return (int)(Screen.height * rect.height); } }
@@ -87,11 +70,6 @@ namespace UnityEngine
 				foreach (var o in StandIn.AllLiveObjects(typeof(Camera))) { var c = (Camera)o; if (c.enabled && c.CompareTag("MainCamera")) return c; }
 				return null;
 			}
-		}
-		public static Camera current { get { return main; } }
-		public static Camera[] allCameras
-		{
-			get { var l = new List<Camera>(); foreach (var o in StandIn.AllLiveObjects(typeof(Camera))) if (((Camera)o).enabled) l.Add((Camera)o); return l.ToArray(); }
 		}
 
 		// view space: camera-local, looking down +z
@@ -116,23 +94,12 @@ namespace UnityEngine
 			float nx = pr.width > 0 ? (position.x - pr.x) / pr.width * 2f - 1f : 0f, ny = pr.height > 0 ? (position.y - pr.y) / pr.height * 2f - 1f : 0f;
 			return transform.position + transform.rotation * new Vector3(nx * half.x, ny * half.y, position.z);
 		}
-		public Vector3 WorldToViewportPoint(Vector3 position)
-		{
-			var s = WorldToScreenPoint(position); var pr = pixelRect;
-			return new Vector3(pr.width > 0 ? (s.x - pr.x) / pr.width : 0f, pr.height > 0 ? (s.y - pr.y) / pr.height : 0f, s.z);
-		}
-		public Vector3 ViewportToWorldPoint(Vector3 position)
-		{
-			var pr = pixelRect;
-			return ScreenToWorldPoint(new Vector3(pr.x + position.x * pr.width, pr.y + position.y * pr.height, position.z));
-		}
 		public Ray ScreenPointToRay(Vector3 position)
 		{
 			var near = ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
 			var far = ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane + 1f));
 			return new Ray(near, far - near);
 		}
-		public void Render() { }
 	}
 
 	public struct Ray
@@ -157,7 +124,6 @@ namespace UnityEngine
 	{
 		public bool enabled = true;
 		public bool isTrigger;
-		public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 	}
 
 	public class BoxCollider : Collider
@@ -173,8 +139,6 @@ namespace UnityEngine
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo) { hitInfo = new RaycastHit(); return false; }
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = new RaycastHit(); return false; }
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = new RaycastHit(); return false; }
-		public static RaycastHit[] RaycastAll(Ray ray) { return new RaycastHit[0]; }
-		public static RaycastHit[] RaycastAll(Ray ray, float maxDistance, int layerMask) { return new RaycastHit[0]; }
 	}
 
 	public struct LayerMask
@@ -185,7 +149,5 @@ namespace UnityEngine
 		public static implicit operator LayerMask(int v) { return new LayerMask { value = v }; }
 		/// <summary>The built-in layers 0..5; any other name is unknown (-1).</summary>
 		public static int NameToLayer(string layerName) { return layerName == "" ? -1 : Array.IndexOf(s_names, layerName); }
-		public static string LayerToName(int layer) { return layer >= 0 && layer < s_names.Length ? s_names[layer] : ""; }
-		public static int GetMask(params string[] names) { int m = 0; foreach (var n in names) { int l = NameToLayer(n); if (l >= 0) m |= 1 << l; } return m; }
 	}
 }

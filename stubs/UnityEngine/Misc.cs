@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: Random (System.Random under a seed, so runs repeat), SystemInfo,
+// Stand-in for the Unity engine: Random (System.Random under a seed, so runs repeat),
 // AndroidJavaObject/AndroidJavaClass/AndroidJavaRunnable (no Java here: calls do nothing and give
 // defaults), AOT's MonoPInvokeCallback, UnityEngine.Assertions and UnityEngine.SocialPlatforms.
 using System;
@@ -18,19 +18,6 @@ namespace UnityEngine
 		/// <summary>min and max both inclusive.</summary>
 		public static float Range(float min, float max) { return min + (float)(s_random.Next(0, int.MaxValue) / (double)(int.MaxValue - 1)) * (max - min); }
 		public static float value { get { return Range(0f, 1f); } }
-		public static Vector2 insideUnitCircle { get { float a = Range(0f, Mathf.PI * 2f), r = Mathf.Sqrt(value); return new Vector2(Mathf.Cos(a) * r, Mathf.Sin(a) * r); } }
-		public static Quaternion rotation { get { return Quaternion.Euler(Range(0f, 360f), Range(0f, 360f), Range(0f, 360f)); } }
-	}
-
-	public static class SystemInfo
-	{
-		public static string deviceUniqueIdentifier { get { return "standin-device"; } }
-		public static string deviceModel { get { return "StandIn"; } }
-		public static string deviceName { get { return Environment.MachineName; } }
-		public static string operatingSystem { get { return Environment.OSVersion.ToString(); } }
-		public static int systemMemorySize { get { return 4096; } }
-		public static int graphicsMemorySize { get { return 1024; } }
-		public static int processorCount { get { return Environment.ProcessorCount; } }
 	}
 
 	public delegate void AndroidJavaRunnable();
@@ -43,10 +30,7 @@ namespace UnityEngine
 		public T Call<T>(string methodName, params object[] args) { return default(T); }
 		public void CallStatic(string methodName, params object[] args) { }
 		public T CallStatic<T>(string methodName, params object[] args) { return default(T); }
-		public T Get<T>(string fieldName) { return default(T); }
-		public void Set<T>(string fieldName, T val) { }
 		public T GetStatic<T>(string fieldName) { return default(T); }
-		public void SetStatic<T>(string fieldName, T val) { }
 		public void Dispose() { }
 	}
 

@@ -6,17 +6,12 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
 	public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7, DXT1 = 10, DXT5 = 12, RGBA4444 = 13, BGRA32 = 14, ETC_RGB4 = 34, ETC2_RGBA8 = 47 }
-	public enum FilterMode { Point, Bilinear, Trilinear }
-	public enum TextureWrapMode { Repeat, Clamp }
 
 	public class Texture : Object
 	{
 		internal int m_width, m_height;
 		public virtual int width { get { return m_width; } set { m_width = value; } }
 		public virtual int height { get { return m_height; } set { m_height = value; } }
-		public FilterMode filterMode = FilterMode.Bilinear;
-		public TextureWrapMode wrapMode;
-		public int anisoLevel = 1;
 	}
 
 	public class Texture2D : Texture
@@ -31,15 +26,7 @@ namespace UnityEngine
 			m_pixels = new Color[Math.Max(0, width * height)];
 		}
 		public void SetPixel(int x, int y, Color color) { if (x >= 0 && y >= 0 && x < m_width && y < m_height) m_pixels[y * m_width + x] = color; }
-		public Color GetPixel(int x, int y) { return x >= 0 && y >= 0 && x < m_width && y < m_height ? m_pixels[y * m_width + x] : Color.clear; }
-		public void SetPixels(Color[] colors) { if (colors != null && colors.Length == m_pixels.Length) Array.Copy(colors, m_pixels, colors.Length); }
-		public Color[] GetPixels() { return (Color[])m_pixels.Clone(); }
 		public void Apply() { }
-		public void Apply(bool updateMipmaps) { }
-		public void Apply(bool updateMipmaps, bool makeNoLongerReadable) { }
-		public bool LoadImage(byte[] data) { return data != null && data.Length > 0; }
-		public byte[] EncodeToPNG() { return new byte[0]; }
-		public bool Resize(int width, int height) { m_width = width; m_height = height; m_pixels = new Color[width * height]; return true; }
 
 		/// <summary>Lays the textures out in rows (shelf packing) and returns each one's rect in 0..1 of the result.</summary>
 		public Rect[] PackTextures(Texture2D[] textures, int padding) { return PackTextures(textures, padding, 2048); }
@@ -55,37 +42,24 @@ namespace UnityEngine
 				x += tw + padding; rowH = Math.Max(rowH, th); w = Math.Max(w, x - padding);
 			}
 			int h = y + rowH;
-			Resize(Math.Max(1, Mathf.NextPowerOfTwo(w)), Math.Max(1, Mathf.NextPowerOfTwo(h)));
+			m_width = Math.Max(1, Mathf.NextPowerOfTwo(w)); m_height = Math.Max(1, Mathf.NextPowerOfTwo(h));
+			m_pixels = new Color[m_width * m_height];
 			var rects = new Rect[textures.Length];
 			for (int i = 0; i < textures.Length; i++)
 				rects[i] = new Rect(pos[i].x / m_width, pos[i].y / m_height, (float)textures[i].width / m_width, (float)textures[i].height / m_height);
 			return rects;
 		}
-		public static Texture2D whiteTexture { get { var t = new Texture2D(4, 4); t.SetPixels(Fill(16, Color.white)); return t; } }
-		public static Texture2D blackTexture { get { var t = new Texture2D(4, 4); t.SetPixels(Fill(16, Color.black)); return t; } }
-		static Color[] Fill(int n, Color c) { var a = new Color[n]; for (int i = 0; i < n; i++) a[i] = c; return a; }
-	}
-
-	public sealed class RenderTexture : Texture
-	{
-		public RenderTexture(int width, int height, int depth) { m_width = width; m_height = height; }
 	}
 
 	public sealed class Sprite : Object
 	{
-		public Texture2D texture { get; private set; }
-		public Rect rect { get; private set; }
-		public Vector2 pivot { get; private set; }
-		public Sprite() { texture = new Texture2D(1, 1); rect = new Rect(0, 0, 1, 1); }
-		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) { return new Sprite { texture = texture, rect = rect, pivot = pivot }; }
+		Sprite() { }
 	}
 
 	public class Font : Object
 	{
 		public Font() { }
 		public Font(string name) { this.name = name; }
-		public Material material;
-		public bool dynamic { get { return true; } }
 	}
 
 	public class Shader : Object
@@ -100,21 +74,13 @@ namespace UnityEngine
 		public Shader shader;
 		public Texture mainTexture;
 		public Vector2 mainTextureOffset;
-		public Vector2 mainTextureScale = Vector2.one;
 		public Color color = Color.white;
 		public int renderQueue = 2000;
 		public Material(Shader shader) { this.shader = shader; name = shader != null ? shader.name : ""; }
-		public Material(Material source) { shader = source.shader; mainTexture = source.mainTexture; mainTextureOffset = source.mainTextureOffset; mainTextureScale = source.mainTextureScale; color = source.color; renderQueue = source.renderQueue; foreach (var kv in source.m_props) m_props[kv.Key] = kv.Value; name = source.name; }
+		public Material(Material source) { shader = source.shader; mainTexture = source.mainTexture; mainTextureOffset = source.mainTextureOffset; color = source.color; renderQueue = source.renderQueue; foreach (var kv in source.m_props) m_props[kv.Key] = kv.Value; name = source.name; }
 		internal Material() : this((Shader)null) { }
 		public void SetColor(string prop, Color c) { if (prop == "_Color") color = c; else m_props[prop] = c; }
 		public Color GetColor(string prop) { return prop == "_Color" ? color : m_props.TryGetValue(prop, out var v) && v is Color c ? c : Color.clear; }
-		public void SetFloat(string prop, float f) { m_props[prop] = f; }
-		public float GetFloat(string prop) { return m_props.TryGetValue(prop, out var v) && v is float f ? f : 0f; }
-		public void SetInt(string prop, int i) { m_props[prop] = (float)i; }
-		public void SetTexture(string prop, Texture t) { if (prop == "_MainTex") mainTexture = t; else m_props[prop] = t; }
-		public Texture GetTexture(string prop) { return prop == "_MainTex" ? mainTexture : m_props.TryGetValue(prop, out var v) ? v as Texture : null; }
-		public void SetVector(string prop, Vector4 v) { m_props[prop] = v; }
-		public bool HasProperty(string prop) { return prop == "_Color" || prop == "_MainTex" || m_props.ContainsKey(prop); }
 	}
 
 	public enum MeshTopology { Triangles = 0, Quads = 2, Lines = 3, LineStrip = 4, Points = 5 }
@@ -136,7 +102,6 @@ namespace UnityEngine
 		public Vector3 min { get { return center - extents; } }
 		public Vector3 max { get { return center + extents; } }
 		public void Encapsulate(Vector3 p) { var mn = Vector3.Min(min, p); var mx = Vector3.Max(max, p); center = (mn + mx) * 0.5f; extents = (mx - mn) * 0.5f; }
-		public bool Contains(Vector3 p) { var a = min; var b = max; return p.x >= a.x && p.y >= a.y && p.z >= a.z && p.x <= b.x && p.y <= b.y && p.z <= b.z; }
 	}
 
 	public sealed class Mesh : Object
@@ -177,34 +142,25 @@ namespace UnityEngine
 			foreach (var v in vertices) b.Encapsulate(v);
 			bounds = b;
 		}
-		public void RecalculateNormals() { }
-		public void Clear() { vertices = new Vector3[0]; normals = new Vector3[0]; uv = new Vector2[0]; triangles = new int[0]; }
 	}
 
 	public class MeshFilter : Component
 	{
 		Mesh m_mesh;
-		public Mesh sharedMesh;
-		public Mesh mesh { get { if (m_mesh == null) m_mesh = sharedMesh != null ? sharedMesh : new Mesh(); return m_mesh; } set { m_mesh = value; sharedMesh = value; } }
+		public Mesh mesh { get { if (m_mesh == null) m_mesh = new Mesh(); return m_mesh; } set { m_mesh = value; } }
 	}
 
 	public class Renderer : Component
 	{
 		Material m_material;
 		public bool enabled = true;
-		public Material[] sharedMaterials = new Material[0];
-		public int sortingOrder;
-		public string sortingLayerName = "Default";
-		public bool isVisible { get { return enabled && gameObject.activeInHierarchy; } }
-		public Material sharedMaterial { get { return sharedMaterials.Length > 0 ? sharedMaterials[0] : null; } set { sharedMaterials = new[] { value }; } }
+		public Material sharedMaterial;
 		/// <summary>This renderer's own copy of its material, made on first use.</summary>
 		public Material material
 		{
 			get { if (m_material == null) m_material = sharedMaterial != null ? new Material(sharedMaterial) : new Material((Shader)null); return m_material; }
 			set { m_material = value; sharedMaterial = value; }
 		}
-		public Material[] materials { get { return new[] { material }; } set { sharedMaterials = value; m_material = value != null && value.Length > 0 ? value[0] : null; } }
-		public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 	}
 
 	public class MeshRenderer : Renderer { }
@@ -212,8 +168,6 @@ namespace UnityEngine
 	public class SkinnedMeshRenderer : Renderer
 	{
 		public Transform[] bones = new Transform[0];
-		public Mesh sharedMesh;
-		public Transform rootBone;
 	}
 
 	public class ParticleSystemRenderer : Renderer
@@ -231,7 +185,6 @@ namespace UnityEngine
 		}
 
 		bool m_playing, m_paused;
-		float m_time;
 		public float duration = 5f;
 		public bool loop = true;
 		public bool playOnAwake = true;
@@ -239,29 +192,18 @@ namespace UnityEngine
 		public float startLifetime = 5f;
 		public float startSpeed = 5f;
 		public float startSize = 1f;
-		public float startRotation;
 		public Color startColor = Color.white;
 		public float gravityModifier;
 		public float playbackSpeed = 1f;
-		public float emissionRate = 10f;
-		public int maxParticles = 1000;
 		public bool isPlaying { get { return m_playing && !m_paused; } }
-		public bool isPaused { get { return m_paused; } }
-		public bool isStopped { get { return !m_playing; } }
-		public bool IsAlive() { return m_playing; }
-		public bool IsAlive(bool withChildren) { return m_playing; }
-		public int particleCount { get { return 0; } }
-		public float time { get { return m_time; } set { m_time = value; } }
 		public void Play() { Play(true); }
-		public void Play(bool withChildren) { m_playing = true; m_paused = false; m_time = 0f; if (withChildren) foreach (var p in Children()) p.Play(false); }
+		public void Play(bool withChildren) { m_playing = true; m_paused = false; if (withChildren) foreach (var p in Children()) p.Play(false); }
 		public void Stop() { Stop(true); }
 		public void Stop(bool withChildren) { m_playing = false; m_paused = false; if (withChildren) foreach (var p in Children()) p.Stop(false); }
 		public void Pause() { Pause(true); }
 		public void Pause(bool withChildren) { m_paused = true; if (withChildren) foreach (var p in Children()) p.Pause(false); }
 		public void Clear() { Clear(true); }
 		public void Clear(bool withChildren) { }
-		public void Simulate(float t) { m_time = t; }
-		public void Emit(int count) { }
 		/// <summary>No particle is alive: nothing is simulated.</summary>
 		public int GetParticles(Particle[] particles) { return 0; }
 		public void SetParticles(Particle[] particles, int size) { }
@@ -356,8 +298,6 @@ namespace UnityEngine
 			color = new Color32((byte)(v >> 24), (byte)(v >> 16), (byte)(v >> 8), (byte)v);
 			return true;
 		}
-		public static string ToHtmlStringRGB(Color c) { Color32 k = c; return string.Format("{0:X2}{1:X2}{2:X2}", k.r, k.g, k.b); }
-		public static string ToHtmlStringRGBA(Color c) { Color32 k = c; return string.Format("{0:X2}{1:X2}{2:X2}{3:X2}", k.r, k.g, k.b, k.a); }
 	}
 
 	public enum FogMode { Linear = 1, Exponential = 2, ExponentialSquared = 3 }
@@ -370,7 +310,6 @@ namespace UnityEngine
 		public static float fogDensity = 0.01f;
 		public static float fogStartDistance;
 		public static float fogEndDistance = 300f;
-		public static Color ambientLight = Color.gray;
 	}
 
 	public sealed class Flare : Object { }

@@ -12,7 +12,7 @@ namespace UnityEngine
 {
 	public static class Resources
 	{
-		static readonly Dictionary<string, Object> s_cache = new Dictionary<string, Object>();
+		static readonly Dictionary<string, List<Object>> s_cache = new Dictionary<string, List<Object>>();
 
 		/// <summary>The folder the asset paths are relative to.</summary>
 		public static string RootDir
@@ -27,15 +27,15 @@ namespace UnityEngine
 		public static Object Load(string path) { return Load(path, typeof(Object)); }
 		public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
 
-		/// <summary>The same asset object for the same path and type, as the engine gives.</summary>
+		/// <summary>The same asset object each time a path is loaded as a type it has, as the engine gives.</summary>
 		public static Object Load(string path, Type type)
 		{
 			if (path == null) return null;
 			type = type ?? typeof(Object);
-			string key = path + "|" + type.FullName;
-			if (s_cache.TryGetValue(key, out var o) && o) return o;
-			o = LoadNew(path, type);
-			if (!ReferenceEquals(o, null)) s_cache[key] = o;
+			if (!s_cache.TryGetValue(path, out var loaded)) s_cache[path] = loaded = new List<Object>();
+			foreach (var a in loaded) if (a && type.IsInstanceOfType(a)) return a;
+			var o = LoadNew(path, type);
+			if (!ReferenceEquals(o, null)) loaded.Add(o);
 			return o;
 		}
 
@@ -129,7 +129,7 @@ namespace UnityEngine
 		static Object Blank(Type type, string name)
 		{
 			if (type == typeof(Texture)) type = typeof(Texture2D);
-			if (type.IsAbstract || type.IsInterface || typeof(TextAsset).IsAssignableFrom(type) && type != typeof(TextAsset)) return null;
+			if (type == typeof(Object) || type.IsAbstract || type.IsInterface || typeof(TextAsset).IsAssignableFrom(type) && type != typeof(TextAsset)) return null;
 			Object o;
 			if (typeof(ScriptableObject).IsAssignableFrom(type)) o = ScriptableObject.CreateInstance(type);
 			else if (type == typeof(Texture2D)) o = new Texture2D(1, 1);

@@ -88,7 +88,14 @@ namespace UnityEngine
 
 		static readonly List<WeakReference<Object>> s_assets = new List<WeakReference<Object>>();
 		/// <summary>Objects outside the scene (textures, clips, mixers, ScriptableObjects, prefab assets), for Resources.FindObjectsOfTypeAll.</summary>
-		internal static void AddAsset(Object o) { s_assets.Add(new WeakReference<Object>(o)); }
+		static int s_pruneAt = 1024;
+		internal static void AddAsset(Object o)
+		{
+			s_assets.Add(new WeakReference<Object>(o));
+			if (s_assets.Count < s_pruneAt) return;
+			s_assets.RemoveAll(w => !w.TryGetTarget(out _));
+			s_pruneAt = s_assets.Count * 2 + 1024;
+		}
 		internal static IEnumerable<Object> Assets()
 		{
 			s_assets.RemoveAll(w => !w.TryGetTarget(out var o) || o.m_destroyed);

@@ -33,16 +33,12 @@ namespace UnityEngine
 		public string url { get; private set; }
 		public bool isDone { get { return m_task.IsCompleted; } }
 		public float progress { get { return isDone ? 1f : 0f; } }
-		public float uploadProgress { get { return isDone ? 1f : 0f; } }
 		public override bool keepWaiting { get { return !isDone; } }
 		public string error { get { return isDone ? m_error : null; } }
 		public byte[] bytes { get { return isDone ? m_bytes : new byte[0]; } }
-		public int bytesDownloaded { get { return bytes.Length; } }
 		public string text { get { return Encoding.UTF8.GetString(bytes); } }
 		/// <summary>Response headers, names upper-cased; "STATUS" holds the status line.</summary>
 		public Dictionary<string, string> responseHeaders { get { return isDone ? m_headers : new Dictionary<string, string>(); } }
-		public Texture2D texture { get { var t = new Texture2D(1, 1); t.LoadImage(bytes); return t; } }
-		public AssetBundle assetBundle { get { return AssetBundle.FromBytes(bytes); } }
 
 		public void Dispose() { m_cancel.Cancel(); }
 
