@@ -150,11 +150,16 @@ namespace UnityEngine
 			return go;
 		}
 
+		/// <summary>A concrete component type that a blank object may be given.</summary>
+		static bool CanAdd(Type type)
+		{
+			return !type.IsAbstract && !type.IsInterface && typeof(Component).IsAssignableFrom(type) && type != typeof(Component)
+				&& type != typeof(Behaviour) && type != typeof(MonoBehaviour) && type != typeof(Transform);
+		}
+
 		internal static Component AddMissing(GameObject go, Type type)
 		{
-			if (type.IsAbstract || type.IsInterface || !typeof(Component).IsAssignableFrom(type) || type == typeof(Component)
-				|| type == typeof(Behaviour) || type == typeof(MonoBehaviour) || go.m_destroyed) return null;
-			return go.AddComponent(type);
+			return CanAdd(type) && !go.m_destroyed ? go.AddComponent(type) : null;
 		}
 
 		internal static Component InChildren(GameObject go, Type type)
@@ -178,7 +183,7 @@ namespace UnityEngine
 					object v = null;
 					if (ft == typeof(GameObject)) v = Child(c.transform, f.Name, depth + 1);
 					else if (ft == typeof(Transform)) v = Child(c.transform, f.Name, depth + 1).transform;
-					else if (typeof(Component).IsAssignableFrom(ft)) { if (!ft.IsAbstract) v = AddMissing(Child(c.transform, f.Name, depth + 1), ft); }
+					else if (typeof(Component).IsAssignableFrom(ft)) { if (CanAdd(ft)) v = Child(c.transform, f.Name, depth + 1).AddComponent(ft); }
 					else if (typeof(Object).IsAssignableFrom(ft)) v = Blank(ft, f.Name);
 					else if (ft == typeof(string)) v = "";
 					else if (ft.IsArray) v = Array.CreateInstance(ft.GetElementType(), 0);
@@ -193,6 +198,16 @@ namespace UnityEngine
 	internal static class AssetJson
 	{
 		internal static Object Load(string file, Type type, string name)
+		{
+			try { return Read(file, type, name); }
+			catch (Exception e) when (e is JsonException || e is FormatException || e is InvalidOperationException || e is ArgumentException || e is OverflowException || e is InvalidCastException)
+			{
+				Debug.LogError("Resources: " + file + ": " + e.Message);
+				return null;
+			}
+		}
+
+		static Object Read(string file, Type type, string name)
 		{
 			using var doc = JsonDocument.Parse(File.ReadAllBytes(file), new JsonDocumentOptions { AllowTrailingCommas = true, CommentHandling = JsonCommentHandling.Skip });
 			var root = doc.RootElement;
@@ -237,7 +252,7 @@ namespace UnityEngine
 		{
 			if (v.ValueKind == JsonValueKind.Null) return type.IsValueType ? Activator.CreateInstance(type) : null;
 			if (type == typeof(string)) return v.ValueKind == JsonValueKind.String ? v.GetString() : v.GetRawText();
-			if (type == typeof(bool)) return v.ValueKind == JsonValueKind.Number ? v.GetDouble() != 0 : v.GetBoolean();
+			if (type == typeof(bool)) return v.ValueKind == JsonValueKind.Number ? v.GetDouble() != 0 : v.ValueKind == JsonValueKind.String ? bool.Parse(v.GetString()) : v.GetBoolean();
 			if (type.IsEnum)
 				return v.ValueKind == JsonValueKind.String ? Enum.Parse(type, v.GetString()) : Enum.ToObject(type, v.GetInt64());
 			if (type.IsPrimitive || type == typeof(decimal))
@@ -263,6 +278,7 @@ namespace UnityEngine
 				foreach (var e in v.EnumerateArray()) l.Add(Value(e, et));
 				return l;
 			}
+			if (type.IsAbstract || type.IsInterface) return null;
 			var o = Activator.CreateInstance(type, true);
 			if (v.ValueKind == JsonValueKind.Object) Fill(o, type, v);
 			return o;

@@ -76,7 +76,7 @@ namespace UnityEngine
 			s_objects.Clear(); s_roots.Clear(); s_coroutines.Clear(); s_endOfFrame.Clear();
 			s_destroyQueue.Clear(); s_keep.Clear(); s_invokes.Clear(); s_assets.Clear(); s_nextFrame.Clear();
 			Resources.ClearCache(); PlayerPrefs.Reload();
-			LastOpenedUrl = null; QuitRequested = false;
+			LastOpenedUrl = null; QuitRequested = false; Random.InitState(0);
 			Time.time = 0f; Time.unscaledTime = 0f; Time.timeSinceLevelLoad = 0f; Time.frameCount = 0; Time.timeScale = 1f;
 		}
 
