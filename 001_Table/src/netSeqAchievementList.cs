@@ -41,6 +41,6 @@ public sealed class netSeqAchievementList : netSequence<bsNetReqAchievementList.
 
     protected override void ErrorHandlingUnique(BaseResultProtocol result)
     {
-        Debug.Log("ErrorHandlingUnique");
+        UnityEngine.Debug.Log("ErrorHandlingUnique");
     }
 }

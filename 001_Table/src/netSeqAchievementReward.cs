@@ -42,6 +42,6 @@ public sealed class netSeqAchievementReward : netSequence<bsNetReqAchievementRew
 
     protected override void ErrorHandlingUnique(BaseResultProtocol result)
     {
-        Debug.Log("ErrorHandlingUnique");
+        UnityEngine.Debug.Log("ErrorHandlingUnique");
     }
 }

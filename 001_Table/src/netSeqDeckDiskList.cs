@@ -32,6 +32,6 @@ public sealed class netSeqDeckDiskList : netSequence<bsNetReqDeckDiskList.Result
 
     protected override void ErrorHandlingUnique(BaseResultProtocol result)
     {
-		Debug.Log("ErrorHandlingUnique");
+		UnityEngine.Debug.Log("ErrorHandlingUnique");
     }
 }

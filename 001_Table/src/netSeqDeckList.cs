@@ -32,6 +32,6 @@ public sealed class netSeqDeckList : netSequence<bsNetReqDeckList.Result>
 
     protected override void ErrorHandlingUnique(BaseResultProtocol result)
     {
-		Debug.Log("ErrorHandlingUnique");
+		UnityEngine.Debug.Log("ErrorHandlingUnique");
     }
 }

@@ -32,6 +32,6 @@ public sealed class netSeqEditDeck : netSequence<bsNetReqEditDeck.Result>
 
     protected override void ErrorHandlingUnique(BaseResultProtocol result)
     {
-		Debug.Log("ErrorHandlingUnique");
+		UnityEngine.Debug.Log("ErrorHandlingUnique");
     }
 }

@@ -34,6 +34,6 @@ public sealed class netSeqEditDeckChara : netSequence<bsNetReqEditDeckChara.Resu
 
     protected override void ErrorHandlingUnique(BaseResultProtocol result)
     {
-		Debug.Log("ErrorHandlingUnique");
+		UnityEngine.Debug.Log("ErrorHandlingUnique");
     }
 }

@@ -31,6 +31,6 @@ public sealed class netSeqEvBattleContinue : netSequence<bsNetReqEvBattleContinu
 
     protected override void ErrorHandlingUnique(BaseResultProtocol result)
     {
-		Debug.Log("ErrorHandlingUnique");
+		UnityEngine.Debug.Log("ErrorHandlingUnique");
     }
 }

@@ -53,6 +53,6 @@ public sealed class netSeqEvBattleEnd : netSequence<bsNetReqEvBattleEnd.Result>
 
     protected override void ErrorHandlingUnique(BaseResultProtocol result)
     {
-		Debug.Log("ErrorHandlingUnique");
+		UnityEngine.Debug.Log("ErrorHandlingUnique");
     }
 }

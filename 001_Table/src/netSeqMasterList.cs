@@ -99,6 +99,6 @@ public sealed class netSeqMasterList : netSequence<bsNetReqMasterList.Result>
 
     protected override void ErrorHandlingUnique(BaseResultProtocol result)
     {
-		Debug.Log("ErrorHandlingUnique");
+		UnityEngine.Debug.Log("ErrorHandlingUnique");
     }
 }

@@ -30,6 +30,6 @@ public sealed class netSeqSetMoveKey : netSequence<bsNetReqSetMoveKey.Result>
 
     protected override void ErrorHandlingUnique(BaseResultProtocol result)
     {
-		Debug.Log("ErrorHandlingUnique");
+		UnityEngine.Debug.Log("ErrorHandlingUnique");
     }
 }

@@ -34,6 +34,6 @@ public sealed class netSeqUnlockSlot : netSequence<bsNetReqUnlockSlot.Result>
 
     protected override void ErrorHandlingUnique(BaseResultProtocol result)
     {
-		Debug.Log("ErrorHandlingUnique");
+		UnityEngine.Debug.Log("ErrorHandlingUnique");
     }
 }

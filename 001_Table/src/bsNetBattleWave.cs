@@ -1,0 +1,6 @@
+/// <summary>
+/// One enemy wave of a battle start reply.
+/// </summary>
+public class bsNetBattleWave
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// One clear bonus of a battle.
+/// </summary>
+public class bsNetClearBonus
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The deck a battle is played with.
+/// </summary>
+public class bsNetDeck
+{
+}

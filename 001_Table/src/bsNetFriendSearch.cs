@@ -1,0 +1,7 @@
+/// <summary>
+/// A player found by search; friend_flg is nonzero when already a friend.
+/// </summary>
+public class bsNetFriendSearch : bsNetFriend
+{
+	public int friend_flg;
+}

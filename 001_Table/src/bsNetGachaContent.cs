@@ -1,0 +1,6 @@
+/// <summary>
+/// One entry of a gacha's contents.
+/// </summary>
+public class bsNetGachaContent
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// One story; step 1 means seen.
+/// </summary>
+public class bsNetStoryStep : bsNetCollection
+{
+}
