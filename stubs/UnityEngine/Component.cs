@@ -54,6 +54,12 @@ namespace UnityEngine
 		}
 		public void GetComponentsInChildren<T>(List<T> results) { results.Clear(); results.AddRange(GetComponentsInChildren<T>(false)); }
 		public void GetComponentsInChildren<T>(bool includeInactive, List<T> results) { results.Clear(); results.AddRange(GetComponentsInChildren<T>(includeInactive)); }
+		public Component GetComponentInParent(Type type)
+		{
+			for (var t = transform; t != null; t = t.parent)
+				foreach (var c in t.gameObject.m_components) if (!c.m_destroyed && type.IsInstanceOfType(c)) return c;
+			return null;
+		}
 		public T GetComponentInParent<T>()
 		{
 			for (var t = transform; t != null; t = t.parent)

@@ -78,6 +78,7 @@ namespace UnityEngine
 		public T[] GetComponentsInChildren<T>() { return transform.GetComponentsInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return transform.GetComponentsInChildren<T>(includeInactive); }
 		public T GetComponentInParent<T>() { return transform.GetComponentInParent<T>(); }
+		public Component GetComponentInParent(Type type) { return transform.GetComponentInParent(type); }
 
 		public void SendMessage(string methodName) { transform.SendMessage(methodName); }
 		public void SendMessage(string methodName, object value) { transform.SendMessage(methodName, value); }

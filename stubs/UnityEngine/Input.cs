@@ -126,6 +126,8 @@ namespace UnityEngine
 		public bool isTrigger;
 	}
 
+	public class Collider2D : Behaviour { }
+
 	public class BoxCollider : Collider
 	{
 		public Vector3 center = Vector3.zero;
