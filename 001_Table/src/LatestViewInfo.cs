@@ -1,5 +1,4 @@
 using System;
-using BestHTTP.JSON;
 
 /// <summary>
 /// お知らせに最後に表示した日付をローカルに保存しておくクラス

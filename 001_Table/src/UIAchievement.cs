@@ -197,6 +197,62 @@ public partial class UIAchievement : UIBase
         listNum = achieveList.Count();
     }
 
+    private void AllAchievementList()
+    {
+        var array = table.GetList().Where(v => v.selfId > 0).ToList();
+        var list = gdUserData.Achievement.AchievementList.ToList();
+
+        achieveList.Clear();
+
+        foreach (var v in list)
+        {
+            // First pass: current levels not yet received (flag 0 or 1).
+            if (v._clearFlg != 2)
+            {
+                var param = array.Find(c => c.achievement_id == v._id && c.level == v._level);
+                achieveList.Add(new KeyValuePair<gdAchievement, Table.AchievementConditionTable.Param>(v, param));
+            }
+        }
+
+        foreach (var v in list)
+        {
+            // Second pass: lower levels as received entries (flag 2), and the current level if
+            // it was received.
+            foreach (var p in array.FindAll(c => c.achievement_id == v._id))
+            {
+                if (p.level > v._level || (p.level == v._level && v._clearFlg != 2))
+                {
+                    continue;
+                }
+
+                gdAchievement data = new gdAchievement(p.achievement_id, p.level, 2, p.cond_value);
+                achieveList.Add(new KeyValuePair<gdAchievement, Table.AchievementConditionTable.Param>(data, p));
+            }
+        }
+
+        achieveList = achieveList.OrderBy(v => v.Value.achievement_id).ToList();
+    }
+
+    private void NotClearAchievementList()
+    {
+        var array = table.GetList().Where(v => v.selfId > 0).ToList();
+        var list = gdUserData.Achievement.AchievementList.ToList();
+
+        achieveList.Clear();
+
+        foreach (var v in list)
+        {
+            // Only current levels not yet achieved (flag 0).
+            if (v._clearFlg == 0)
+            {
+                var param = array.Find(c => c.achievement_id == v._id && c.level == v._level);
+                achieveList.Add(new KeyValuePair<gdAchievement, Table.AchievementConditionTable.Param>(v, param));
+            }
+        }
+
+        achieveList = achieveList.OrderBy(v => v.Value.achievement_id).ToList();
+    }
+
     private void CrearAchievementList()
     {
         var array = table.GetList().Where(v => v.selfId > 0).ToList();

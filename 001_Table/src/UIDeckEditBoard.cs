@@ -181,7 +181,7 @@ public class UIDeckEditBoard : UIBase {
 
 			deckSlots.Add(slot2);
 		}
-		else if (viewMode != UIDeckEditMain.Mode.Normal)
+		else if (viewMode != UIDeckEditMain.Mode.Edit)
 		{
 			t2.gameObject.SetActive(true);
 			UIDeckSlot				slot2= t2.gameObject.AddComponent<UIDeckSlot>();
@@ -210,7 +210,7 @@ public class UIDeckEditBoard : UIBase {
 			Transform button = slotGrid.transform.FindChild ("btn_deck_select");
 			// The board-select button is wired only in Normal mode outside the tutorial. Otherwise
 			// it is hidden.
-			if (viewMode == UIDeckEditMain.Mode.Normal && !gdUserData.Common.TutorialStep.IsTutorial) {
+			if (viewMode == UIDeckEditMain.Mode.Edit && !gdUserData.Common.TutorialStep.IsTutorial) {
 				var uiButton = button.GetComponent<UIButtonEx> ();
 				EventDelegate.Set (uiButton.onClick, () => {
 					onTapBoardSelect.Invoke ();

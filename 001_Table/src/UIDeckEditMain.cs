@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using bsw;
 using Table;
 
 using Random = UnityEngine.Random;
@@ -138,7 +137,7 @@ public partial class UIDeckEditMain : UIBase
 			// and anything that is not PvE is treated as GvE.
 			if (base.ParentView.ViewId == Table.eViewSettingsTable.UIDeckEditView)       { return Mode.Edit; }
 			if (base.ParentView.ViewId == Table.eViewSettingsTable.UIDeckBoardSelectView){ return Mode.Select; }
-			if (gdOutGame.Instance.QuestList.mode == QuestListHelper.EditMode.PvE)       { return Mode.PvE; }
+			if (gdOutGame.Instance.QuestList.mode == gdOutGameQuestContainer.GameMode.PvE)       { return Mode.PvE; }
 			
 			return Mode.GvE;
 		}
@@ -788,6 +787,50 @@ public partial class UIDeckEditMain : UIBase
 		if( CheckOfOnSaving() == false ){ return; }
 		
 		StartCoroutine(SaveCoroutine(savedCallback));
+	}
+
+	private IEnumerator SaveCoroutine(Action savedCallback)
+	{
+		// The edit buffer is sent as it stands, and becomes the committed formation only once the
+		// server accepted it.
+		var editDeckCharaList = new List<bsReqEditDeckChara>();
+		foreach (var form in bsSingleton<gdUserData>.Instance.DeckDisk.StartEditMode())
+		{
+			var editDeckChara = new bsReqEditDeckChara();
+			editDeckChara.deck_no = form._idx + 1;
+			editDeckChara.deck_set = new List<bsReqDeckSet>();
+			foreach (var s in form._disk.slots.GetSlots())
+			{
+				// Slot 14 is the friend's slot, which is not part of the user's deck.
+				if (s.idx >= 14) continue;
+
+				var deckSet = new bsReqDeckSet();
+				deckSet.disk_no = s.idx;
+				deckSet.user_chara_id = s.CharaId;
+				editDeckChara.deck_set.Add(deckSet);
+			}
+			editDeckCharaList.Add(editDeckChara);
+		}
+
+		var success = false;
+		yield return StartCoroutine(new netSeqEditDeckChara((result) => (success = true), FormIdxNet, editDeckCharaList));
+		if (!success) yield break;
+
+		bsSingleton<gdUserData>.Instance.DeckDisk.ApplyEditResult();
+		UpdateButtonState();
+
+		// In the deck edit tutorial the save ends the step, and the unit enhance step starts from
+		// the unit top view.
+		if (Tutorial.IsTutorial && Tutorial.nowStep == gdTutorialStep.Step.DECK_EDIT)
+		{
+			UITutorialArrow.Clear();
+			yield return StartCoroutine(Tutorial.Next((result) => { Tutorial.StepSequence = gdTutorialStep.SeqNo.UnitEnhance_1; return true; }));
+			ViewHolder.ChangeView(eViewSettingsTable.UIUnitTopView);
+			yield break;
+		}
+
+		UIDialogHolder.Open(eDialogDataTable.DECKEDIT_SAVE, null, 252);
+		if (savedCallback != null) { savedCallback(); }
 	}
 
 	private bool CheckOfOnSaving()

@@ -84,7 +84,7 @@ public class UIDeckEditUnit : UITexButton
 		draggingUnit.onChangeContainer = OnChangeContainer;
 
 		// Dragging is allowed only in edit view mode and outside the tutorial.
-		draggingUnit.enabled = (UIDeckEditMain.Instance.viewMode == UIDeckEditMain.ViewMode.Edit) && !gdUserData.Common.TutorialStep.IsTutorial;
+		draggingUnit.enabled = (UIDeckEditMain.Instance.viewMode == UIDeckEditMain.Mode.Edit) && !gdUserData.Common.TutorialStep.IsTutorial;
 
 		iconTex.mainTexture = null;
 	}

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using VelneRoConstants;
 
 /// <summary>
 /// A modal built from the DialogData row dialogDataId. That row is read in OnStart, so the ID must

@@ -33,15 +33,15 @@ public class UIDialogHolder : MonoBehaviour
 		}
 
 		/// <summary>
-		/// The two-argument form is left/right with no center button.
+		/// The two-argument form is left/right with no center button: left is no, right is yes.
 		/// </summary>
-		public DialogCallback(UIDialog.OnTapButton left, UIDialog.OnTapButton right)
-			: this(null, left, right)
+		public DialogCallback(UIDialog.OnTapButton noAct = null, UIDialog.OnTapButton yesAct = null)
+			: this(null, noAct, yesAct)
 		{
 		}
 
-		public DialogCallback(UIDialog.OnTapButton center)
-			: this(center, null, null)
+		public DialogCallback(UIDialog.OnTapButton onOk)
+			: this(onOk, null, null)
 		{
 		}
 

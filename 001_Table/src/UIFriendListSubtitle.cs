@@ -42,7 +42,7 @@ public class UIFriendListSubtitle : UISubtitle
 	protected override void OnAwake()
 	{
 		base.OnAwake();
-		this.nextSort.text = this.cmnTableString.GetDescription(Table.eDescriptionTable.PG_SORTBUTTON);
+		this.nextSort.text = cmnTableString.GetDescription(Table.eDescriptionTable.PG_SORTBUTTON);
 	}
 
 	protected override void OnStart()

@@ -75,7 +75,7 @@ public class UIFriendScroll : UIBase
 		// destroyed, so only the Ex component scrolls. Reversing the two steps would lose the
 		// settings.
 		this.scrollEx.CopyFromScrollView(this.scroll);
-		this.cmnUtilities.SetScrollPower(this.scrollEx);
+		cmnUtilities.SetScrollPower(this.scrollEx);
 		UnityEngine.Object.DestroyImmediate(this.scroll);
 	}
 
@@ -104,8 +104,8 @@ public class UIFriendScroll : UIBase
 		Transform transform = this.grid.transform;
 		for (int i = 0; i < this.ListMaxNum; i++)
 		{
-			GameObject gameObject = this.cmnUIUtility.CreatePrefab(Table.eResourceTable.cmn_list_parts_01, false, gdResource.SCOPE.SCENE);
-			this.cmnUtilities.InitGameObject(gameObject, transform);
+			GameObject gameObject = cmnUIUtility.CreatePrefab(Table.eResourceTable.cmn_list_parts_01, false, gdResource.SCOPE.SCENE);
+			cmnUtilities.InitGameObject(gameObject, transform);
 			gameObject.name = string.Format("friend_item{0:D2}", i);
 		}
 	}
@@ -156,8 +156,8 @@ public class UIFriendScroll : UIBase
 		{
 			return;
 		}
-		GameObject gameObject = this.cmnUIUtility.CreatePrefab(Table.eResourceTable.cmn_list_parts_null, false, gdResource.SCOPE.SCENE);
-		this.cmnUtilities.InitGameObject(gameObject, this.grid.transform);
+		GameObject gameObject = cmnUIUtility.CreatePrefab(Table.eResourceTable.cmn_list_parts_null, false, gdResource.SCOPE.SCENE);
+		cmnUtilities.InitGameObject(gameObject, this.grid.transform);
 		gameObject.name = string.Format("cmn_list_parts_null_last", new object[0]);
 		this._nullObj = gameObject;
 	}

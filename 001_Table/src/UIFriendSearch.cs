@@ -81,7 +81,7 @@ public class UIFriendSearch : UIBase
 	public void OnTapSearchBtn()
 	{
 		// An empty code opens a dialog and sends no request.
-		this.searchID = this.cmnUtilities.GetStringEnable(this.inputText.text);
+		this.searchID = cmnUtilities.GetStringEnable(this.inputText.text);
 		if (string.IsNullOrEmpty(this.searchID))
 		{
 			UIDialogHolder.Open(Table.eDialogDataTable.FRIEND_SEARCH_EMPTY, (UIDialogHolder.DialogCallback)null, 252);

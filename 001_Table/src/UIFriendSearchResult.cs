@@ -40,9 +40,9 @@ public class UIFriendSearchResult : UIFriendScroll
 
 	private void CreateSubtitle()
 	{
-		GameObject gameObject = this.cmnUIUtility.CreatePrefab(Table.eResourceTable.ui_cmn_sub_title_win, false, gdResource.SCOPE.SCENE);
+		GameObject gameObject = cmnUIUtility.CreatePrefab(Table.eResourceTable.ui_cmn_sub_title_win, false, gdResource.SCOPE.SCENE);
 		gameObject.name = "ui_cmn_sub_title_win";
-		this.cmnUtilities.InitGameObject(gameObject, this.transform);
+		cmnUtilities.InitGameObject(gameObject, this.transform);
 		UISubtitleText uISubtitleText = gameObject.AddComponent<UISubtitleText>();
 		uISubtitleText.SetTitle("プレイヤーが見つかりました");
 	}

@@ -1,4 +1,3 @@
-using bsSingleton;
 using UnityEngine;
 
 /// <summary>

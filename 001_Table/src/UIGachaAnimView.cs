@@ -1,4 +1,3 @@
-using bsSingleton;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -36,8 +35,8 @@ public abstract class UIGachaAnimViewBaseBase : UIView {
 
 	protected override void OnUnloadEnd() {
 		// Both the 3D animation and its 2D UI are destroyed together on unload.
-		Destroy( _animObj );
-		Destroy( _uiObj );
+		GameObject.Destroy( _animObj );
+		GameObject.Destroy( _uiObj );
 
 		// 復帰点を指定する
 		while( Holder.PeekViewHistory() as UIGachaTopView == null ) {
@@ -67,11 +66,11 @@ public abstract class UIGachaAnimViewBase<T> : UIGachaAnimViewBaseBase where T :
 	/// </summary>
 	protected override void OnStart() {
 		NativeLog.nPrintD( "GachaAnimView instantiate直前" );
-		_animObj = Instantiate( _animPrefab ) as GameObject;
+		_animObj = GameObject.Instantiate( _animPrefab ) as GameObject;
 		NativeLog.nPrintD( "GachaAnimView instantiate成功" );
 
 		NativeLog.nPrintD( "GachaUI instantiate直前" );
-		_uiObj = Instantiate( _uiPrefab ) as GameObject;
+		_uiObj = GameObject.Instantiate( _uiPrefab ) as GameObject;
 		cmnUtilities.InitGameObject( _uiObj, cmnUIManager.Cam2d.transform );
 		NativeLog.nPrintD( "GachaUI instantiate成功" );
 

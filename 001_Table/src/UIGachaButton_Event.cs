@@ -1,5 +1,4 @@
 using UnityEngine;
-using UniRx;
 
 /// <summary>
 /// イベントガチャを引く時に使用する部品

@@ -1,4 +1,3 @@
-using bsSingleton;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -98,7 +97,7 @@ public class UIHomeView : UIView {
 
 	private void UnloadBackground() {
 		for( int i = bgResources.Count() - 1; i >= 0; i-- ) {
-			Destroy( bgResources[i] );
+			GameObject.Destroy( bgResources[i] );
 		}
 		bgResources.Clear();
 	}
@@ -160,12 +159,12 @@ public class UIHomeView : UIView {
 		UnloadBackground();
 
 		//	背景データ
-		Table.BattleBackGroundTable.Param bg = bsSingleton.bsSingleton<gdTable>.Instance.BattleBackGround.Item( gdUserData.Common.HomeBackgroundId );
+		Table.BattleBackGroundTable.Param bg = bsSingleton<gdTable>.Instance.BattleBackGround.Item( gdUserData.Common.HomeBackgroundId );
 
 		// 無いのはNULLなので回避
 		if( bg == null || bg.delete_flg != 0 || bg.selfId == Table.eBattleBackGroundTable.NULL ) {
 			// Unknown, deleted or NULL home backgrounds fall back to BATTLE_BG000.
-			bg = bsSingleton.bsSingleton<gdTable>.Instance.BattleBackGround.Item( Table.eBattleBackGroundTable.BATTLE_BG000 );
+			bg = bsSingleton<gdTable>.Instance.BattleBackGround.Item( Table.eBattleBackGroundTable.BATTLE_BG000 );
 		}
 
 		Table.HomeBackgroundTable.Param homeBg = bsSingleton<gdTable>.Instance.HomeBG.Item( bg.selfId );
@@ -213,7 +212,7 @@ public class UIHomeView : UIView {
 
 		foreach( var routine in routines ) {
 			// ルーチンを回しきったのでインスタンスを生成
-			var obj = Instantiate( routine.Value.Current as GameObject ) as GameObject;
+			var obj = GameObject.Instantiate( routine.Value.Current as GameObject ) as GameObject;
 			cmnUtilities.InitGameObject( obj, _cam3d.transform );
 			obj.name = routine.Key.ToString();
 			// Base position is (0, -1.5, 20) under the 3D camera, plus the offset. For example,
@@ -231,7 +230,7 @@ public class UIHomeView : UIView {
 
 			bgResources.Add( obj );
 
-			Destroy( routine.Value.Current as GameObject );
+			GameObject.Destroy( routine.Value.Current as GameObject );
 		}
 	}
 
@@ -291,10 +290,10 @@ public class UIHomeView : UIView {
 
 	// イメージエフェクトON
 	private void SetImageEffect( Table.BattleBackGroundTable.Param battleBG ) {
-		gdUserDataOption.GRAPHIC graphicOption = bsSingleton.bsSingleton<gdUserData>.Instance.Option.Graphic;
+		gdUserDataOption.GRAPHIC graphicOption = bsSingleton<gdUserData>.Instance.Option.Graphic;
 
 		// フォグ
-		Table.FogTable.Param fogParam = bsSingleton.bsSingleton<gdTable>.Instance.Fog.Item( battleBG.fog_g );
+		Table.FogTable.Param fogParam = bsSingleton<gdTable>.Instance.Fog.Item( battleBG.fog_g );
 
 		SetFogParam( fogParam );
 	}

@@ -1,5 +1,4 @@
 using UnityEngine;
-using gdOutGameQuest = gdOutGame.QuestList.Quest;
 using System.Collections;
 using System;
 using System.Collections.Generic;
@@ -176,7 +175,7 @@ public partial class UIQuest_Details : UIBase
 		rankExp._finishExp =  gdUserData.General.Exp + ( isFirstQuest ? _questData.Master.first_rank_exp : _questData.Master.rank_exp );
 		// The NULL row and deleted rows are dropped, so the exp table indices follow only the live
 		// ranks in table order.
-		rankExp._expTable = bsSingleton<gdTable>.Instance.PlayerRank.EnumerateNum().Where( v => v.selfId != Table.ePlayerRankTable.NULL && v.delete_flg == 0 ).Select( v => v.exp ).ToArray();
+		rankExp._expTable = bsSingleton<gdTable>.Instance.PlayerRank.EnumerateNum().Where( v => v.selfId != Table.ePlayerRankTable.NULL && v.delete_flg == 0 ).Select( v => (long)v.exp ).ToArray();
 		_rankGauge = new ExpGauge( _firstTF.FindChild( "rank_win" ) , rankExp );
 
 		// The -1 argument selects which deck's disk gains the deck experience shown in the level

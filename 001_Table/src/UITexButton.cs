@@ -1,5 +1,4 @@
 using UnityEngine;
-using Defines;
 using System.Collections.Generic;
 
 public class UITexButton : UIBase

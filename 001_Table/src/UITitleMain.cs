@@ -239,7 +239,7 @@ public class UITitleMain : UIBase
 		}
 
 		// マスター一覧.
-		yield return base.StartCoroutine(new netSeqMasterList(callback: (result) => { return true; }, bIsJsonLoad: true));
+		yield return base.StartCoroutine(new netSeqMasterList(callback: (result) => { return true; }, isTitle: true));
 
 		// マスターデータの更新した後に行う処理.
 		Table.Util.UpdateAfterMasterDL();
@@ -271,7 +271,7 @@ public class UITitleMain : UIBase
 			for (int i = 0; i < 15; ++i)
 			{
 				bool success = false;
-				yield return base.StartCoroutine(new netSeqChatWord(callback: (result) => { success = true; return true; }, _Page: (i + 1), _Chat: cmnTableString.GetDescription(eDescriptionTable.DEFAULT_CHATWORD_000 + i)));
+				yield return base.StartCoroutine(new netSeqChatWord(callback: (result) => { success = true; return true; }, wordNo: (i + 1), word: cmnTableString.GetDescription(eDescriptionTable.DEFAULT_CHATWORD_000 + i)));
 				if (success == false)
 				{
 					yield break;
@@ -293,7 +293,7 @@ public class UITitleMain : UIBase
 			yield return base.StartCoroutine(new netSeqCharaList(callback: Callback_CharaList));
 
 			// アイテム一覧
-			yield return base.StartCoroutine(new netSeqItemList(callback: Callback_ItemList, _containFlag: 0));
+			yield return base.StartCoroutine(new netSeqItemList(callback: Callback_ItemList, category_id: 0));
 
 			// ディスク一覧
 			yield return base.StartCoroutine(new netSeqDeckDiskList(callback: Callback_DeckDiskList));
@@ -633,12 +633,12 @@ public class UITitleMain : UIBase
 		bool isFormattion = false;
 
 		//5つの編成から.
-		int deckMax = gdUserData.DeckDisk.DeckFormation.Count;
+		int deckMax = bsSingleton<gdUserData>.Instance.DeckDisk.DeckFormation.Count;
 
 		//編成が一つでも入っていたらとりあえずどれか1つにいれなおしリクエスト.
 		for (int i = 0; i < deckMax; ++i)
 		{
-			yield return base.StartCoroutine(new netSeqEditDeck(callback: (bsNetReqEditDeck.Result result) => { return isFormattion = true; }, _user_deck_disk_id: gdUserData.DeckDisk.DeckDisk.First().Value.id, _deck_count: i + 1));
+			yield return base.StartCoroutine(new netSeqEditDeck(callback: (bsNetReqEditDeck.Result result) => { return isFormattion = true; }, userDeckDiskId: bsSingleton<gdUserData>.Instance.DeckDisk.DeckDisk.First().Value.id, diskNo: i + 1));
 		}
 
 		if (isFormattion == true)
@@ -649,7 +649,7 @@ public class UITitleMain : UIBase
 			List<bsReqEditDeckChara> editDeckCharaList = new List<bsReqEditDeckChara>();
 
 			//{x}番の編成をとってくる
-			foreach (var x in gdUserData.DeckDisk.DeckFormation)
+			foreach (var x in bsSingleton<gdUserData>.Instance.DeckDisk.DeckFormation)
 			{
 				//送る2
 				bsReqEditDeckChara editDeckChara = new bsReqEditDeckChara();
@@ -681,7 +681,7 @@ public class UITitleMain : UIBase
 			#endregion
 
 			//デッキの編集.
-			yield return base.StartCoroutine(new netSeqEditDeckChara(callback: (bsNetReqEditDeckChara.Result result) => { return true; }, _mode: 1, _deckCharaList: editDeckCharaList));
+			yield return base.StartCoroutine(new netSeqEditDeckChara(callback: (bsNetReqEditDeckChara.Result result) => { return true; }, currentDeckNo: 1, setDeckList: editDeckCharaList));
 		}
 	}
 
@@ -714,7 +714,7 @@ public class UITitleMain : UIBase
 
 				return true;
 			},
-			list: dlGroup
+			downloadGroup: dlGroup
 		));
 
 		// マニフェストの読み込み

@@ -186,7 +186,7 @@ public class UIUnitEvolutionMain : UIBase
 		
 		// Cleared first so the previous unit's image is not shown while the new texture loads.
 		_chrTex.mainTexture = null;
-		StartCoroutine (cmnUtilities.WaitResourceAsync (target.resourceId.tex2df_resource_id, (tex) => {
+		StartCoroutine (cmnUtilities.WaitResourceAsync<Texture> (target.resourceId.tex2df_resource_id, (tex) => {
 			_chrTex.mainTexture = tex;
 			var v = bsSingleton<gdTable>.Instance.ImageOffset.EnumerateNum ().FirstOrDefault (
 				        (x) => x.type == Table.eImageOffsetTable_OffsetType.ENHANCE_EVOLVE && x.resource_set_id == target.master.chara_resouce_set_id);
@@ -353,7 +353,7 @@ public class UIUnitEvolutionMain : UIBase
 			_useGold.text = "[ff0000]" + _useGold.text;
 			EventDelegate.Set (_btn01.onClick, delegate() {
 				// ゴールド不足ダイアログ
-				UIDialogHolder.Open (Table.eDialogDataTable.ENHANCE_SHORTOFGOLD, null);
+				UIDialogHolder.Open (Table.eDialogDataTable.ENHANCE_SHORTOFGOLD);
 			});
 		} else {
 			EventDelegate.Set (_btn01.onClick, delegate() {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UniLinq;
-using Language.Lang;
 
 public class gdChatWord {
 	private Dictionary<int, string> _wordList;

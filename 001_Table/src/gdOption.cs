@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using UniLinq;
-using BestHTTP.JSON;
 
 public class gdOption {
 	private Dictionary<int, int> _optionList;

@@ -5,7 +5,6 @@ using System.Timers;
 
 using UnityEngine;
 
-using MiniJSON;
 
 /// <summary>
 /// DateTimeWrap

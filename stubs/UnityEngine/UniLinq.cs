@@ -52,6 +52,9 @@ namespace UniLinq
 		public static IEnumerable<T> Take<T>(this IEnumerable<T> source, int count) { return L.Take(source, count); }
 		public static IEnumerable<T> Distinct<T>(this IEnumerable<T> source) { return L.Distinct(source); }
 		public static IEnumerable<T> Distinct<T>(this IEnumerable<T> source, IEqualityComparer<T> comparer) { return L.Distinct(source, comparer); }
+		public static IEnumerable<T> Reverse<T>(this IEnumerable<T> source) { return L.Reverse(source); }
+		// an array overload too, or an array's Reverse() would bind to the in-place span Reverse
+		public static IEnumerable<T> Reverse<T>(this T[] source) { return L.Reverse(source); }
 		public static IEnumerable<T> Except<T>(this IEnumerable<T> first, IEnumerable<T> second) { return L.Except(first, second); }
 
 		public static T Max<T>(this IEnumerable<T> source) { return L.Max(source); }
