@@ -217,6 +217,36 @@ partial class UIEffectPlayer : MonoBehaviour
 	}
 
 	/// <summary>
+	/// エフェクトを取得し、無ければ生成する（自動再生用）。
+	/// Unlike GetEffectObject, effect and effectObject are left alone: these effects are tracked
+	/// only in playList, so isPlaying and Play's single slot do not see them. A cached object
+	/// without a T gets one added.
+	/// </summary>
+	private T GetEffectObjectAuto<T>(int resId) where T : BattleUIEffect
+	{
+		GameObject obj;
+		if (effectBuff.TryGetValue(resId, out obj))
+		{
+			obj.SetActive(true);
+		}
+		else
+		{
+			obj = cmnUIUtility.CreatePrefab(resId, false, gdResource.SCOPE.SCENE);
+			obj.transform.SetParent(uiEffectHolder.transform);
+			obj.transform.localScale = Vector3.one;
+			obj.transform.localPosition = Vector3.zero;
+			effectBuff.Add(resId, obj);
+		}
+
+		T component = obj.GetComponent<T>();
+		if (component == null)
+		{
+			component = obj.AddComponent<T>();
+		}
+		return component;
+	}
+
+	/// <summary>
 	/// local.Play()をする。local.isFinishedを見れば終了判定が出来る
 	/// </summary>
 	private void InternalPlay()

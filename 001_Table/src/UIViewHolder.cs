@@ -385,8 +385,22 @@ public partial class UIViewHolder : MonoBehaviour
 		string path = rp.path;
 		
 		NativeLog.nPrintI("Load Components. " + path + " to " + res.component);
+		// A sequential resident (go == null) was attached by its GetComponentIEnumerator already.
+		if(go == null) return;
 		go.AddComponent(System.Type.GetType(res.component));
         residentStore.Add(res.resId, go);
+	}
+
+	/// <summary>
+	/// A sequential resident: it waits one frame, then gets its component and enters
+	/// residentStore as LoadCompletion does for a parallel one.
+	/// </summary>
+	IEnumerator GetComponentIEnumerator(GameObject go, Table.ViewResourceTable.Param res)
+	{
+		yield return null;
+
+		go.AddComponent(System.Type.GetType(res.component));
+		residentStore.Add(res.resId, go);
 	}
 	
 	Dictionary<int, UIView.RestoreData> restoreData = new Dictionary<int, UIView.RestoreData>();

@@ -50,7 +50,7 @@ public class cmnUIPopupManager
 
     public static IEnumerator SequenceRoutine(int groupId, System.Action<bool> onSeqEnd) {
 
-        var popupList = bsSingleton<gdTable>.Instance.Tutorial.EnumerateNum()
+        var popupList = bsSingleton<gdTable>.Instance.TutorialPopup.EnumerateNum()
             .Where(p => p.group_id == groupId)
             .OrderBy(p => p.order);
 
@@ -72,17 +72,9 @@ public class cmnUIPopupManager
                     yield break;
             }
             
-            string flag = popup.tutorial_flag.ToString();
             // Each popup is reported complete as soon as it closes, so an interrupted sequence
             // resumes from the next popup.
-            bsSingleton<bsNetManager>.Instance.requestTutorialStep(
-                executeComplete: (res) => { return true; }
-                , tutorial_name: new int[2] { popup.tutorial_chunk_id, popup.tutorial_id }
-                , index: 2
-                , arg0: popup.tutorial_id
-                , arg1: flag
-                , arg2: "COMPLETE"
-            );
+            bsCoroutine.StartCoroutine(new netSeqTutorialStep((res) => { return true; }, new List<int> { popup.tutorial_id }));
         }
 
         if (onSeqEnd != null) onSeqEnd(true);

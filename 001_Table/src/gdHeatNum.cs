@@ -95,6 +95,20 @@ public class gdHeatNum
 		return colors[idx];
 	}
 
+	/// <summary>
+	/// The card numbers whose rate is above 1.0 (above 1000 raw), in slot order 0 (JK) to 13 (K),
+	/// each followed by a space, e.g. "Ⓐ ⑦ Ⓚ ". Slot 14 mirrors slot 0 and is not listed again.
+	/// </summary>
+	public string CreateSettingNumberText() {
+		string text = string.Empty;
+		for (int i = 0; i < settingNumbers.Length; i++) {
+			if (_heatRateRaw[i] > FIXED_DIV) {
+				text += settingNumbers[i];
+			}
+		}
+		return text;
+	}
+
 	//0P   ブースト
 	//1P   フィールド
 	//2P   フィールド

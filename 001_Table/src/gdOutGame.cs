@@ -14,7 +14,7 @@ public class gdOutGame
 	{
 		get
 		{
-			// Created on first access; all five sub-containers are built once, in the private
+			// Created on first access; all six sub-containers are built once, in the private
 			// constructor.
 			return _instance ?? (_instance = new gdOutGame());
 		}
@@ -30,6 +30,9 @@ public class gdOutGame
 
 	public gdOutGameGacha Gacha { get; private set; }
 
+	/// <summary>The quest map's quests, worlds and events.</summary>
+	public gdOutGameWorldMap WorldMap { get; private set; }
+
 	private gdOutGame()
 	{
 		QuestList	= new gdOutGameQuestContainer();
@@ -37,6 +40,7 @@ public class gdOutGame
 		Enhance		= new gdOutGameEnhance();
 		Evolution	= new gdOutGameEvolution();
 		Gacha		= new gdOutGameGacha();
+		WorldMap	= new gdOutGameWorldMap();
 	}
 
 	/// <summary>

@@ -139,6 +139,14 @@ namespace Table
 			if( index < 0 || listParam.Count <= index ) { NativeLog.nPrintE( "インデックスが範囲外 listParam:" + index); return null; }
 			return listParam[ index ];
 		}
+		/// <summary>
+		/// パラメーター参照 (Item と同じ)
+		/// </summary>
+		[System.Runtime.CompilerServices.IndexerName("Index")]	// Item is the method above
+		public Param this[int index]
+		{
+			get { return Item(index); }
+		}
 
 		/// <summary>
 		/// Returns the live list, so changes made by the caller alter the table's contents

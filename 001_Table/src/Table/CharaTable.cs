@@ -577,6 +577,14 @@ public  sealed class CharaTable : UnityEngine.ScriptableObject
                 return listParam[index];
         } 
         /// <summary>
+        /// パラメーター参照 (Item と同じ)
+        /// </summary>
+        [System.Runtime.CompilerServices.IndexerName("Index")]	// Item is the method above
+        public Param this[int index]
+        {
+                get { return Item(index); }
+        }
+        /// <summary>
         /// This returns the live list rather than a copy. Changes made by the caller affect every
         /// later read, and the next CopyFrom clears it.
         /// </summary>

@@ -418,6 +418,14 @@ public sealed class ConstantPropertyTable : ScriptableObject
 		}
 		return listParam[index];
     }
+    /// <summary>
+    /// パラメーター参照 (Item と同じ)
+    /// </summary>
+    [System.Runtime.CompilerServices.IndexerName("Index")]	// Item is the method above
+    public ConstantPropertyTable.Param this[int index]
+    {
+    	get { return Item(index); }
+    }
 
     //リストを取得
     public List<ConstantPropertyTable.Param> GetList()

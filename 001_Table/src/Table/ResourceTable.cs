@@ -280,6 +280,14 @@ public class ParamSeri
 		}
 		return listParam[index];
 	}
+	/// <summary>
+	/// パラメーター参照 (Item と同じ)
+	/// </summary>
+	[System.Runtime.CompilerServices.IndexerName("Index")]	// Item is the method above
+	public Param this[int index]
+	{
+		get { return Item(index); }
+	}
 	
 	/// <summary>
 	/// 要素のリストを取り出す

@@ -119,6 +119,20 @@ namespace Table {
 			public virtual string insert_date { get { return Util.ConvProxyChar(this.data.insert_date); } }
 			public virtual string update_date { get { return Util.ConvProxyChar(this.data.update_date); } }
 			public virtual int selfId { get { return this.data.selfId; } }
+			/// <summary>
+			/// The rows have no type column: every popup is a dialog, the only eTutorialType.
+			/// </summary>
+			public virtual int type { get { return (int)eTutorialType.DIALOG; } }
+			/// <summary>
+			/// The tutorial step the popup completes: that of its group (TutorialPopupGroupTable),
+			/// which IsAlreadyDisplayed checks; 0 when the group has no row.
+			/// </summary>
+			public virtual int tutorial_id {
+				get {
+					TutorialPopupGroupTable.Param group = bsSingleton<gdTable>.Instance.TutorialPopupGroup.Item(this.group_id);
+					return group == null ? 0 : group.tutorial_id;
+				}
+			}
 
 			/// <summary>
 			/// Makes "if (param)" equivalent to a null check.

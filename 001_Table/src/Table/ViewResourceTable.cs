@@ -70,6 +70,16 @@ public sealed class ViewResourceTable : ScriptableObject
 		public virtual sbyte defaultEnabled { get { return data.defaultEnabled; } }
 		public virtual sbyte delete_flg { get { return data.delete_flg; } }
 		public virtual int selfId { get { return data.selfId; } }
+		/// <summary>
+		/// The row has no loading mode of its own: it is that of its view (the parent table,
+		/// ViewSettingsTable), PARALLEL when the view has no settings row.
+		/// </summary>
+		public virtual int loadingMode {
+			get {
+				ViewSettingsTable.Param view = bsSingleton<gdTable>.Instance.ViewSettings.Item( ViewId );
+				return view == null ? eViewSettingsTable_LoadingMode.PARALLEL : view.loadingMode;
+			}
+		}
 
 
 		public Param() {

@@ -138,6 +138,14 @@ public sealed class ViewSettingsTable : ScriptableObject
 		}
 		return listParam[index];
 	}
+	/// <summary>
+	/// パラメーター参照 (Item と同じ)
+	/// </summary>
+	[System.Runtime.CompilerServices.IndexerName("Index")]	// Item is the method above
+	public Param this[int index]
+	{
+		get { return Item(index); }
+	}
 
 	/// <summary>
 	/// Returns the inner list by reference.

@@ -5,6 +5,18 @@ namespace Table
 	public sealed partial class eAssetBundleTable
 	{
 		/// <summary>
+		/// Row 0: no asset bundle. A resource whose asset_bundle_id is NONE loads from Resources,
+		/// any other id loads from its downloaded bundle.
+		/// </summary>
+		public static Int32 NONE
+		{
+			get
+			{
+				return 0;
+			}
+		}
+
+		/// <summary>
 		/// Every property here is a static getter with no backing field that returns a fixed
 		/// number. Reading one has no side effects, and the order of reads never matters. Across
 		/// this file the numbers rise by exactly one per property in declaration order, with no
