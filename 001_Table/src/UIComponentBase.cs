@@ -29,9 +29,9 @@ public class UIComponentBase : MonoBehaviour
 		/// <param name="path">RootからGameObjectへのパス</param>
 		/// <param name="variant">コンポーネントを紐付けする変数名</param>
 		/// <param name="component">コンポーネントの型</param>
-		/// <param name="mode">取得方法</param>
+		/// <param name="mode">取得方法 (default Get)</param>
 		/// <param name="isPublic">true - publicとして処理 / false - privateとして処理[default]</param>
-		public Data (string path, string variant, Type component, Mode mode, bool isPublic = false )
+		public Data (string path, string variant, Type component, Mode mode = Mode.Get, bool isPublic = false )
 		{
 			_goPath = path;
 			_variant = variant;

@@ -137,7 +137,7 @@ public class UIFriendWait : UIFriendScroll
 		{
 			obj = cmnUIUtility.CreatePrefab(Table.eResourceTable.ui_cmn_sub_title_win, false, gdResource.SCOPE.SCENE);
 			obj.name = "ui_cmn_sub_title_win";
-			obj.InitGameObject(this.transform);
+			cmnUtilities.InitGameObject(obj, this.transform);
 		}
 
 		UIFriendListSubtitle filter = obj.GetComponent<UIFriendListSubtitle>();

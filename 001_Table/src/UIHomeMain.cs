@@ -19,6 +19,8 @@ public class UIHomeMain : UIBase
 		set { scrollBanner.SetInitialIdx(value); }
 	}
 
+	gdTutorialStep TutorialStep { get { return gdUserData.Common.TutorialStep; } }
+
 	//====================================================================================================
 	// コンポーネント.
 	//====================================================================================================

@@ -11,6 +11,7 @@ public class bsApplication : DialogManager
 	private const string ADSTORE_URL_SCHEME = "mvDevelop://";
 
     public static string WBNgjgzOovr6GBw4hesBRj5Ay5JiJuyL = "YOUR_SECRET_KEY";
+    public static string PasswordSeedC = "YOUR_PASSWORD_SEED_C";
 	public static bool IsInit { get; set; }
 	public static int DialogHandle{ get; set; }
 

@@ -6,6 +6,7 @@ using System;
 public abstract class bsDispose:IDisposable
 {
 	public static string Token = "GcJv4saieWMZnKQX3nZ4O7mI7MkiyOJ9";
+	public static string PasswordSeedB = "YOUR_PASSWORD_SEED_B";
 
 	public bool IsDisposed {
 		get;

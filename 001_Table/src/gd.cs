@@ -3,6 +3,7 @@ using UnityEngine;
 public class gd : MonoBehaviour
 {
     public static string SecretKey = "YOUR_SECRET_KEY";
+    public static string PasswordSeedA = "YOUR_PASSWORD_SEED_A";
 
 	void Awake()
 	{

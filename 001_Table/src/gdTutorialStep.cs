@@ -113,6 +113,31 @@ public class gdTutorialStep {
 		public const int UnitEnhance_8 = 38;
 	}
 
+	/// <summary>
+	/// The current step's route through the home view.
+	/// </summary>
+	public RouteSeq Route {
+		get { return new RouteSeq(nowStep); }
+	}
+
+	/// <summary>
+	/// A step's route through the home view. MAX is where the home view's part ends once its
+	/// dialogs are closed: the footer then points at the step's button (SeqNo.DeckEdit_1,
+	/// Prologue4_1, FinalMap_1). Steps that have no footer button there give NONE.
+	/// </summary>
+	public class RouteSeq {
+		public readonly int MAX;
+
+		public RouteSeq(Step step) {
+			switch (step) {
+			case Step.DECK_EDIT:			MAX = SeqNo.DeckEdit_1;		break;
+			case Step.CONST_PROLOGUE4:		MAX = SeqNo.Prologue4_1;	break;
+			case Step.CONST_FINAL_WORLDMAP:	MAX = SeqNo.FinalMap_1;		break;
+			default:						MAX = SeqNo.NONE;			break;
+			}
+		}
+	}
+
 	public IEnumerator Next(netSequence<bsNetReqTutorialStep.Result>.NetSeqCallback callback) {
 		StepSequence = 0;
 

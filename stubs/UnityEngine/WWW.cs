@@ -37,6 +37,8 @@ namespace UnityEngine
 		public string error { get { return isDone ? m_error : null; } }
 		public byte[] bytes { get { return isDone ? m_bytes : new byte[0]; } }
 		public string text { get { return Encoding.UTF8.GetString(bytes); } }
+		/// <summary>The answer as a texture. Images are not decoded (nothing is drawn): a new blank 8x8 texture.</summary>
+		public Texture2D texture { get { return new Texture2D(8, 8); } }
 		/// <summary>Response headers, names upper-cased; "STATUS" holds the status line.</summary>
 		public Dictionary<string, string> responseHeaders { get { return isDone ? m_headers : new Dictionary<string, string>(); } }
 

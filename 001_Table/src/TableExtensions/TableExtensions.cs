@@ -185,7 +185,7 @@ namespace TableExtensions
             return IsEnable(schedule, bsNetworkManager.ServerTimeNow);
         }
 
-        public static bool IsExistEnable(int scheduleGroupId)
+        public static bool IsExistEnable(this int scheduleGroupId)
         {
             // Returns true if any row in the group is active now. An unknown or empty group gives
             // false.
