@@ -505,6 +505,31 @@ public partial class UIQuest_Details : UIBase
 		yield return StartCoroutine( new netSeqAcceptQuest( ( result ) => { successed(); return true; } , quest.selfId ) );
 	}
 
+	/// <summary>
+	/// クエスト報告: the quest is reported, then the rank and deck level gauges run up to the exp
+	/// set in Init, the rewards now earned are marked, and the details close.
+	/// </summary>
+	private IEnumerator QuestClear( Action<Table.QuestTable.Param> clearCallback )
+	{
+		Table.QuestTable.Param master = _questData.Master;
+		int clearCount = _questData.Progress._clearCount + 1;
+
+		// Nothing is shown unless the server took the report.
+		bool success = false;
+		yield return StartCoroutine( new netSeqReportQuest( ( result ) => { success = true; return true; } , master.selfId ) );
+		if( !success ) yield break;
+
+		yield return StartCoroutine( _rankGauge.Coroutine( Table.eResourceTable.rankup_txt ) );
+		yield return StartCoroutine( _levelGauge.Coroutine( Table.eResourceTable.levelup_txt ) );
+
+		// The clear rewards are marked obtained, and the clear count goes up.
+		_rewardIcons.Where( v => v.gameObject.activeSelf ).ToList().ForEach( v => v.GetEffect( true ) );
+		_clearCount.text = string.Format( "クエストクリア回数　{0}回" , clearCount );
+
+		Close();
+		if( clearCallback != null ) clearCallback( master );
+	}
+
 	public void Close()
 	{
 		// Destruction is queued on completion of tween 1 before that tween is played, so the

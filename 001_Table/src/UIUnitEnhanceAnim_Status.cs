@@ -91,7 +91,7 @@ public class UIUnitEnhanceAnim_Status : UIBase
     // Sets gauge and remaining experience, then level and base stats, for the starting state.
     this.UpdateText1();
     this.UpdateText3();
-    if ((UnityEngine.Object) this.finish.cardSkill != (UnityEngine.Object) null)
+    if (this.finish.cardSkill != null)
     {
       this._skillName.text = cmnTableString.GetName(this.finish.cardSkill.name_id);
       this._skillLevel.text = string.Format("Lv.{0}/{1}", (object) this.finish.skill_level, (object) this.finish.cardSkill.max_level);
@@ -183,7 +183,7 @@ public class UIUnitEnhanceAnim_Status : UIBase
     UIDialogHolder.Open(Table.eDialogDataTable.BATTLE_TUTORIAL_COMMON, new Vector2(0.0f, 128f), DialogReplace, new UIDialogHolder.DialogCallback((UIDialog.OnTapButton) (idx =>
     {
       gdOutGame.Instance.QuestList.SetBattle_PvE(bsSingleton<gdTable>.Instance.Battle.Item(Table.eBattleTable.TUTORIAL_01));
-      gdOutGame.Instance.GotoBattleScene((MonoBehaviour) this, 0);
+      gdOutGame.Instance.GotoBattleScene(this, 0);
     }), (UIDialog.OnTapButton) null, (UIDialog.OnTapButton) null), 200);
   }
 

@@ -23,13 +23,14 @@ public static class cmnUtilities
 		return go;
 	}
 
-	public static void InitGameObject(GameObject go, Transform parent)
+	public static GameObject InitGameObject(GameObject go, Transform parent)
 	{
 		Transform transform = go.transform;
 		transform.SetParent(parent);
 		transform.localScale = Vector3.one;
 		transform.localPosition = Vector3.zero;
 		transform.eulerAngles = Vector3.zero;
+		return go;
 	}
 
 	public static void InitGameObjectKeepLocalValue(GameObject go, Transform parent)

@@ -14,6 +14,10 @@ public sealed class GachaCategoryTable:ScriptableObject
 		public string	KeyLabel = null;
 		public string	KeyReference = null;
 		public int	gacha_type = 0;
+		public int	description_id = 0;
+		public int	name_id = 0;
+		public int	button_type = 0;
+		public string	display_end_date = null;
 		public byte[]	delete_flg = new byte[1];
 		public string	update_date = null;
 		public string	insert_date = null;
@@ -25,12 +29,20 @@ public sealed class GachaCategoryTable:ScriptableObject
 		public Data(Param p)
 		{
 			gacha_type = p.gacha_type;
+			description_id = p.description_id;
+			name_id = p.name_id;
+			button_type = p.button_type;
+			display_end_date = p.display_end_date;
 			delete_flg = p.delete_flg;
 			update_date = p.update_date;
 			insert_date = p.insert_date;
 			selfId = p.selfId;
 		}
 		public virtual int gacha_type { get; set; }
+		public virtual int description_id { get; set; }
+		public virtual int name_id { get; set; }
+		public virtual int button_type { get; set; }
+		public virtual string display_end_date { get; set; }
 		public override sbyte delete_flg { get; set; }
 		public virtual string update_date { get; set; }
 		public virtual string insert_date { get; set; }
@@ -54,6 +66,10 @@ public sealed class GachaCategoryTable:ScriptableObject
 			data = p.data;
 		}
 		public virtual int gacha_type { get { return data.gacha_type; } }
+		public virtual int description_id { get { return data.description_id; } }
+		public virtual int name_id { get { return data.name_id; } }
+		public virtual int button_type { get { return data.button_type; } }
+		public virtual string display_end_date { get { return Util.ConvProxyChar(data.display_end_date); } }
 		public virtual sbyte delete_flg { get { return data.delete_flg; } }
 		public virtual string update_date { get { return Util.ConvProxyChar(data.update_date); } }
 		public virtual string insert_date { get { return Util.ConvProxyChar(data.insert_date); } }
@@ -85,6 +101,10 @@ public sealed class GachaCategoryTable:ScriptableObject
 	{
 		Param p = new Param();
 		p.data.gacha_type = i.gacha_type;
+		p.data.description_id = i.description_id;
+		p.data.name_id = i.name_id;
+		p.data.button_type = i.button_type;
+		p.data.display_end_date = Util.ConvProxyChar(i.display_end_date);
 		p.data.delete_flg = Util.ConvByteArrayToSbyte( i.delete_flg );
 		p.data.update_date = Util.ConvProxyChar(i.update_date);
 		p.data.insert_date = Util.ConvProxyChar(i.insert_date);
