@@ -60,7 +60,7 @@ public class UICard : MonoBehaviour
     }
 
     // 所有者
-    private cCARD_CTRL.eOWNER owner = cCARD_CTRL.eOWNER.EIGEN;
+    private cCARD_CTRL.eOWNER owner = cCARD_CTRL.eOWNER.OWNER_NONE;
 	public cCARD_CTRL.eOWNER Owner
 	{
 		get{ return owner; }

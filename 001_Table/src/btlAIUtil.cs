@@ -89,7 +89,7 @@ public static class btlAIUtil {
                     cardList.Add(card.m_nNo);
 
                     // マーク3が必勝だったら記憶しておく
-                    if(card.m_eSuit == cCARD_CTRL.eSUIT.SPADE && card.m_nNo == 3) {
+                    if(card.m_eSuit == cCARD_CTRL.eSUIT.SUIT_SPADE && card.m_nNo == 3) {
                         isSpade3 = true;
                     }
                 }
@@ -111,7 +111,7 @@ public static class btlAIUtil {
         }
 
         // マーク3で大逆転
-        if(listHandCard.Exists(item => item.eSuit == cCARD_CTRL.eSUIT.SPADE && item.no == 3)) {
+        if(listHandCard.Exists(item => item.eSuit == cCARD_CTRL.eSUIT.SUIT_SPADE && item.no == 3)) {
             isSpade3 = true;
         }
 

@@ -58,6 +58,7 @@ public class btlBuffData
 		public int				var_2				{ get; private set; }
 		public int				var_3				{ get; private set; }
 		public int				var_4				{ get; private set; }
+		public int				target_buff_proc	{ get { return var_0; } }	// 追撃デバフ: 対象のバフプロセス
 		public string			icon_name			{ get; private set; }
 		public int				skill_ratio0		{ get; private set; }
 		public int				skill_ratio1		{ get; private set; }

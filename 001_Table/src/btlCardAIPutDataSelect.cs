@@ -538,7 +538,7 @@ public class btlCardAIPutDataSelect
 				continue;
 			}
 			// スペード3が無条件にあがれる場合
-			if (card.eSuit == cCARD_CTRL.eSUIT.SUIT_SUPADE && card.no == 3 && cardCtrl.IsWinTypeSpade3Enable)
+			if (card.eSuit == cCARD_CTRL.eSUIT.SUIT_SPADE && card.no == 3 && cardCtrl.IsWinTypeSpade3Enable)
 			{
 				continue;
 			}
@@ -574,7 +574,7 @@ public class btlCardAIPutDataSelect
 				continue;
 			}
 			// スペード3が無条件にあがれる場合（1枚出しのみ）
-			if (card.eSuit == cCARD_CTRL.eSUIT.SUIT_SUPADE && card.no == 3 && cardCtrl.IsWinTypeSpade3Enable && putData.ePutType == cCARD_CTRL.ePUT_TYPE.PUT_TYPE_ONE)
+			if (card.eSuit == cCARD_CTRL.eSUIT.SUIT_SPADE && card.no == 3 && cardCtrl.IsWinTypeSpade3Enable && putData.ePutType == cCARD_CTRL.ePUT_TYPE.PUT_TYPE_ONE)
 			{
 				return true;
 			}
@@ -963,7 +963,7 @@ public class btlCardAIPutDataSelect
 			}
 			int weight = listCardNoWeight[card.no];
 			// スペードの3防衛ルール
-			if (card.no == 3 && card.eSuit == cCARD_CTRL.eSUIT.SUIT_SUPADE)
+			if (card.no == 3 && card.eSuit == cCARD_CTRL.eSUIT.SUIT_SPADE)
 			{
 				weight = spade03Weight;
 			}
@@ -1280,7 +1280,7 @@ public class btlCardAIPutDataSelect
 			}
 
 			// スペード3切り上がりを禁止
-			if (cardCtrl.IsWinTypeSpade3Enable && jockerCard.eSuit == cCARD_CTRL.eSUIT.SUIT_SUPADE && jockerCard.no == 3)
+			if (cardCtrl.IsWinTypeSpade3Enable && jockerCard.eSuit == cCARD_CTRL.eSUIT.SUIT_SPADE && jockerCard.no == 3)
 			{
 				continue;
 			}

@@ -93,7 +93,7 @@ public class btlCardAIPutPattern {
 		if (chkSpa3 && ctrl.IsPutTypeEnable (cCARD_CTRL.ePUT_TYPE.PUT_TYPE_ONE) && ctrl.m_nRoundStren == 13) {	// 強さがJ
 			// 手札にスペードの3があった
 			btlCardAI.Card card = ListHandCard.Find (item => {
-				return item.eSuit == cCARD_CTRL.eSUIT.SPADE && item.no == 3;
+				return item.eSuit == cCARD_CTRL.eSUIT.SUIT_SPADE && item.no == 3;
 			});
 			if (card != null) {
 				btlCardAI.PutData putData = new btlCardAI.PutData ();

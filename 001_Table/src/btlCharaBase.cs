@@ -64,7 +64,13 @@ public abstract class btlCharaBase {
 		EffAtk = new btlEffChara( this );
 		EffDamage = new btlEffChara( this );
 		EffCritical = new btlEffChara( this );
+		BuffData = new btlBuffData( this );
 	}
+
+	/// <summary>
+	/// バフ
+	/// </summary>
+	public virtual btlBuffData BuffData { get; protected set; }
 
 	/// <summary>
 	/// btlOpeBase.

@@ -96,8 +96,8 @@ using System.Linq;
 			get; private set;
 		}
 
-		public btlBuffData BuffData {
-			get; private set;
+		public override btlBuffData BuffData {
+			get; protected set;
 		}
 
 		public List<battleCommon.cDROP> ListLuckDrop {

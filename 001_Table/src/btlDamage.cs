@@ -39,6 +39,7 @@ public class btlDamage
         public CORRECT attributeCorrect = CORRECT.NONE;
         public CORRECT atkTypeCorrect = CORRECT.NONE;
         public bool isHitIconEnable = false;
+        public bool isMiss { get { return isDamageZero; } }   // ダメージ0はミス表示
 
         public DamageData()
         {
@@ -296,7 +297,7 @@ public class btlDamage
         // The attack-type affinity only applies to card skills; normal attacks pass NULL.
         int atkType = (isCardSkill) ? atkCharaData.atkType : Table.eAttackAttributeTable.NULL;
         int atkMotion = atkCharaData.atkMotion;
-        btlBuffData.DAMAGE_TYPE damageType = (cardSkill == null) ? btlBuffData.DAMAGE_TYPE.NORMAL_ATTACK : btlBuffData.DAMAGE_TYPE.CHAINSKILL_ATTACK;
+        btlBuffData.DAMAGE_TYPE damageType = (cardSkill == null) ? btlBuffData.DAMAGE_TYPE.NORMAL_ATTACK : btlBuffData.DAMAGE_TYPE.CARD_SKILL;
         SkillData skillData = null;
         SKILL_HIT skillTmpHit = SKILL_HIT.NONE;
         if (cardSkill != null)
@@ -1044,7 +1045,7 @@ public class btlDamage
         int damageReflectionCount = targetPlayer.GetReflectionCount(opePlayerTarget.CardCtrlOwner);
         int attribute = atkCharaData.attribute;
         int atkType = (isCardSkill) ? atkCharaData.atkType : Table.eAttackAttributeTable.NULL;
-        btlBuffData.DAMAGE_TYPE damageType = (cardSkill == null) ? btlBuffData.DAMAGE_TYPE.NORMAL_ATTACK : btlBuffData.DAMAGE_TYPE.CHAINSKILL_ATTACK;
+        btlBuffData.DAMAGE_TYPE damageType = (cardSkill == null) ? btlBuffData.DAMAGE_TYPE.NORMAL_ATTACK : btlBuffData.DAMAGE_TYPE.CARD_SKILL;
 
         // リーダースキルによるプレイヤー側ダメージ減少
         float rateLeaderSkillDmgCutPlayer = 1.0f;

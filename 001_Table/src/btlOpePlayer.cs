@@ -195,7 +195,7 @@ public class btlOpePlayer : btlOpeBase
 
 		// 入力型・思考型共通
 
-		PlayMode = (IsLocalPlayer()) ? PLAYMODE.PLAY : PLAYMODE.AUTO;
+		PlayMode = (IsLocalPlayer()) ? PLAYMODE.MANUAL : PLAYMODE.AUTO;
 		AtkLevel.Set(0);
 		DefLevel.Set(0);
 

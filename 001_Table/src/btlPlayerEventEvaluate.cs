@@ -8,6 +8,7 @@ public class btlPlayerEventEvaluate
     /// A fixed value that is not used anywhere in this class.
     /// </summary>
     public static int COMBO_RATE_ACT_SKILL_LEVEL_UP { get { return 100; } }
+    public static int COMBO_RATE_ACT_CHASE_DEBUFF { get { return 100; } }
 
     btlOpePlayer m_parent = null;
 

@@ -1096,7 +1096,7 @@ public class btlProgTurn
 		m_btl.ProgRound.RoundWinSide = m_cCardCtrl.JudgeRoundWinner(TurnOwner, ref eWinType);
 		m_btl.ProgRound.RoundWinType = eWinType;
 
-		if(m_btl.ProgRound.RoundWinSide == btlProgRound.WIN_SIDE.UNKNOWN)
+		if(m_btl.ProgRound.RoundWinSide == btlProgRound.WIN_SIDE.NONE)
 		{
 			return false;
 		}

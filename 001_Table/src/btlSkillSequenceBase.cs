@@ -387,7 +387,7 @@ public abstract class btlSkillSequenceBase {
 		bool isHit = false;
 		foreach( btlCharaBase charaBaseTarget in m_listCharaTarget ) {
 			// Healing has no roll. Every non-player enemy chara is healed.
-			if( charaBaseTarget.GetCharaType() != battleCommon.eCHARA_TYPE.CHARA_TYPE_PLAYER ) {
+			if( charaBaseTarget.GetCharaType() != btlCharaBase.TYPE.SUMMON ) {
 				btlCharaEnemy enemy = charaBaseTarget as btlCharaEnemy;
 				if( enemy == null ) continue;
 

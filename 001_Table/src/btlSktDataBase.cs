@@ -41,7 +41,7 @@ public abstract class btlSktDataBase
 		/// These placeholder slots keep later numbering fixed. Rename one of them instead of adding
 		/// members above.
 		/// </summary>
-		Reserve20,				// 予約.
+		ATTACK_PREPARE,			// 攻撃準備.
 		Reserve21,				// 予約.
 		Reserve22,				// 予約.
 		Reserve23,				// 予約.
@@ -61,6 +61,7 @@ public abstract class btlSktDataBase
 		INTERRUPT,	// 割り込み. 通常データを割り込む. 送信バッファを占有する.
 		POOL,		// 内部で受信したデータ. ローカルバッファにためているデータ用. SVRが保有する再送信バッファで未送信のデータ用.
 	}
+	public const int SOCKET_DATA_VERSION = btlSocketUtil.SOCKET_DATA_VERSION;
 	#endregion
 
 	/// <summary>

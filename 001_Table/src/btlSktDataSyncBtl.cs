@@ -24,6 +24,7 @@ public class btlSktDataSyncBtl : btlSktDataBase
 		/// Sent after damage so that guests take the host's enemy state.
 		/// </summary>
 		ENEMY_LOST,		// ダメージロスト—(敵情報同期).
+		DEAL_END,		// ディール終了.
 	}
 
 	/// <summary>

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using battleCommon;
+using static battleCommon;
 
 //------------------------------------------------------
 //@brief btlSocketBattle
@@ -48,6 +48,7 @@ public class btlSocketBattle
 		REQUEST,
 		WAIT,
 		IMPOSSIBLE,
+		FORE,
 	}
 
 										//通知管理辞書{ 通知Enum, {userId, data}}

@@ -54,7 +54,7 @@ public partial class cCARD_CTRL
 		var returnType = OperatorType.None;
 		var ope = battleMain.Instance.OpeHolder.GetOpeBase(owner);
 		// Every operator type other than BATTLE is treated as Enemy.
-		if (ope.GetOpeType() == btlOpeBase.TYPE.BATTLE)
+		if (ope.GetOpeType() == btlOpeBase.TYPE.PLAYER)
 		{
 			if (ope.IsLocalPlayer())
 			{

@@ -304,7 +304,7 @@ public class cDECK
 			if (opePlayer.IsLocalPlayer()) // ローカルユーザー
 			{
 				//	ローカルユーザーなので、gdUserData からキャラ情報を取得する
-				gdSlot slot = d.slots.GetSlot((sbyte)i);
+				gdSlot slot = d.slots.GetSlot((ushort)i);
 				if (slot == null)
 				{
 					continue;

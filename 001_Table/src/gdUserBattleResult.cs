@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using battleCommon;
+using static battleCommon;
 
 //------------------------------------------------------------------------
 public class gdUserBattleResult
