@@ -73,7 +73,7 @@ public class btlSkillEnemyAdd
 		btlOpeEnemy opeEnemy = m_btl.OpeHolder.OpeEnemy;
 		foreach (btlCharaEnemy chara in opeEnemy.m_charaEnemy) {
 			// Only enemy slots still in the BASE state count as free for placing an added enemy.
-			if (chara.GetState() != eCharaState.BASE)
+			if (chara.GetState() != battleCommon.eCHARA_STATE.CHARA_STATE_INIT)
 				continue;
 			m_listPosNoFree.Add((int)chara.CharaIndex);
 		}
@@ -249,7 +249,7 @@ public class btlSkillEnemyAdd
 				continue;
 			// A slot that was taken between building the data and running the animation is skipped
 			// rather than overwritten.
-			if (chara.GetState() != eCharaState.BASE) {
+			if (chara.GetState() != battleCommon.eCHARA_STATE.CHARA_STATE_INIT) {
 				NativeLog.nPrintE("SetCharaData charaState=" + chara.GetState() + ", CharaIndex" + chara.CharaIndex);
 				continue;
 			}
