@@ -1,0 +1,30 @@
+using UnityEngine;
+
+/// <summary>
+/// ドロップ情報ウィンドウ
+/// </summary>
+public class PvEUIDropInfo : MonoBehaviour
+{
+	public enum Anim
+	{
+		In = 0
+	}
+
+	private UITweenManager tm = null;
+
+	void Awake()
+	{
+		tm = gameObject.AddComponent<UITweenManager>();
+		tm.InitFromObject(gameObject, true);
+	}
+
+	public void WindowIn()
+	{
+		tm.Play((int)Anim.In);
+	}
+
+	public void WindowOut()
+	{
+		tm.Play((int)Anim.In, UITweenManager.Dir.Reverse);
+	}
+}
