@@ -59,7 +59,7 @@ public class BattleUIGvE_FriendHP : MonoBehaviour
 
 	public void PlayMissEffectAnim()
 	{
-		LastEffect = UIDamageNumber.DamageType.MISS.ToString();
+		LastEffect = "miss";
 	}
 
 	public void WindowIn()

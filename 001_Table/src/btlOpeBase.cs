@@ -83,7 +83,13 @@ public abstract class btlOpeBase
         m_deckSkillGauge = 0;
         PutCard = new PutCardInfo();
         UseDeckSkill = new UseDeckSkillInfo();
+        BuffData = new btlBuffData(this);
 	}
+
+	/// <summary>
+	/// 操作者のバフ
+	/// </summary>
+	public virtual btlBuffData BuffData { get; protected set; }
 
 
 	//=========================================================================

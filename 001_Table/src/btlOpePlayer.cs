@@ -34,7 +34,7 @@ public class btlOpePlayer : btlOpeBase
 	public battleCommon.AtkDefLevel AtkLevel { get; private set; }
 	public battleCommon.AtkDefLevel DefLevel { get; private set; }
 
-	public btlBuffData BuffData { get; private set; }
+	public override btlBuffData BuffData { get; protected set; }
 	public battleCommon.BattleDealRound AtkPrepareBDR { get; set; }
 
 	public ContinueInfo Continue { get; set; }

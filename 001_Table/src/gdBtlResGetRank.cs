@@ -4,7 +4,7 @@
 /// </summary>
 public class gdBtlResGetRank
 {
-	public int _getExp;
+	public long _getExp;
 	public bool _isLevelUp;
 
 	public long _nowExp { get { return gdUserData.General.Exp; } }

@@ -146,7 +146,7 @@ public class gdUserBattleResult
 		GetProperty._getFp = 0;
 
 		// -1 is passed as the disk id to GetDisk, and the result is used without a null check.
-		gdDeckDisk disk = bsSingleton<gdUserData>.Instance.DeckDisk.GetDisk( (long)(-1) );
+		gdDeckDisk disk = bsSingleton<gdUserData>.Instance.DeckDisk.GetDisk( -1 );
 		GetDeckDisk._id = disk.id;
 		GetDeckDisk._masterId = disk.Master.selfId;
 		GetDeckDisk._getExp = (int)disk.exp;
@@ -198,7 +198,7 @@ public class gdUserBattleResult
 		GetProperty._getCp = bsSingleton<gdTable>.Instance.ConstantProperty.Item(Table.eConstantPropertyTable.INIT_TUTORIAL_BATTLE_GET_GOLD).value;;
 		GetProperty._getFp = 0;
 
-		gdDeckDisk disk = bsSingleton<gdUserData>.Instance.DeckDisk.GetDisk( (long)(-1) );
+		gdDeckDisk disk = bsSingleton<gdUserData>.Instance.DeckDisk.GetDisk( -1 );
 		GetDeckDisk._id = disk.id;
 		GetDeckDisk._masterId = disk.Master.selfId;
 		GetDeckDisk._getExp = (int)disk.exp;
