@@ -1,6 +1,7 @@
 /// <summary>
-/// A stand-in player filling a room of an event battle.
+/// A dummy (NPC) user the host may seat in an event battle room.
 /// </summary>
 public class bsNetDummyUsers
 {
+	public long		user_id;
 }
