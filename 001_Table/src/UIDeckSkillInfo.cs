@@ -49,6 +49,6 @@ public class UIDeckSkillInfo : UIDeckEditSkill
 
 	private void InitEmpty()
 	{
-		Init(null);
+		Init((DeckSkillTable.Param)null);
 	}
 }

@@ -49,6 +49,6 @@ public class UIDeckUnitLeaderSkill : UIDeckEditSkill
 	{
 		typeLabel.text	= cmnTableString.GetName(Table.eNameTable.PG_SKILL_LEADER);
 		
-		base.Init(null);
+		base.Init((Table.LeaderSkillTable.Param)null);
 	}
 }

@@ -22,8 +22,8 @@ public class UIFriendTopList : UIMenuButtonList
 		where p.view_id == this.ViewId
 		select p).ToList<Table.ButtonMenuTable.Param>())
 		{
-			GameObject gameObject = this.cmnUIUtility.CreatePrefab(Table.eResourceTable.menu_btn_parts, false, gdResource.SCOPE.SCENE);
-			this.cmnUtilities.InitGameObject(gameObject, this.grid.transform);
+			GameObject gameObject = cmnUIUtility.CreatePrefab(Table.eResourceTable.menu_btn_parts, false, gdResource.SCOPE.SCENE);
+			cmnUtilities.InitGameObject(gameObject, this.grid.transform);
 			gameObject.name = string.Format("menu_btn_parts{0:D2}", item.sort);
 			UIMenuButton uIMenuButton = gameObject.AddComponent<UIMenuButton>();
 			uIMenuButton.Label = item.label;
@@ -52,8 +52,8 @@ public class UIFriendTopList : UIMenuButtonList
 
 	private void AddDummyItem()
 	{
-		GameObject gameObject = this.cmnUIUtility.CreatePrefab(Table.eResourceTable.menu_btn_parts_null, false, gdResource.SCOPE.SCENE);
-		this.cmnUtilities.InitGameObject(gameObject, this.grid.transform);
+		GameObject gameObject = cmnUIUtility.CreatePrefab(Table.eResourceTable.menu_btn_parts_null, false, gdResource.SCOPE.SCENE);
+		cmnUtilities.InitGameObject(gameObject, this.grid.transform);
 		gameObject.name = string.Format("menu_btn_parts_null_last", new object[0]);
 	}
 
