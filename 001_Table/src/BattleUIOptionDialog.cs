@@ -10,6 +10,15 @@ using Table;
 /// </summary>
 public class BattleUIOptionDialog : UIComponentBase
 {
+	/// <summary>
+	/// Tween groups of a page root: both play forward.
+	/// </summary>
+	public enum Anim
+	{
+		Popup,	// 開く
+		Close,	// 閉じる
+	}
+
 	protected override List<UIComponentBase.Data> GetInitialData()
 	{
 		var res = new List<UIComponentBase.Data>();

@@ -1,8 +1,5 @@
 using UnityEngine;
-using Ons;
-using UI;
 using System;
-using DB;
 using System.Collections.Generic;
 
 /// <summary>

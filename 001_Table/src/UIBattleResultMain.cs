@@ -357,7 +357,7 @@ public class UIBattleResultMain : UIBase
 						}
 						else
 						{
-							UIBase self = this;
+							var self = this;
 							// Event battles refresh quest data first, then open the event view and
 							// clear the view history.
 							StartCoroutine( UIQuestListView.Call_BattleAndQuestAPI( this, () =>

@@ -1,9 +1,7 @@
 #define BST
 using UnityEngine;
-using CsvTable;
 using System.Collections;
 using System.Collections.Generic;
-using Server;
 
 /// <summary>
 /// デッキランクのゲージ

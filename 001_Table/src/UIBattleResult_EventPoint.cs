@@ -3,9 +3,6 @@ using System.Collections;
 using System.Linq;
 using System.Collections.Generic;
 using UnityEngine;
-using Ghost.Utility;
-using Ghost.NetHelpers;
-using protocol.game;
 using Table;
 
 public partial class UIBattleResult_EventPoint : UIBattleResultParts
@@ -182,6 +179,34 @@ public partial class UIBattleResult_EventPoint : UIBattleResultParts
 			}
 			this.IsSkip = true;
 		}
+	}
+
+	/// <summary>
+	/// 演出: each bonus row in turn, then the gauge runs from the total before the battle to the
+	/// total after it, reward threshold by threshold; a skip shows everything at once. Then the
+	/// next part.
+	/// </summary>
+	private IEnumerator AnimCoroutine()
+	{
+		foreach (UIBattleResult_EventPointParts parts in this._parts)
+		{
+			yield return base.StartCoroutine(parts.DispAnim());
+		}
+		while (!this._calc.IsFinish)
+		{
+			if (this.IsSkip)
+			{
+				this._calc._nowExp = this._calc._finishExp;
+			}
+			else
+			{
+				this._calc.AddExp();
+			}
+			this.SetText();
+			yield return null;
+		}
+		this.SetText();
+		this.Next();
 	}
 
 	// Token: 0x06007003 RID: 28675 RVA: 0x0020A278 File Offset: 0x00208678

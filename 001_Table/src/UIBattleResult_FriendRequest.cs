@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Ghost.NetHelpers;
-using protocol.game;
 using Table;
 
 public class UIBattleResult_FriendRequest : UIBattleResultParts

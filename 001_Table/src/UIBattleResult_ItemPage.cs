@@ -54,6 +54,17 @@ public class UIBattleResult_ItemPage : MonoBehaviour
 		}
 	}
 
+	/// <summary>
+	/// After the opening: the boxes that hold a drop take taps (the drop's detail).
+	/// </summary>
+	public void ButtonEnable()
+	{
+		foreach (UIBattleResult_ItemBox box in boxList)
+		{
+			box.SetColliderEnabled(box.IsActive);
+		}
+	}
+
 	public void DestroyEffects()
 	{
 		foreach (UIBattleResult_ItemBox box in boxList)

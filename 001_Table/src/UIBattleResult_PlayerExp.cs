@@ -42,7 +42,7 @@ public class UIBattleResult_PlayerExp : UIBattleResultParts
 		this._expData = new ExpData();
 		this._expData._nowExp = this.server._preExp;
 		this._expData._finishExp = this.server._nowExp;
-		this._expData._expTable = bsSingleton<gdTable>.Instance.PlayerRank.EnumerateNum().Where(v => v.selfId != ePlayerRankTable.NULL && v.delete_flg == 0).Take(MAX_TABLE_INDEX).Select(v => v.exp).ToArray();
+		this._expData._expTable = bsSingleton<gdTable>.Instance.PlayerRank.EnumerateNum().Where(v => v.selfId != ePlayerRankTable.NULL && v.delete_flg == 0).Take(MAX_TABLE_INDEX).Select(v => (long)v.exp).ToArray();
 		// This overwrites the server's pre-battle value set just above with whatever ExpData
 		// reports as its previous experience.
 		this._expData._nowExp = this._expData._prevExp;

@@ -159,7 +159,7 @@ public class UIBuffGuide : UIBase
         int group = 0;
         switch (effectType)
         {
-            case Table.eSkillTypeTable.NULL:
+            case int t when t == Table.eSkillTypeTable.NULL:
                 group = (int)UIBuffGuide.Anim.StatusDown;      // negative
                 break;
             default:
@@ -182,7 +182,7 @@ public class UIBuffGuide : UIBase
         int type = 0;
         switch (effectType)
         {
-            case Table.eSkillTypeTable.NULL:
+            case int t when t == Table.eSkillTypeTable.NULL:
                 type = Table.eBuffProcessTable_Type.DEBUFF;           // negative
                 break;
             default:

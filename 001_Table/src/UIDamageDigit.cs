@@ -88,6 +88,8 @@ public class UIDamageNumber : MonoBehaviour
 		DoubleDecrease,
 		ElIncWpDec,
 		WpIncElDec,
+		MISS,		// 外れ (btlCharaEnemy: the hit missed)
+		ABSORB,		// 吸収 (btlCharaEnemy: reflected damage); both draw the plain digits
 		Max,
 	}
 	/** 数値のカウントアップ処理の時間 */

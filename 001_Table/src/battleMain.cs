@@ -707,7 +707,7 @@ public class battleMain : MonoBehaviour
 			return false;
 		}
 
-		if (opeBase.GetOpeType() == btlOpeBase.OPE_POSITION_TYPE.PLAYER)
+		if (opeBase.GetOpeType() == btlOpeBase.TYPE.PLAYER)
 		{
 			return true;
 		}

@@ -11,7 +11,7 @@ public class bsTweenMove : MonoBehaviour
 	private Vector3 m_to;
 	private float m_time;
 	private float m_elapsed;
-	private Func<float, float, float, float> m_ease;
+	private bsEasing.Function m_ease;
 	private Action m_onFinish;
 	private bool m_isPlaying;
 

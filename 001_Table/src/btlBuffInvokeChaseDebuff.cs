@@ -56,7 +56,7 @@ public class btlBuffInvokeChaseDebuff
     /// <returns>The invoke.</returns>
     public IEnumerator TryInvoke()
     {
-        Debug.Log("追撃発動試行 開始");
+        UnityEngine.Debug.Log("追撃発動試行 開始");
 
         battleMain btl = battleMain.Instance;
 
@@ -77,7 +77,7 @@ public class btlBuffInvokeChaseDebuff
         yield return btl.StartCoroutine(StartAttackNewChara(listInvokeCharaNew, listTargetDataAfter));
         yield return btl.StartCoroutine(StartAttackOldChara(listInvokeCharaOld, listTargetDataAfter, m_listTargetDataBefore));
 
-        Debug.Log("追撃発動試行 終了");
+        UnityEngine.Debug.Log("追撃発動試行 終了");
     }
 
     /// <summary>
@@ -439,7 +439,7 @@ public class btlBuffInvokeChaseDebuff
                 {
                     continue;
                 }
-                if (charaBaseTarget.GetCharaType() == btlCharaBase.TYPE.PLAYER)
+                if (charaBaseTarget.GetCharaType() == btlCharaBase.TYPE.SUMMON)
                 {
                     btlCharaSummon charaBaseSummon = charaBaseTarget as btlCharaSummon;
                     if (charaBaseSummon == null)
@@ -491,7 +491,7 @@ public class btlBuffInvokeChaseDebuff
 
         // Attacker types other than PLAYER and ENEMY fall through both branches, so they make no
         // attack.
-        if (charaBaseAtk.GetCharaType() == btlCharaBase.TYPE.PLAYER)
+        if (charaBaseAtk.GetCharaType() == btlCharaBase.TYPE.SUMMON)
         {
             btlCharaSummon charaSummon = charaBaseAtk as btlCharaSummon;
             if (charaSummon == null)
@@ -512,7 +512,7 @@ public class btlBuffInvokeChaseDebuff
 
             // ダメージ情報のリスト
             btlDamage.AttackData atkData = new btlDamage.AttackData();
-            btlDamage.CalcPlayerSkillChaseAttack(atkData, charaSummon, listCharaTarget, listOpeTarge, null);
+            btlDamage.CalcPlayerSkillChaseAttack(atkData, charaSummon, listCharaTarget, listOpeTarge, null, 0);
 
             // 攻撃アニメーション開始
             yield return btl.StartCoroutine(opePlayer.StartAttack(atkData, true));
@@ -532,7 +532,7 @@ public class btlBuffInvokeChaseDebuff
 
             // ダメージ情報のリスト
             btlDamage.AttackData atkData = new btlDamage.AttackData();
-            btlDamage.CalcEnemySkillChaseAttack(atkData, charaEnemy, listCharaTarget, listOpeTarge, null);
+            btlDamage.CalcEnemySkillChaseAttack(atkData, charaEnemy, listCharaTarget, listOpeTarge, null, 0);
 
             // 攻撃アニメーション開始
             yield return btl.StartCoroutine(opeEnemy.StartAttack(atkData));

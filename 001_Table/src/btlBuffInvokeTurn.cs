@@ -234,7 +234,7 @@ public class btlBuffInvokeTurn
 	{
 		// HP is reduced even when the player is not local; only the UI and effects are limited to
 		// the local player.
-		opePlayer.SubHP( damage );
+		opePlayer.SubHP( damage, UIDamageNumber.DamageType.Normal );
 
 		// Zero damage shows no damage UI or effect.
 		if ( opePlayer.IsLocalPlayer() && damage > 0 )
@@ -243,7 +243,7 @@ public class btlBuffInvokeTurn
 			m_btl.ProgRound.Event_EnemyCharAttackPlayerDamageUI();
 
 			// 手札うけ表示
-			m_btl.GetCardCtrl().SetPlayerDamageNum( damage, false );
+			m_btl.GetCardCtrl().SetPlayerDamageNum( damage, false, UIDamageNumber.DamageType.Normal );
 
 			// スキル演出
 			int skillProcId = battleCommon.GetSkillProcIdByBuffId( data.id );
@@ -389,9 +389,9 @@ public class btlBuffInvokeTurn
 		int attrId = Table.eAttributeTable.NULL;
 
 		// ダメージデータ作成
-		btlDamage.DamageData dmgData = new btlDamage.DamageData( slipDamage.damage, 0, false, false );
+		btlDamage.DamageData dmgData = new btlDamage.DamageData( slipDamage.damage, false, 0, false, false, btlDamage.CORRECT.NONE, btlDamage.CORRECT.NONE, false );
 
-		m_btl.ProgRound.PlayCharaDamageAnim( -1, slipDamage.charaBase, dmgData, hitEffId, atkId, attrId );
+		m_btl.ProgRound.PlayCharaDamageAnim( cCARD_CTRL.eOWNER.OWNER_NONE, -1, slipDamage.charaBase, dmgData, hitEffId, atkId, attrId );
 
 		// スキルエフェクト再生
 		int skillProcId = battleCommon.GetSkillProcIdByBuffId( slipDamage.buffData.id );
@@ -433,7 +433,7 @@ public class btlBuffInvokeTurn
 				charaEnemy.AddReceiveDamageNow( damage );
 
 				// 死亡演出もコルーチンで待たれる
-				m_btl.ProgRound.EnemyDamage( charaEnemy, damage, 0, false );
+				m_btl.ProgRound.EnemyDamage( charaEnemy, damage, 0, 0 );
 			} break;
 		}
 

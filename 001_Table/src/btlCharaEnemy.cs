@@ -126,6 +126,17 @@ using System.Linq;
 			get; private set;
 		}
 
+		// 演出中に受けたダメージ (reset and added up by a slip damage's effect)
+		private int m_receiveDamageNow;
+
+		public void InitReceiveDamageNow() {
+			m_receiveDamageNow = 0;
+		}
+
+		public void AddReceiveDamageNow( int damage ) {
+			m_receiveDamageNow += damage;
+		}
+
 		// ------------------------------------
 
 		public btlCharaEnemy(sbyte index, btlOpeBase opeBase, GameObject goWorld) : base(index, opeBase)
@@ -1145,7 +1156,7 @@ using System.Linq;
 				
 				if (dmgData.isMiss)				eDmgType = UIDamageNumber.DamageType.MISS;
 				else if (dmgData.isReflection)	eDmgType = UIDamageNumber.DamageType.ABSORB;
-				else							eDmgType = UIDamageNumber.DamageType.NORMAL;
+				else							eDmgType = UIDamageNumber.DamageType.Normal;
 				
 				battleMain btl = battleMain.Instance;
 				for (int i = 0; i < 3; i++) {
@@ -1153,10 +1164,10 @@ using System.Linq;
 					if (dmgTakenData.charaIndex != charaSummon.CharaIndex) continue;
 
 					if (i == 1) {
-						btl.ProgRound.PlayCharaDamageAnim(CardCtrlOwner, CharaIndex, charaSummon, dmgData, eEff);
+						btl.ProgRound.PlayCharaDamageAnim(OpeBase.CardCtrlOwner, CharaIndex, charaSummon, dmgData, eEff, GetAtkTypeAtkData(), GetAttrib());
 					}
 					else {
-						btl.ProgRound.PlayCharaDamageAnim(CardCtrlOwner, CharaIndex, charaSummon, dmgData, eEff);
+						btl.ProgRound.PlayCharaDamageAnim(OpeBase.CardCtrlOwner, CharaIndex, charaSummon, dmgData, eEff, GetAtkTypeAtkData(), GetAttrib());
 					}
 					break;
 				}

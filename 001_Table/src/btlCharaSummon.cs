@@ -405,7 +405,7 @@ public class btlCharaSummon : btlCharaBase
 
             // The fade helper is polled once per frame until it reports completion; the state
             // moves to DELETE_COMP only after that, which is what makes IsExist return false.
-            bEnd = CharaAlphaInOutAnimStart(4.0f);
+            bEnd = CharaAlphaInOutAnimStart(4.0f, 0, false);
             if(bEnd){
                 break;
             }

@@ -145,7 +145,7 @@ public class btlDamage
 
         foreach (btlCharaSummon charaSummon in opePlayer.m_charaSummon)
         {
-            if (charaSummon.GetState() == battleCommon.eCHARA_STATE.CHARA_STATE_NOUSE)
+            if (charaSummon.GetState() == battleCommon.eCHARA_STATE.CHARA_STATE_NONE)
             {
                 continue;
             }
@@ -900,7 +900,7 @@ public class btlDamage
     private static bool CalcEnemyAttack_AddDamageTakenDataChara(AttackCharaData atkCharaData, btlCharaEnemy charaEnemy, btlCharaSummon charaSummonTarget, btlTargetPlayer targetPlayer, int dmgGroupNo, battleCommon.cCardSkill cardSkill, btlRand rand, ref int atkTotal, ref bool isReflectioned)
     {
         // 送還キャラ対象外
-        if (charaSummonTarget.GetState() == battleCommon.eCHARA_STATE.CHARA_STATE_NOUSE)
+        if (charaSummonTarget.GetState() == battleCommon.eCHARA_STATE.CHARA_STATE_NONE)
         {
             return false;
         }

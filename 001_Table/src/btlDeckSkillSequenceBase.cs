@@ -525,7 +525,7 @@ public abstract class btlDeckSkillSequenceBase
 				charaBaseTarget.PlayAnimation("Unit_damage", 1.0f, false);
 				charaBaseTarget.PlayCharacterAnimation("freeze", charaBaseTarget.GetCharaSize());
 				
-				charaBaseTarget.EffOnce.Create(effId, charaBaseTarget.GetCharaSize());
+				charaBaseTarget.EffOnce.Create(effId, charaBaseTarget.GetCharaSize(), false);
 				charaBaseTarget.GetBattleUICharacter().PlayBuffEffectAnim(skillProcIdForEff, false);
 				
 				isPlay = true;
@@ -693,7 +693,7 @@ public abstract class btlDeckSkillSequenceBase
 					isAnimPlay = true;
 					charaBaseTarget.PlayAnimation("Unit_damage", 1.0f, false);
 					charaBaseTarget.PlayCharacterAnimation("freeze", charaBaseTarget.GetCharaSize());
-					charaBaseTarget.EffOnce.Create(hitEffId, charaBaseTarget.GetCharaSize());
+					charaBaseTarget.EffOnce.Create(hitEffId, charaBaseTarget.GetCharaSize(), false);
 					charaBaseTarget.GetBattleUICharacter().PlayBuffEffectAnim(skillProcIdForEff, false);
 					isEffPlay = true;
 				}

@@ -959,7 +959,7 @@ public class btlOpeEnemy : btlOpeBase
 			// longer exists are logged and skipped, so they play no attack.
 			btlOpeEnemy enemyOpe = baseOpe as btlOpeEnemy;
 			if (null == enemyOpe) {
-				Debug.LogError("");
+				UnityEngine.Debug.LogError("");
 				continue;
 			}
 
@@ -968,7 +968,7 @@ public class btlOpeEnemy : btlOpeBase
 			btlCharaEnemy enemyChara = baseChara as btlCharaEnemy;
 			if( enemyChara == null || enemyChara.IsExist() == false )
 			{
-				Debug.LogError("");
+				UnityEngine.Debug.LogError("");
 				continue;
 			}
 

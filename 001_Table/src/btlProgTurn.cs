@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Extensions;
 using Table;
 
 public class btlProgTurn
@@ -169,7 +168,7 @@ public class btlProgTurn
 				else
 				{
 					btlOpeBase ope = m_btl.OpeHolder.GetOpeBase(TurnOwner);
-					if(ope.GetOpeType() == btlOpeBase.TYPE.OPERATION)
+					if(ope.GetOpeType() == btlOpeBase.TYPE.PLAYER)
 					{
 						SetThinkingResumeWait();
 						Proc = ePROC.PROC_ResumeWait;
@@ -1344,7 +1343,7 @@ public class btlProgTurn
 			foreach(btlCharaSummon charaSummon in player.m_charaSummon)
 			{
 				//after summon (action ready + motion_walk)
-				if (charaSummon.GetState() == battleCommon.eCHARA_STATE.CHARA_STATE_NULL)
+				if (charaSummon.GetState() == battleCommon.eCHARA_STATE.CHARA_STATE_NONE)
 				{
 					continue;
 				}
@@ -1360,7 +1359,7 @@ public class btlProgTurn
 				{
 					continue;
 				}
-				if(charaSummon.GetState() != battleCommon.eCHARA_STATE.CHARA_STATE_NULL)
+				if(charaSummon.GetState() != battleCommon.eCHARA_STATE.CHARA_STATE_NONE)
 				{
 					continue;
 				}
@@ -1569,7 +1568,7 @@ public class btlProgTurn
 		opeLocalPlayer.RestoreSaveData( bsSingleton<btlSaveLoad>.Instance.SaveData.ope_player, false );
 		foreach(btlSaveData.CharaSummon saveSummon in bsSingleton<btlSaveLoad>.Instance.SaveData.list_chara_summon)
 		{
-			if(saveSummon.chara_base.state == (int)battleCommon.eCHARA_STATE.CHARA_STATE_NULL)
+			if(saveSummon.chara_base.state == (int)battleCommon.eCHARA_STATE.CHARA_STATE_NONE)
 			{
 				continue;
 			}
@@ -1651,7 +1650,7 @@ public class btlProgTurn
 			{
 				//召喚されてないキャラは処理しない
 
-				if(saveCharaSummon.chara_base.state == (int)battleCommon.eCHARA_STATE.CHARA_STATE_NULL)
+				if(saveCharaSummon.chara_base.state == (int)battleCommon.eCHARA_STATE.CHARA_STATE_NONE)
 				{
 					continue;
 				}

@@ -127,7 +127,7 @@ public abstract class btlSkillSequenceBase {
 		int enhanceLevel = btlSkillUtil.CalcEnhanceLevel( charaBaseInvoke, m_cardSkillInvoke );
 		int successRatio = btlSkillUtil.CalcEnhanceRatio( charaBaseInvoke, m_cardSkillInvoke );
 		bool isAtk = IsUpDownAtk();
-		UIStatusGuide.Operand operand = isAtk ? UIStatusGuide.Operand.UP : UIStatusGuide.Operand.DOWN;
+		UIStatusGuide.Operand operand = isAtk ? UIStatusGuide.Operand.Atk : UIStatusGuide.Operand.Def;
 		int effId = btlEffUtil.GetEffectId( 
 			Table.eBattleEffectTable_EffectType.SKILL_PASSIVE_BUFF, 
 			Table.eAttackAttributeTable.NULL, 

@@ -88,7 +88,7 @@ public class btlSkillUtil {
 		btlOpeBase opeBase = charaBase.OpeBase;
 		List<btlOpeBase> ListOpeBase = new List<btlOpeBase>();
 		// A summon's opponent is the enemy side. An enemy's opponents are the living player sides.
-		if(charaBase.GetCharaType() == btlCharaBase.TYPE.CHARA) {
+		if(charaBase.GetCharaType() == btlCharaBase.TYPE.SUMMON) {
 			ListOpeBase.Add(btlMain.OpeHolder.OpeEnemy);
 		} else {
 			foreach(btlOpePlayer opePlayer in btlMain.OpeHolder.ListOpePlayer) {
@@ -239,7 +239,7 @@ public class btlSkillUtil {
 	}
 	public static bool IsSkillTriggerCardNo(btlCharaBase charaBase, battleCommon.cCardSkill cardSkill)
 	{
-		if(charaBase.GetCharaType() == btlCharaBase.TYPE.CHARA) {
+		if(charaBase.GetCharaType() == btlCharaBase.TYPE.SUMMON) {
 			btlCharaSummon charaSummon = charaBase as btlCharaSummon;
 			if(charaSummon == null) {
 				return false;
@@ -260,7 +260,7 @@ public class btlSkillUtil {
 	{
 		int hp = 0;
 			
-		if(charaBase.GetCharaType() == btlCharaBase.TYPE.CHARA) {
+		if(charaBase.GetCharaType() == btlCharaBase.TYPE.SUMMON) {
 				btlOpePlayer opePlayer = charaBase.OpeBase as btlOpePlayer;
 				if(opePlayer == null) {
 				    Debug.LogError(string.Empty);
@@ -284,7 +284,7 @@ public class btlSkillUtil {
 			
 		// Summons have no HP of their own, so a summon reads its player side's HP. A non-enemy
 		// that is not a summon gives 0.
-		if(charaBase.GetCharaType() == btlCharaBase.TYPE.CHARA) {
+		if(charaBase.GetCharaType() == btlCharaBase.TYPE.SUMMON) {
 				btlOpePlayer opePlayer = charaBase.OpeBase as btlOpePlayer;
 				if(opePlayer == null) {
 				    Debug.LogError(string.Empty);
@@ -861,7 +861,7 @@ public class btlSkillUtil {
 
 		// 自分
 		foreach(btlCharaBase charaTarget in listCharaTargetOld) {
-			if(charaTarget.GetCharaType() == btlCharaBase.TYPE.CHARA) {
+			if(charaTarget.GetCharaType() == btlCharaBase.TYPE.SUMMON) {
 				btlCharaSummon charaSummon = charaTarget as btlCharaSummon;
 				if(charaSummon == null) {
 					continue;
@@ -1003,7 +1003,7 @@ public class btlSkillUtil {
 					if(listCharaTarget.Contains(charaTarget)) {
 						continue;
 					}
-					if(charaTarget.GetCharaType() == btlCharaBase.TYPE.CHARA) {
+					if(charaTarget.GetCharaType() == btlCharaBase.TYPE.SUMMON) {
 						var charaSummon = charaTarget as btlCharaSummon;
 						if(charaSummon == null) {
 							continue;
@@ -1048,7 +1048,7 @@ public class btlSkillUtil {
 
 		foreach(btlCharaBase charaTarget in listCharaTargetOld) {
 			int hp = 0;
-			if(charaTarget.GetCharaType() == btlCharaBase.TYPE.CHARA) {
+			if(charaTarget.GetCharaType() == btlCharaBase.TYPE.SUMMON) {
 				// A summon's HP percentage uses its DefCur / DefMax values. A max of 0 counts as
 				// 0%.
 				var charaSummon = charaTarget as btlCharaSummon;

@@ -97,7 +97,7 @@ public class btlSktSeqJoinWait
             }
             else
             {
-                sktIndicatorWait.Start(descriptionId);
+                sktIndicatorWait.Start(descriptionId, 0f);
             }
         }
         else
@@ -124,7 +124,7 @@ public class btlSktSeqJoinWait
             }
             else
             {
-                sktIndicatorWait.Start(descriptionId);
+                sktIndicatorWait.Start(descriptionId, 0f);
             }
 
             //--------

@@ -128,7 +128,7 @@ public class btlSocketRecvUtil {
 		if (gdUserData.General.UserId==data.SendUserId) {
 			return;
 		}
-		btlSocketUtil.ExitUser(data.SendUserId);
+		btlSocketUtil.ExitUser(data.SendUserId, false);
 	}
 
 	/// <summary>
@@ -163,7 +163,7 @@ public class btlSocketRecvUtil {
 		// The requester is removed first, as a member or unconditionally on a guest, so that
 		// EnterUser below re-adds it fresh rather than as a duplicate.
 		if ( socketRoom.IsExistUser(data.SendUserId) || gdUserData.Battle.IsGuest ) {
-			btlSocketUtil.ExitUser(data.SendUserId);
+			btlSocketUtil.ExitUser(data.SendUserId, false);
 		}
 
 		// A refused request is answered with RESUME_IMPOSSIBLE aimed at the requester's user id,
@@ -349,7 +349,7 @@ public class btlSocketRecvUtil {
 		}
 		//ホスト自分の場合は登録しない
 		if (socketRoom.HostUserId!=UserId) {
-			socketRoom.EnterUser(UserId);
+			socketRoom.EnterUser(UserId, false);
 		}
 		btlSocketSendUtil.SendRoomInfo(socketRoom);
 
@@ -439,7 +439,7 @@ public class btlSocketRecvUtil {
 				sktPlayer.isResumeStart
 			) {
 				NativeLog.nPrintE("RecvPlayerExitReserve sktPlayer invalid. SendUserId="+data.SendUserId);
-				btlSocketUtil.ExitUser(data.SendUserId);
+				btlSocketUtil.ExitUser(data.SendUserId, false);
 			}
 
 			btlSocketRoom.KeyInfo keyExitReserve = socketRoom.GetExitReserveKey(data.ExitUserId);
@@ -496,7 +496,7 @@ public class btlSocketRecvUtil {
 		if (data.UserId == gdUserData.General.UserId){
 			NativeLog.nPrintE("");
 		}
-		btlSocketUtil.ExitUser(data.UserId);
+		btlSocketUtil.ExitUser(data.UserId, false);
 		return true;
 	}
 
@@ -535,7 +535,7 @@ public class btlSocketRecvUtil {
 						socketBattle.SetResumeState( btlSocketBattle.RESUME_STATE.READY );
 					} else {
 						NativeLog.nPrintE("RecvPlayerExitClient data.SendUserId="+data.SendUserId);
-						btlSocketUtil.ExitUser(data.SendUserId);
+						btlSocketUtil.ExitUser(data.SendUserId, false);
 					}
 				} else {
 					NativeLog.nPrintD(
@@ -974,7 +974,7 @@ public class btlSocketRecvUtil {
 			if (charaEnemy.DeckSkillReserve.IsEnable) {
 				BattleUICharacterEnemy battleUICharacterEnemy = charaEnemy.GetBattleUICharacter();
 				if (battleUICharacterEnemy != null) {
-					battleUICharacterEnemy.PlayDeckSkillBreak();
+					battleUICharacterEnemy.PlayDeckSkillBreak(null);
 				}
 			}
 			charaEnemy.DeckSkillReserve.Clear();

@@ -1,5 +1,3 @@
-using MobNet;
-using galribex;
 using System;
 using System.Collections.Generic;
 using UniLinq;

@@ -5,7 +5,7 @@ public class gdBtlResGetDeckDisk
 {
 	public long _id;
 	public int _masterId;
-	public int _getExp;
+	public long _getExp;
 	public bool _isLevelUp;
 
 	public gdDeckDisk _disk { get { return bsSingleton<gdUserData>.Instance.DeckDisk.GetDiskData( _id ); } }

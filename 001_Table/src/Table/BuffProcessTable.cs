@@ -89,7 +89,9 @@ namespace Table
 		public static int BUFF				{ get { return 1; } }
 		public static int DEBUFF				{ get { return 2; } }
 		public static int SHIELD				{ get { return 3; } }
-		public static int MAX				{ get { return 4; } }
+		public static int SLIP_DAMAGE				{ get { return 4; } }
+		public static int CHASE_DEBUFF				{ get { return 5; } }
+		public static int MAX				{ get { return 6; } }
 	}
 	/// <summary>
 	/// Table of buff-process rows with type, kind, group, flag and icon fields; it loads and looks
