@@ -180,7 +180,7 @@ namespace GameServer
 			return routes;
 		}
 
-		/// <summary>KeyLabel -> code of the common rows (api_action 0); with no table, the label itself.</summary>
+		/// <summary>KeyLabel -> code of every row (common rows have api_action 0, an API's own rows its api_action); with no table, the label itself.</summary>
 		static Dictionary<string, string> LoadCodes(string tableDir)
 		{
 			Dictionary<string, string> codes = new Dictionary<string, string>();
@@ -189,8 +189,7 @@ namespace GameServer
 			foreach (JsonNode row in Rows(file))
 			{
 				string label = (string)row["KeyLabel"];
-				int action = row["api_action"] == null ? 0 : (int)row["api_action"];
-				if (!string.IsNullOrEmpty(label) && action == 0 && !codes.ContainsKey(label)) codes[label] = (string)row["code"];
+				if (!string.IsNullOrEmpty(label) && !codes.ContainsKey(label)) codes[label] = (string)row["code"];
 			}
 			return codes;
 		}
