@@ -127,7 +127,7 @@ public abstract class btlSkillSequenceBase {
 		int enhanceLevel = btlSkillUtil.CalcEnhanceLevel( charaBaseInvoke, m_cardSkillInvoke );
 		int successRatio = btlSkillUtil.CalcEnhanceRatio( charaBaseInvoke, m_cardSkillInvoke );
 		bool isAtk = IsUpDownAtk();
-		UIStatusGuide.Operand operand = isAtk ? UIStatusGuide.Operand.UP : UIStatusGuide.Operand.DOWN;
+		UIStatusGuide.Operand operand = isAtk ? UIStatusGuide.Operand.Atk : UIStatusGuide.Operand.Def;
 		int effId = btlEffUtil.GetEffectId( 
 			Table.eBattleEffectTable_EffectType.SKILL_PASSIVE_BUFF, 
 			Table.eAttackAttributeTable.NULL, 
@@ -387,7 +387,7 @@ public abstract class btlSkillSequenceBase {
 		bool isHit = false;
 		foreach( btlCharaBase charaBaseTarget in m_listCharaTarget ) {
 			// Healing has no roll. Every non-player enemy chara is healed.
-			if( charaBaseTarget.GetCharaType() != battleCommon.eCHARA_TYPE.CHARA_TYPE_PLAYER ) {
+			if( charaBaseTarget.GetCharaType() != btlCharaBase.TYPE.SUMMON ) {
 				btlCharaEnemy enemy = charaBaseTarget as btlCharaEnemy;
 				if( enemy == null ) continue;
 
