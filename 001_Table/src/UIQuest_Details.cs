@@ -86,6 +86,17 @@ public partial class UIQuest_Details : UIBase
 		return i;
 	}
 
+	/// <summary>
+	/// The quest map's footer (UIQuestMap_Footer) lists the world map's quests: the details show the
+	/// list's quest of the same master. mode is the one the footer expects of a received quest; the
+	/// buttons follow the quest's own state as Init reads it (a received quest that can be reported
+	/// is reported at once).
+	/// </summary>
+	public static UIQuest_Details Generate( Transform parent , Mode mode , gdOutGameQuestData questData )
+	{
+		return Generate( parent , new gdOutGameQuest( questData.Master ) );
+	}
+
 	gdOutGameQuest _questData;
 
 	protected override void OnAwake()
@@ -487,6 +498,33 @@ public partial class UIQuest_Details : UIBase
 				);
 			}
 		} ) );
+
+		_btns._btn01.SoundSEID = Table.eSoundSETable.SE_084;
+	}
+
+	/// <summary>
+	/// The quest map's callbacks: the caller departs (stamina, battle, view change), cancels (its own
+	/// confirm dialog) and takes the report itself; the details only report to the server first.
+	/// </summary>
+	public void SetCallback( Action<Table.QuestTable.Param , Table.BattleTable.Param> departCallback , Action<Table.QuestTable.Param> cancelCallback , Action<Table.QuestTable.Param> reportCallback )
+	{
+		// AutoResult has no buttons: the clear sequence starts at once.
+		if( _mode == Mode.AutoResult ) {
+			StartCoroutine( QuestClear( reportCallback ) );
+			return;
+		} else if( _mode == Mode.ReceiveAndResult ) {
+			EventDelegate.Set( _btns._btn00.GetComponent<UIButtonEx>().onClick , delegate() {
+				StartCoroutine( this.ReceiveQuest( _questData.Master , () => StartCoroutine( this.QuestClear( reportCallback ) ) ) );
+			} );
+			_btns._btn02.isEnabled = false;
+		} else {
+			_btns._btn00.Init( _questData.Master , ( Table.QuestTable.Param q , Table.BattleTable.Param b ) => departCallback( q , b ) );
+		}
+
+		// リストに戻るボタン.
+		EventDelegate.Set( _btns._btn01.onClick , () => Close() );
+		// リタイアボタン.
+		EventDelegate.Set( _btns._btn02.onClick , () => cancelCallback( _questData.Master ) );
 
 		_btns._btn01.SoundSEID = Table.eSoundSETable.SE_084;
 	}

@@ -24,6 +24,22 @@ public class UIQuest_QuestButtonPack : UIQuestList_QuestButtonBase<gdOutGameQues
         _extra.SetButtonEvent(callback);
     }
 
+    /// <summary>
+    /// The quest map's footer lists the world map's quests: each is shown as the list's quest of
+    /// the same master, and a tap gives back the map's quest.
+    /// </summary>
+    private gdOutGameQuestData worldData;
+
+    public void SetButtonEvent(Action<gdOutGameQuestData> callback) {
+        SetButtonEvent((gdOutGameQuest quest) => callback(worldData));
+    }
+
+    public void SetData(gdOutGameQuestData data)
+    {
+        worldData = data;
+        SetData(new gdOutGameQuest(data.Master));
+    }
+
     public override void SetData(gdOutGameQuest data)
     {
         // data must not be null, because IsNormalQuest is read on it directly.
