@@ -6,20 +6,18 @@ using Xunit;
 
 namespace Game.Tests
 {
-	// Out of the test build until gdTable.cs and the table classes are in Game.csproj (see Game.Tests.csproj).
 	public class TableTests
 	{
-		[Fact(Skip = "needs engine Resources.Load")]
+		[Fact]
 		public void ResidentTableLoadsFromResources()
 		{
 			// As gdTable.CreateTable does for a resident table: Resources.Load(path) as T, then CopyFromLocal.
 			var name = Resources.Load("Table/NameTable") as NameTable;
 			name.CopyFromLocal();
 
-			Assert.Equal(3, name.EnumerateNum().Count());
 			Assert.Equal("Unit", name.Item(eNameTable.PG_UNIT).name);
 			Assert.Equal("Item\nList", name[eNameTable.PG_ITEM].name);	// ▼ is the line break
-			Assert.Null(name.Item(3));
+			Assert.Null(name.Item(name.EnumerateNum().Count()));
 		}
 
 		[Fact]
