@@ -155,7 +155,7 @@ namespace GameServer
 			return s_codes.TryGetValue(label, out code) ? code : label;
 		}
 
-		static string FindTableDir(string dataDir)
+		internal static string FindTableDir(string dataDir)
 		{
 			string[] starts = { AppContext.BaseDirectory, Path.GetFullPath(dataDir), Directory.GetCurrentDirectory() };
 			foreach (string start in starts)

@@ -1,6 +1,8 @@
 // Stand-in for the game's server: the one user's state for a run, seeded from the data folder
 // (user.json, charas.json, deck_disks.json, decks.json, items.json, friends.json, presents.json,
-// currency.json, prelogin.json, master_list.json, master/<master_id>.json, resource/<file list>).
+// currency.json, prelogin.json, master_list.json, master/<master_id>.json, resource/<file list>,
+// players.json, quests.json, gacha.json, achievements.json, login_bonus.json, books.json).
+// This file holds the state and the one dispatch; each domain's handlers are in UserState.<Domain>.cs.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -9,7 +11,7 @@ using System.Text.Json.Nodes;
 
 namespace GameServer
 {
-	public sealed class UserState
+	public sealed partial class UserState
 	{
 		readonly string m_dataDir;
 		public JsonObject User;			// profile, parameters, tutorial steps, options ...
@@ -27,6 +29,7 @@ namespace GameServer
 			Currency = Arr("currency.json"); MasterList = Arr("master_list.json");
 			PreLogin = Load("prelogin.json") as JsonObject ?? new JsonObject();
 			Stories = new JsonObject();
+			LoadMore();
 		}
 
 		JsonNode Load(string name)
@@ -72,108 +75,64 @@ namespace GameServer
 					r["_login_bonus_recept"] = false;
 					return r;
 				}
-			case "UpdateUserProfile":
-				User["user_name"] = (string)body["user_name"];
-				return new JsonObject();
-			case "RegistBirthday":
-				User["birthday"] = Copy(body["birthday"]);
-				return new JsonObject();
-			case "TutorialStep":
-				{
-					JsonObject steps = User["tutorial_step"] as JsonObject ?? new JsonObject();
-					User["tutorial_step"] = steps;
-					foreach (JsonNode s in body["tutorial_list"] as JsonArray ?? new JsonArray())
-						steps[((int)s["tutorial_id"]).ToString()] = new JsonObject { ["step"] = 1 };
-					return new JsonObject { ["gacha_result"] = new JsonArray(), ["material_result"] = new JsonArray() };
-				}
-			case "UpdateOption":
-				{
-					JsonObject options = User["option"] as JsonObject ?? new JsonObject();
-					User["option"] = options;
-					foreach (KeyValuePair<string, JsonNode> o in body["option_list"] as JsonObject ?? new JsonObject())
-						options[o.Key] = new JsonObject { ["set_flg"] = Copy(o.Value["option_value"]) };
-					return new JsonObject();
-				}
-			case "ChatWord":
-				{
-					JsonObject words = User["chat_word"] as JsonObject ?? new JsonObject();
-					User["chat_word"] = words;
-					words[((int)body["word_no"]).ToString()] = (string)body["word"];
-					return new JsonArray();
-				}
-			case "CharaList":
-				return new JsonObject { ["chara_list"] = Copy(Charas), ["last_update_date"] = Now() };
+			case "UpdateUserProfile": return UpdateUserProfile(body, out error);
+			case "RegistBirthday": return RegistBirthday(body, out error);
+			case "TutorialStep": return TutorialStep(body, out error);
+			case "UpdateOption": return UpdateOption(body, out error);
+			case "ChatWord": return ChatWord(body, out error);
+			case "LoginBonus": return LoginBonus(body, out error);
+			case "SetMoveKey": return SetMoveKey(body, out error);
+			case "InputMoveKey": return InputMoveKey(body, out error);
 			case "ItemList":
 				return new JsonObject { ["item_list"] = Copy(Items), ["last_update_date"] = Now() };
-			case "DeckDiskList":
-				return new JsonObject { ["deck_disk_list"] = Copy(DeckDisks), ["last_update_date"] = Now() };
-			case "DeckList":
-				return new JsonObject { ["set_deck_list"] = Copy(Decks), ["last_update_date"] = Now() };
-			case "EditDeck":
-				{
-					int no = (int)body["deck_no"];
-					long diskId = (long)body["user_deck_disk_id"];
-					JsonObject disk = DeckDisks.OfType<JsonObject>().FirstOrDefault(d => (long)d["user_deck_disk_id"] == diskId);
-					JsonObject deck = Decks.OfType<JsonObject>().FirstOrDefault(d => (int)d["deck_no"] == no);
-					if (disk == null) { error = "EditDeck_DontHaveDisk"; return new JsonObject(); }
-					JsonArray set = deck != null ? (JsonArray)Copy(deck["deck_set"] ?? new JsonArray()) : new JsonArray();
-					if (deck != null) Decks.Remove(deck);
-					JsonObject nd = (JsonObject)Copy(disk);
-					nd["deck_no"] = no;
-					nd["deck_set"] = set;
-					Decks.Add(nd);
-					return new JsonObject { ["set_deck_list"] = Copy(Decks) };
-				}
-			case "EditDeckChara":
-				foreach (JsonNode d in body["set_deck_list"] as JsonArray ?? new JsonArray())
-				{
-					int no = (int)d["deck_no"];
-					JsonObject deck = Decks.OfType<JsonObject>().FirstOrDefault(x => (int)x["deck_no"] == no);
-					if (deck != null) deck["deck_set"] = Copy(d["deck_set"]);
-				}
-				return new JsonObject { ["set_deck_list"] = Copy(Decks) };
-			case "FriendList":
-				return new JsonObject { ["friend_list"] = Copy(Friends), ["last_update_date"] = Now() };
-			case "ApprovalRequestList":
-			case "FriendRequestList":
-				return new JsonObject { ["request_list"] = new JsonArray() };
-			case "SupportList":
-				return new JsonObject { ["support_list"] = Copy(Friends) };
-			case "PresentList":
-				return new JsonObject { ["present_list"] = Copy(Presents), ["current_page"] = 1, ["total_page"] = 1, ["present_count"] = Presents.Count };
-			case "GetPresent":
-				{
-					HashSet<long> ids = new HashSet<long>((body["present_list"] as JsonArray ?? new JsonArray()).Select(p => (long)p["present_id"]));
-					JsonArray received = new JsonArray();
-					foreach (JsonObject p in Presents.OfType<JsonObject>().Where(p => ids.Contains((long)p["present_id"])).ToList())
-					{
-						Presents.Remove(p);
-						received.Add(new JsonObject { ["present_id"] = Copy(p["present_id"]), ["skipped"] = 0 });
-					}
-					return new JsonObject { ["present_list"] = received, ["property"] = Copy(User["property"]), ["get_chara"] = new JsonArray(), ["get_deck_disk"] = new JsonArray(), ["get_items"] = new JsonArray() };
-				}
-			case "CurrencyList":
-				return new JsonObject { ["currency_list"] = Copy(Currency), ["month_purchase_yen"] = 0 };
-			case "Payload":
-				return new JsonObject { ["payload"] = 0 };
-			case "CurrencyBuy":
-				// Purchases answer unpaid: no store receipt is ever verified here.
-				error = "CurrencyBuy_VerifyError";
-				return new JsonObject();
-			case "StoryList":
-				return new JsonObject { ["story_list"] = Copy(Stories) };
-			case "StoryUpdate":
-				foreach (JsonNode s in body["story_list"] as JsonArray ?? new JsonArray())
-					Stories[((int)s["story_id"]).ToString()] = new JsonObject { ["step"] = 1 };
-				return new JsonObject();
-			case "AchievementList":
-				return new JsonObject { ["achievement_list"] = new JsonArray() };
-			case "QuestList":
-				return new JsonObject { ["order_quest_list"] = new JsonArray(), ["quest_progress_list"] = new JsonArray(), ["special_quest_progress_list"] = new JsonArray() };
+			case "CharaList": return CharaList(body, out error);
+			case "StrengthenChara": return StrengthenChara(body, out error);
+			case "EvolveChara": return EvolveChara(body, out error);
+			case "CharaSell": return CharaSell(body, out error);
+			case "Favorite": return Favorite(body, out error);
+			case "BookList": return BookList(body, out error);
+			case "DeckList": return DeckList(body, out error);
+			case "DeckDiskList": return DeckDiskList(body, out error);
+			case "EditDeck": return EditDeck(body, out error);
+			case "EditDeckChara": return EditDeckChara(body, out error);
+			case "UnlockSlot": return UnlockSlot(body, out error);
+			case "GachaList": return GachaList(body, out error);
+			case "GachaContentList": return GachaContentList(body, out error);
+			case "GachaPlay": return GachaPlay(body, out error);
+			case "GachaReset": return GachaReset(body, out error);
+			case "FriendList": return FriendList(body, out error);
+			case "FriendSearch": return FriendSearch(body, out error);
+			case "FriendRequest": return FriendRequest(body, out error);
+			case "FriendRequestList": return FriendRequestList(body, out error);
+			case "ApprovalRequestList": return ApprovalRequestList(body, out error);
+			case "AllowApprovalRequest": return AllowApprovalRequest(body, out error);
+			case "DenyApprovalRequest": return DenyApprovalRequest(body, out error);
+			case "CancelFriendRequest": return CancelFriendRequest(body, out error);
+			case "DeleteFriend": return DeleteFriend(body, out error);
+			case "FriendDetail": return FriendDetail(body, out error);
+			case "CurrencyList": return CurrencyList(body, out error);
+			case "Payload": return Payload(body, out error);
+			case "CurrencyBuy": return CurrencyBuy(body, out error);
+			case "StaminaRecover": return StaminaRecover(body, out error);
+			case "CharaSpaceBuy": return CharaSpaceBuy(body, out error);
+			case "FriendSpaceBuy": return FriendSpaceBuy(body, out error);
+			case "BoostBuy": return BoostBuy(body, out error);
+			case "EvBoostList": return EvBoostList(body, out error);
+			case "PresentList": return PresentList(body, out error);
+			case "GetPresent": return GetPresent(body, out error);
+			case "AchievementList": return AchievementList(body, out error);
+			case "AchievementReward": return AchievementReward(body, out error);
+			case "QuestList": return QuestList(body, out error);
+			case "AcceptQuest": return AcceptQuest(body, out error);
+			case "ReportQuest": return ReportQuest(body, out error);
+			case "CancelQuest": return CancelQuest(body, out error);
+			case "EventHome": return EventHome(body, out error);
+			case "FriendBattleList": return FriendBattleList(body, out error);
+			case "SupportList": return SupportList(body, out error);
+			case "StoryList": return StoryList(body, out error);
+			case "StoryUpdate": return StoryUpdate(body, out error);
 			case "BattleList":
 				return new JsonObject { ["normal_battle_info"] = new JsonArray(), ["event_battle_info"] = new JsonArray(), ["event_progress"] = new JsonArray(), ["boost_effect"] = Copy(User["boost_effect"]), ["sys_battle_boost_effect"] = Copy(User["sys_battle_boost_effect"]), ["last_update_date"] = Now() };
-			case "LoginBonus":
-				return new JsonObject { ["login_bonus_group_no"] = 0, ["login_bonus_count"] = 0, ["login_bonus"] = new JsonArray(), ["special_login_bonus"] = new JsonArray() };
 			case "MasterList":
 				return new JsonObject { ["table_list"] = Copy(MasterList) };
 			case "GetMasterData":
