@@ -30,7 +30,7 @@ namespace GameServer
 			if (birthday < 1 || birthday > 3) { error = "InvalidBirthday"; return new JsonObject(); }
 			if (I(User, "birthday") != 0) { error = "BirthdayAlreadyRegistered"; return new JsonObject(); }
 			User["birthday"] = birthday;
-			return new JsonObject();
+			return new JsonArray();
 		}
 
 		JsonNode UpdateOption(JsonObject body, out string error)

@@ -56,28 +56,30 @@ namespace GameServer
 		{
 			JsonNode v = o == null ? null : o[key];
 			if (v == null) return fallback;
-			if (v is JsonValue jv)
-			{
-				long l; double d; string s;
-				if (jv.TryGetValue(out l)) return (int)l;
-				if (jv.TryGetValue(out d)) return (int)d;
-				if (jv.TryGetValue(out s) && long.TryParse(s, out l)) return (int)l;
-			}
-			return fallback;
+			long l;
+			return Num(v, out l) ? (int)l : fallback;
 		}
 
 		static long L(JsonNode o, string key, long fallback = 0)
 		{
 			JsonNode v = o == null ? null : o[key];
 			if (v == null) return fallback;
-			if (v is JsonValue jv)
-			{
-				long l; double d; string s;
-				if (jv.TryGetValue(out l)) return l;
-				if (jv.TryGetValue(out d)) return (long)d;
-				if (jv.TryGetValue(out s) && long.TryParse(s, out l)) return l;
-			}
-			return fallback;
+			long l;
+			return Num(v, out l) ? l : fallback;
+		}
+
+		/// <summary>A number, whether parsed from a file (a JSON element) or set here (int, long, double).</summary>
+		static bool Num(JsonNode v, out long l)
+		{
+			l = 0;
+			JsonValue jv = v as JsonValue;
+			if (jv == null) return false;
+			int i; double d; string s;
+			if (jv.TryGetValue(out l)) return true;
+			if (jv.TryGetValue(out i)) { l = i; return true; }
+			if (jv.TryGetValue(out d)) { l = (long)d; return true; }
+			if (jv.TryGetValue(out s) && long.TryParse(s, out l)) return true;
+			return false;
 		}
 
 		static string NowText() { return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"); }
