@@ -66,7 +66,7 @@ public class UIWebViewDialog : UIBase
 
 	private static UIWebViewDialog Create()
 	{
-		GameObject obj = cmnUIUtility.CreatePrefab(eResourceTable.web_view_dialog00);
+		GameObject obj = cmnUIUtility.CreatePrefab(eResourceTable.web_view_dialog00, false, gdResource.SCOPE.SCENE);
 		cmnUtilities.InitGameObject(obj, UIDialogHolder.Instance.gameObject.transform);
 		return obj.AddComponent<UIWebViewDialog>();
 	}

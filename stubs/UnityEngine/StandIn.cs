@@ -45,6 +45,7 @@ namespace UnityEngine
 			Time.unscaledTime += Time.FrameSeconds;
 			Time.timeSinceLevelLoad += Time.deltaTime;
 
+			WaitInFlight();
 			var due = s_nextFrame.ToArray();
 			s_nextFrame.Clear();
 			foreach (var a in due) a();
@@ -56,6 +57,19 @@ namespace UnityEngine
 			foreach (var b in behaviours) if (b.m_started && b.isActiveAndEnabled && !b.m_destroyed) Call(b, "LateUpdate");
 			StepCoroutines(true);
 			RunDestroys(false);
+		}
+
+		/// <summary>Real seconds a frame waits for HTTP answers still out before it runs anyway.</summary>
+		public static double NetWaitSeconds = 10.0;
+		static readonly List<System.Threading.Tasks.Task> s_inFlight = new List<System.Threading.Tasks.Task>();
+		internal static void InFlight(System.Threading.Tasks.Task t) { lock (s_inFlight) s_inFlight.Add(t); }
+		static void WaitInFlight()
+		{
+			System.Threading.Tasks.Task[] tasks;
+			lock (s_inFlight) { tasks = s_inFlight.ToArray(); s_inFlight.Clear(); }
+			var clock = System.Diagnostics.Stopwatch.StartNew();
+			foreach (var t in tasks)
+				while (!t.IsCompleted && clock.Elapsed.TotalSeconds < NetWaitSeconds) t.Wait(20);
 		}
 
 		/// <summary>Runs frames until done() holds or maxFrames have run; returns whether done() held.</summary>

@@ -1,5 +1,7 @@
 // Stand-in for the Unity engine: WWW and WWWForm. Real HTTP through HttpClient on a background task, polled:
-// isDone turns true when the answer is in; a coroutine that yields the WWW waits until then.
+// isDone turns true when the answer is in; a coroutine that yields the WWW waits until then. The next frame
+// starts only when the answer is in (or after StandIn.NetWaitSeconds of real time), so an answer takes one
+// frame of game time however slow the machine is.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -28,6 +30,7 @@ namespace UnityEngine
 		{
 			this.url = url;
 			m_task = Task.Run(() => Fetch(url, postData, headers));
+			StandIn.InFlight(m_task);
 		}
 
 		public string url { get; private set; }
