@@ -48,6 +48,7 @@ namespace GameServer
 			s_routes = LoadRoutes(tableDir);
 			s_codes = LoadCodes(tableDir);
 			s_state = new UserState(dataDir);
+			s_state.NodeUrl = "ws://127.0.0.1:" + port + "/" + BattleSocket.Path;
 			lock (s_lock) { Received.Clear(); ForcedResult.Clear(); }
 			string root = "http://127.0.0.1:" + port + "/";
 			s_listener = new HttpListener();
@@ -62,6 +63,7 @@ namespace GameServer
 		public static void Stop()
 		{
 			if (s_listener == null) return;
+			BattleSocket.CloseAll();
 			try { s_listener.Stop(); s_listener.Close(); } catch (Exception) { }
 			s_listener = null;
 			s_thread = null;
@@ -85,6 +87,11 @@ namespace GameServer
 		static void Answer(HttpListenerContext ctx)
 		{
 			string path = ctx.Request.Url.AbsolutePath.TrimStart('/');
+			if (ctx.Request.IsWebSocketRequest && path == BattleSocket.Path)
+			{
+				BattleSocket.Accept(ctx, s_state);
+				return;
+			}
 			string text;
 			using (StreamReader r = new StreamReader(ctx.Request.InputStream, Encoding.UTF8)) text = r.ReadToEnd();
 			JsonObject reply;
@@ -155,7 +162,7 @@ namespace GameServer
 			return s_codes.TryGetValue(label, out code) ? code : label;
 		}
 
-		static string FindTableDir(string dataDir)
+		internal static string FindTableDir(string dataDir)
 		{
 			string[] starts = { AppContext.BaseDirectory, Path.GetFullPath(dataDir), Directory.GetCurrentDirectory() };
 			foreach (string start in starts)

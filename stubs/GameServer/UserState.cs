@@ -1,6 +1,7 @@
 // Stand-in for the game's server: the one user's state for a run, seeded from the data folder
 // (user.json, charas.json, deck_disks.json, decks.json, items.json, friends.json, presents.json,
-// currency.json, prelogin.json, master_list.json, master/<master_id>.json, resource/<file list>).
+// currency.json, prelogin.json, master_list.json, master/<master_id>.json, resource/<file list>,
+// event_battle_npc.json); the battle requests are in UserState.Battle.cs.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -9,7 +10,7 @@ using System.Text.Json.Nodes;
 
 namespace GameServer
 {
-	public sealed class UserState
+	public sealed partial class UserState
 	{
 		readonly string m_dataDir;
 		public JsonObject User;			// profile, parameters, tutorial steps, options ...
@@ -170,8 +171,23 @@ namespace GameServer
 				return new JsonObject { ["achievement_list"] = new JsonArray() };
 			case "QuestList":
 				return new JsonObject { ["order_quest_list"] = new JsonArray(), ["quest_progress_list"] = new JsonArray(), ["special_quest_progress_list"] = new JsonArray() };
-			case "BattleList":
-				return new JsonObject { ["normal_battle_info"] = new JsonArray(), ["event_battle_info"] = new JsonArray(), ["event_progress"] = new JsonArray(), ["boost_effect"] = Copy(User["boost_effect"]), ["sys_battle_boost_effect"] = Copy(User["sys_battle_boost_effect"]), ["last_update_date"] = Now() };
+			case "BattleList": return BattleList(body, out error);
+			case "BattleStartBegin": return BattleStartBegin(body, out error);
+			case "BattleStartCommit": return BattleStartCommit(body, out error);
+			case "BattleContinue": return BattleContinue(body, out error);
+			case "BattleRetire": return BattleRetire(body, out error);
+			case "BattleEnd": return BattleEnd(body, out error);
+			case "EvBattleStartBegin": return EvBattleStartBegin(body, out error);
+			case "EvBattleStartEnter": return EvBattleStartEnter(body, out error);
+			case "EvBattleStartRandom": return EvBattleStartRandom(body, out error);
+			case "EvBattleStartCommit": return EvBattleStartCommit(body, out error);
+			case "EvBattleContinue": return EvBattleContinue(body, out error);
+			case "EvBattleRetire": return EvBattleRetire(body, out error);
+			case "EvBattleEnd": return EvBattleEnd(body, out error);
+			case "EvBattleReEnter": return EvBattleReEnter(body, out error);
+			case "EvRoomChangeMember": return EvRoomChangeMember(body, out error);
+			case "EvRoomChangeStatus": return EvRoomChangeStatus(body, out error);
+			case "EvBoostList": return EvBoostList(body, out error);
 			case "LoginBonus":
 				return new JsonObject { ["login_bonus_group_no"] = 0, ["login_bonus_count"] = 0, ["login_bonus"] = new JsonArray(), ["special_login_bonus"] = new JsonArray() };
 			case "MasterList":
