@@ -58,7 +58,8 @@ namespace GameServer
 			if (v == null) return fallback;
 			if (v is JsonValue jv)
 			{
-				long l; double d; string s;
+				int i; long l; double d; string s;
+				if (jv.TryGetValue(out i)) return i;
 				if (jv.TryGetValue(out l)) return (int)l;
 				if (jv.TryGetValue(out d)) return (int)d;
 				if (jv.TryGetValue(out s) && long.TryParse(s, out l)) return (int)l;
@@ -72,7 +73,8 @@ namespace GameServer
 			if (v == null) return fallback;
 			if (v is JsonValue jv)
 			{
-				long l; double d; string s;
+				int i; long l; double d; string s;
+				if (jv.TryGetValue(out i)) return i;
 				if (jv.TryGetValue(out l)) return l;
 				if (jv.TryGetValue(out d)) return (long)d;
 				if (jv.TryGetValue(out s) && long.TryParse(s, out l)) return l;
