@@ -1,7 +1,7 @@
 // Stand-in for the game's server: the one user's state for a run, seeded from the data folder
 // (user.json, charas.json, deck_disks.json, decks.json, items.json, friends.json, presents.json,
 // currency.json, prelogin.json, master_list.json, master/<master_id>.json, resource/<file list>,
-// players.json, quests.json, gacha.json, achievements.json, login_bonus.json, books.json).
+// players.json, quests.json, gacha.json, achievements.json, login_bonus.json, books.json, event_battle_npc.json).
 // This file holds the state and the one dispatch; each domain's handlers are in UserState.<Domain>.cs.
 using System;
 using System.Collections.Generic;
@@ -131,8 +131,22 @@ namespace GameServer
 			case "SupportList": return SupportList(body, out error);
 			case "StoryList": return StoryList(body, out error);
 			case "StoryUpdate": return StoryUpdate(body, out error);
-			case "BattleList":
-				return new JsonObject { ["normal_battle_info"] = new JsonArray(), ["event_battle_info"] = new JsonArray(), ["event_progress"] = new JsonArray(), ["boost_effect"] = Copy(User["boost_effect"]), ["sys_battle_boost_effect"] = Copy(User["sys_battle_boost_effect"]), ["last_update_date"] = Now() };
+			case "BattleList": return BattleList(body, out error);
+			case "BattleStartBegin": return BattleStartBegin(body, out error);
+			case "BattleStartCommit": return BattleStartCommit(body, out error);
+			case "BattleContinue": return BattleContinue(body, out error);
+			case "BattleRetire": return BattleRetire(body, out error);
+			case "BattleEnd": return BattleEnd(body, out error);
+			case "EvBattleStartBegin": return EvBattleStartBegin(body, out error);
+			case "EvBattleStartEnter": return EvBattleStartEnter(body, out error);
+			case "EvBattleStartRandom": return EvBattleStartRandom(body, out error);
+			case "EvBattleStartCommit": return EvBattleStartCommit(body, out error);
+			case "EvBattleContinue": return EvBattleContinue(body, out error);
+			case "EvBattleRetire": return EvBattleRetire(body, out error);
+			case "EvBattleEnd": return EvBattleEnd(body, out error);
+			case "EvBattleReEnter": return EvBattleReEnter(body, out error);
+			case "EvRoomChangeMember": return EvRoomChangeMember(body, out error);
+			case "EvRoomChangeStatus": return EvRoomChangeStatus(body, out error);
 			case "MasterList":
 				return new JsonObject { ["table_list"] = Copy(MasterList) };
 			case "GetMasterData":
