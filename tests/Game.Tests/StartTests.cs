@@ -1,0 +1,81 @@
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using Server = GameServer.GameServer;
+
+namespace Game.Tests
+{
+	/// <summary>Jobs 1-3: the start from the title to the home view, and the title's corner buttons.</summary>
+	public class StartTests
+	{
+		[Fact]
+		public void NewUserReachesTheHomeView()
+		{
+			Fresh.StartTitle(Fresh.NewDir());
+			Assert.True(Program.RunToHome(Program.FrameBudget));
+
+			string[] apis = Server.Received.Select(r => r.Key).ToArray();
+			Assert.Contains("Login", apis);
+			Assert.Contains("MasterList", apis);
+			Assert.Contains("GetMasterData", apis);
+			Assert.Equal("", (string)Server.Received.First(r => r.Key == "Login").Value["user_key"]);
+			Assert.Equal(((int)Server.State.User["user_level"]).ToString(), Fresh.Label<UIHeaderRank>("label/Label_rank_num"));
+			Assert.Equal((int)Server.State.User["vitality"]["sp"] + "/" + (int)Server.State.User["vitality"]["max_sp"], Fresh.Label<UIHeaderLabels>("Label_stamina_num_00"));
+		}
+
+		[Fact]
+		public void SecondStartLogsTheSameUserIn()
+		{
+			string dir = Fresh.NewDir();
+			Fresh.StartTitle(dir);
+			Assert.True(Program.RunToHome(Program.FrameBudget));
+			string key = (string)Server.State.User["user_key"];
+
+			Fresh.StartTitle(dir);
+			Assert.True(Program.RunToHome(Program.FrameBudget));
+
+			// The client sends the key it saved: the server knows it, no new user is made.
+			Assert.Equal(key, (string)Server.Received.First(r => r.Key == "Login").Value["user_key"]);
+			Assert.Equal(key, (string)Server.State.User["user_key"]);
+		}
+
+		[Fact]
+		public void CacheClearDeletesMasterDataAndBattleSave()
+		{
+			string dir = Fresh.NewDir();
+			Fresh.StartTitle(dir);
+			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Fresh.StartTitle(dir);
+			Assert.True(StandIn.RunUntil(() => Object.FindObjectOfType<UITitleMain>() != null, 300));
+			string battleSave = string.Format(bsSaveLoad.GetRootDirectory() + btlSaveLoad.Path, 0);
+			Directory.CreateDirectory(Path.GetDirectoryName(battleSave));
+			File.WriteAllText(battleSave, "{}");
+			Assert.True(Directory.Exists(gdMasterData.FilePath));
+
+			UITitleMain title = Object.FindObjectOfType<UITitleMain>();
+			Assert.True(Program.Tap(title.gameObject, "btn_set/btn_00"));
+			// The player taps OK on the confirmation while it is up.
+			StandIn.RunUntil(() =>
+			{
+				UIDialog confirm = Object.FindObjectOfType<UIDialog>();
+				if (confirm != null) Program.Tap(confirm.gameObject, "dialog_00/btn_dialog_r");
+				return !Directory.Exists(gdMasterData.FilePath);
+			}, 120);
+
+			Assert.False(Directory.Exists(gdMasterData.FilePath));
+			Assert.False(File.Exists(battleSave));
+		}
+
+		[Fact]
+		public void InquiryOpensAMailToTheInquiryAddress()
+		{
+			Fresh.StartTitle(Fresh.NewDir());
+			Assert.True(StandIn.RunUntil(() => Object.FindObjectOfType<UITitleMain>() != null, 300));
+
+			Assert.True(Program.Tap(Object.FindObjectOfType<UITitleMain>().gameObject, "btn_set/btn_01"));
+
+			Assert.StartsWith("mailto:" + (string)Server.State.PreLogin["inquiry_mail_address"] + "?subject=Inquiry&body=", StandIn.LastOpenedUrl);
+		}
+	}
+}
