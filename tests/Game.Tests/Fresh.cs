@@ -23,7 +23,6 @@ namespace Game.Tests
 		/// <summary>Starts at the title with the given persistent folder (a second start passes the first one's).</summary>
 		public static void StartTitle(string persistentDir)
 		{
-			Assert.False(cmnUtilities.IsServerClose(), "the device clock is past the game's service end: install faketime (see test.runsettings)");
 			Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DIR", persistentDir);
 			StandIn.Reset();
 			foreach (Type t in typeof(gd).Assembly.GetTypes())

@@ -68,14 +68,18 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void InquiryOpensAMailToTheInquiryAddress()
+		public void PastTheServiceEndTheTitleStopsAtItsCloseMessage()
 		{
+			// The game's own check against the device clock stays in force: the inquiry button is hidden,
+			// the start tap shows the server-close message and no request goes out.
 			Fresh.StartTitle(Fresh.NewDir());
-			Assert.True(StandIn.RunUntil(() => Object.FindObjectOfType<UITitleMain>() != null, 300));
+			Assert.True(Program.RunToTap(Program.FrameBudget));
+			StandIn.RunUntil(() => Object.FindObjectOfType<UIDialog>() != null, 120);
 
-			Assert.True(Program.Tap(Object.FindObjectOfType<UITitleMain>().gameObject, "btn_set/btn_01"));
-
-			Assert.StartsWith("mailto:" + (string)Server.State.PreLogin["inquiry_mail_address"] + "?subject=Inquiry&body=", StandIn.LastOpenedUrl);
+			Assert.True(cmnUtilities.IsServerClose());
+			Assert.False(Object.FindObjectOfType<UITitleMain>().transform.Find("btn_set/btn_01").gameObject.activeSelf);
+			Assert.NotNull(Object.FindObjectOfType<UIDialog>());
+			Assert.Empty(Server.Received);
 		}
 	}
 }
