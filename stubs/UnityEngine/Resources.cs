@@ -66,6 +66,7 @@ namespace UnityEngine
 			if (typeof(TextAsset).IsAssignableFrom(type)) return new TextAsset(File.ReadAllBytes(file)) { name = name };
 			bool json = file.EndsWith(".json", StringComparison.OrdinalIgnoreCase);
 			if (json && typeof(ScriptableObject).IsAssignableFrom(type) && type != typeof(ScriptableObject)) return AssetJson.Load(file, type, name);
+			if (json && (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))) return AssetJson.Prefab(file, type, name);
 			if (type == typeof(Object) || type == typeof(ScriptableObject))
 			{
 				if (json)
@@ -194,9 +195,36 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>A ScriptableObject from JSON whose keys are its serialized field names; "$type" may name the type.</summary>
+	/// <summary>A ScriptableObject from JSON whose keys are its serialized field names; "$type" may name the type.
+	/// A prefab's JSON is its blank placeholder with the values its scripts read from the art set:
+	/// { "child/path": { "ComponentType": { "field or property": value } } } ("" = the root).</summary>
 	internal static class AssetJson
 	{
+		internal static Object Prefab(string file, Type type, string name)
+		{
+			var go = (GameObject)Placeholder.Asset(typeof(GameObject), name);
+			using var doc = JsonDocument.Parse(File.ReadAllBytes(file), new JsonDocumentOptions { AllowTrailingCommas = true, CommentHandling = JsonCommentHandling.Skip });
+			foreach (var child in doc.RootElement.EnumerateObject())
+			{
+				var t = child.Name.Length == 0 ? go.transform : go.transform.Find(child.Name);
+				foreach (var comp in child.Value.EnumerateObject())
+				{
+					var ct = FindType(comp.Name);
+					var c = ct == null ? null : t.gameObject.GetComponent(ct);
+					if (c == null) { Debug.LogError("Resources: " + file + ": no component " + comp.Name + " at " + child.Name); continue; }
+					foreach (var m in comp.Value.EnumerateObject())
+					{
+						var f = ct.GetField(m.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+						var pr = f == null ? ct.GetProperty(m.Name, BindingFlags.Instance | BindingFlags.Public) : null;
+						if (f != null) f.SetValue(c, Value(m.Value, f.FieldType));
+						else if (pr != null) pr.SetValue(c, Value(m.Value, pr.PropertyType));
+						else Debug.LogError("Resources: " + file + ": no member " + comp.Name + "." + m.Name);
+					}
+				}
+			}
+			return typeof(Component).IsAssignableFrom(type) ? go.GetComponent(type) : go;
+		}
+
 		internal static Object Load(string file, Type type, string name)
 		{
 			try { return Read(file, type, name); }
