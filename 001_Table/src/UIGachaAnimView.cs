@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -32,6 +33,35 @@ public abstract class UIGachaAnimViewBaseBase : UIView {
 	public abstract int UIPrefabResId { get; }
 
 	public List<UnityEngine.Texture> _openUnitTex = new List<Texture>();
+
+	/// <summary>
+	/// Loads what the draw shows before the view starts: the 3D animation and its 2D UI, the open
+	/// effect of each rarity, the gem meshes, the friend gem material, and the front image of each
+	/// character that gets the open effect, in openEffectChara order.
+	/// </summary>
+	public override IEnumerator Load()
+	{
+		yield return Holder.StartCoroutine( cmnUtilities.WaitResourceAsync<GameObject>( AnimPrefabResId, v => _animPrefab = v ) );
+		yield return Holder.StartCoroutine( cmnUtilities.WaitResourceAsync<GameObject>( UIPrefabResId, v => _uiPrefab = v ) );
+		yield return Holder.StartCoroutine( cmnUtilities.WaitResourceAsync<GameObject>( Table.eResourceTable.gacha_anim_open_N, v => _openN = v ) );
+		yield return Holder.StartCoroutine( cmnUtilities.WaitResourceAsync<GameObject>( Table.eResourceTable.gacha_anim_open_R, v => _openR = v ) );
+		yield return Holder.StartCoroutine( cmnUtilities.WaitResourceAsync<GameObject>( Table.eResourceTable.gacha_anim_open_SR, v => _openSR = v ) );
+		yield return Holder.StartCoroutine( cmnUtilities.WaitResourceAsync<GameObject>( Table.eResourceTable.gacha_anim_open_SSR, v => _openSSR = v ) );
+		yield return Holder.StartCoroutine( cmnUtilities.WaitResourceAsync<Mesh>( Table.eResourceTable.gacha_anim_crystal_s, v => _crystalN = v ) );
+		yield return Holder.StartCoroutine( cmnUtilities.WaitResourceAsync<Mesh>( Table.eResourceTable.gacha_anim_crystal_s_silver, v => _crystalR = v ) );
+		yield return Holder.StartCoroutine( cmnUtilities.WaitResourceAsync<Mesh>( Table.eResourceTable.gacha_anim_crystal_s_gold, v => _crystalSR = v ) );
+		yield return Holder.StartCoroutine( cmnUtilities.WaitResourceAsync<Mesh>( Table.eResourceTable.gacha_anim_crystal_s_rainbow, v => _crystalSSR = v ) );
+		yield return Holder.StartCoroutine( cmnUtilities.WaitResourceAsync<Material>( Table.eResourceTable.gacha_anim_crystal_friend, v => _friendCrystal = v ) );
+
+		_openUnitTex.Clear();
+		foreach ( var chara in gacha.openEffectChara )
+		{
+			int resId = bsSingleton<gdTable>.Instance.CharaResourceSet.Item( chara.master.chara_resouce_set_id ).tex2df_resource_id;
+			yield return Holder.StartCoroutine( cmnUtilities.WaitResourceAsync<Texture>( resId, tex => _openUnitTex.Add( tex ) ) );
+		}
+
+		yield return Holder.StartCoroutine( base.Load() );
+	}
 
 	protected override void OnUnloadEnd() {
 		// Both the 3D animation and its 2D UI are destroyed together on unload.
