@@ -45,5 +45,73 @@ namespace Game.Tests
 			Assert.Equal(new[] { 12, 7, 1, 1 }, levels);
 			Assert.Equal(UIUnitListSortMenu.Filter.Sort.Level, subtitle.filter.sort);
 		}
+
+		/// <summary>The unit list's icon of the given unit (the list shows every unit: 4 per test at most).</summary>
+		static UIUnitListIcon Icon(UIUnitListSale list, long userCharaId)
+		{
+			UIUnitListIcon icon = list.iconList.FirstOrDefault(i => i.CharaData != null && i.CharaData.id == userCharaId);
+			Assert.True(icon != null, "no icon of unit " + userCharaId);
+			return icon;
+		}
+
+		static UIUnitListSale OpenUnitList(params int[][] extra)
+		{
+			Menu(StartAtUnitTop(extra), 1);
+			UnitSteps.WaitView<UIUnitListView>();
+			return UnitSteps.WaitFor<UIUnitListSale>(l => l.gameObject.activeInHierarchy);
+		}
+
+		/// <summary>The bottom menu's sale button, then the given units, then "decide" and "yes".</summary>
+		static void Sell(UIUnitListSale list, params long[] ids)
+		{
+			UIUnitListSaleBottomMenu menu = Object.FindObjectOfType<UIUnitListSaleBottomMenu>();
+			Assert.True(Program.Tap(menu.gameObject, "menu_win_set00/btn_00"));
+			StandIn.RunUntil(() => false, 10);
+			foreach (long id in ids) Assert.True(UICamera.Tap(Icon(list, id).gameObject));
+			StandIn.RunUntil(() => false, 5);
+			Program.Tap(menu.gameObject, "menu_win_set01/btn_set01/btn_02");
+		}
+
+		[Fact]
+		public void SaleOfTwoUnitsRaisesTheMoney()
+		{
+			// Units 1101 (chara 4, level 1: sells for 100) and 1102 (chara 5, level 3: 200 + 10 * 2).
+			UIUnitListSale list = OpenUnitList(new[] { 4, 1 }, new[] { 5, 3 });
+			int gold = gdUserData.Parameter.Property.Gold;
+			Sell(list, 1101, 1102);
+			UnitSteps.Answer("btn_dialog_r");
+			Assert.True(StandIn.RunUntil(() => Server.Received.Any(r => r.Key == "CharaSell") && gdUserData.Parameter.Property.Gold != gold, 300));
+
+			JsonObject sell = Server.Received.Last(r => r.Key == "CharaSell").Value;
+			Assert.Equal(new long[] { 1101, 1102 }, sell["sell_list"].AsArray().Select(x => (long)x["user_chara_id"]).ToArray());
+			Assert.Equal(gold + 320, gdUserData.Parameter.Property.Gold);
+			Assert.Equal(gold + 320, (int)Server.State.User["property"]["cp"]);
+			Assert.DoesNotContain(bsSingleton<gdUserData>.Instance.Character.CharacterList, c => c.id == 1101 || c.id == 1102);
+		}
+
+		[Fact]
+		public void LockedFavouriteCannotBeSold()
+		{
+			UIUnitListSale list = OpenUnitList(new[] { 4, 1 }, new[] { 5, 3 });
+			// The player opens unit 1101's detail, locks it and goes back: the lock is sent.
+			Assert.True(UICamera.Tap(Icon(list, 1101).gameObject));
+			UnitSteps.WaitView<UIUnitDetailView>();
+			UIUnitDetailMain detail = UnitSteps.WaitFor<UIUnitDetailMain>(d => d.gameObject.activeInHierarchy);
+			Assert.True(Program.Tap(detail.gameObject, "status_set/btn_lock"));
+			Assert.True(Program.Tap(detail.gameObject, "btn_set/btn_back"));
+			UnitSteps.WaitView<UIUnitListView>();
+			JsonObject fav = Server.Received.Last(r => r.Key == "Favorite").Value;
+			Assert.Equal(1101, (long)fav["user_chara_id"]);
+			Assert.Equal(1, (int)Server.State.Charas.OfType<JsonObject>().First(c => (long)c["user_chara_id"] == 1101)["favorite_flg"]);
+
+			// In the sale the locked unit is not taken: only 1102 is sold.
+			list = UnitSteps.WaitFor<UIUnitListSale>(l => l.gameObject.activeInHierarchy);
+			Sell(list, 1101, 1102);
+			UnitSteps.Answer("btn_dialog_r");
+			Assert.True(StandIn.RunUntil(() => Server.Received.Any(r => r.Key == "CharaSell"), 300));
+			JsonObject sell = Server.Received.Last(r => r.Key == "CharaSell").Value;
+			Assert.Equal(new long[] { 1102 }, sell["sell_list"].AsArray().Select(x => (long)x["user_chara_id"]).ToArray());
+			Assert.Contains(bsSingleton<gdUserData>.Instance.Character.CharacterList, c => c.id == 1101 && c.favorite_flg);
+		}
 	}
 }
