@@ -1,5 +1,7 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text.Json.Nodes;
 using UnityEngine;
 using Xunit;
 using Server = GameServer.GameServer;
@@ -65,6 +67,37 @@ namespace Game.Tests
 
 			Assert.False(Directory.Exists(gdMasterData.FilePath));
 			Assert.False(File.Exists(battleSave));
+		}
+
+		[Fact]
+		public void DeviceChangeSendsTheMoveKeyAndKeepsTheNewUserKey()
+		{
+			// A new device at the title; the server has issued a move key for its user (another device's).
+			Fresh.StartTitle(Fresh.NewDir());
+			Assert.True(StandIn.RunUntil(() => Object.FindObjectOfType<UITitleMain>() != null, 300));
+			string error;
+			JsonNode issued = Server.State.Handle("SetMoveKey", new JsonObject(), out error);
+			string code = (int)issued["player_id"] + "-" + (string)issued["password"];
+
+			Assert.True(Program.Tap(Object.FindObjectOfType<UITitleMain>().gameObject, "btn_set/btn_02"));
+			Assert.True(StandIn.RunUntil(() => Object.FindObjectOfType<UIDeviceChangeInput>() != null, 60));
+			GameObject dialog = Object.FindObjectOfType<UIDeviceChangeInput>().gameObject;
+			// The player types the code the dialog asks for (player id - password); the input shows it in its label, as the prefab wires it.
+			UIInput input = dialog.transform.Find("dialog_00/Input").GetComponent<UIInput>();
+			input.label = dialog.transform.Find("dialog_00/Input/Label").GetComponent<UILabel>();
+			input.value = code;
+			// Once the dialog is up (its decide button listens), the player taps decide.
+			UIEventTrigger decide = dialog.transform.Find("dialog_00/btn_dialog_c").GetComponent<UIEventTrigger>();
+			Assert.True(StandIn.RunUntil(() => decide.onClick.Count > 0, 60));
+			Assert.True(Program.Tap(dialog, "dialog_00/btn_dialog_c"));
+			Assert.True(StandIn.RunUntil(() => Server.Received.Any(r => r.Key == "InputMoveKey") && bsUserKey.Key == (string)Server.State.User["user_key"], 300));
+
+			JsonObject sent = Server.Received.First(r => r.Key == "InputMoveKey").Value;
+			Assert.Equal((int)issued["player_id"], (int)sent["player_id"]);
+			Assert.Equal((string)issued["password"], (string)sent["password"]);
+			// The new key is saved: read back as a new process would.
+			typeof(bsUserKey).GetField("container", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+			Assert.Equal((string)Server.State.User["user_key"], bsUserKey.Key);
 		}
 
 		[Fact]
