@@ -140,11 +140,16 @@ public class bsAudioRoot : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Stops the BGM that plays and starts the row bgmId. The fade is in seconds.
+	/// Stops the BGM that plays and starts the row bgmId. The fade is in seconds. The rows are
+	/// registered here if the tables were not there yet when this root woke.
 	/// </summary>
 	public void PlayBgm( int bgmId, float fade )
 	{
 		NativeLog.nPrintD( "PlayBgm " + bgmId + " fade=" + fade );
+		if( bgm.DicPlayInfoCount == 0 )
+		{
+			LoadBGMSettingData( false );
+		}
 		Stop( fade );
 		BgmId = bgmId;
 		bgmHandle = bgm.Play( (uint)bgmId );
