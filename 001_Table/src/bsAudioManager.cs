@@ -24,6 +24,8 @@ public class bsAudioManager : bsSingleton<bsAudioManager> {
                 goAudioSrcRoot = new GameObject( SOUND_OBJECT_ROOT_NAME );
                 goAudioSrcRoot.transform.parent = go.transform;
                 audioCompo = goAudioSrcRoot.AddComponent<bsAudioRoot>();
+                // A button's tap sound: its SoundSEID on the UI SE pool.
+                UIButtonEx.onTapSe = ( seID ) => { SE_Play( seID ); };
             }
         }
     }
