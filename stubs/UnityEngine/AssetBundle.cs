@@ -1,8 +1,13 @@
 // Stand-in for the Unity engine: AssetBundle, its load requests and AssetBundleManifest. The bundle format is
 // not read: a bundle keeps the bytes it was made from; a TextAsset asked of it holds those bytes as they are,
-// anything else is a blank placeholder (see Placeholder), and its manifest lists no bundles.
+// anything else is a blank placeholder (see Placeholder). Its AssetBundleManifest is read from those bytes in
+// the manifest's plainest form, JSON { "<bundle name>": { "hash": "<32 hex digits>", "dependencies": [ names ] } };
+// bytes of any other form give a manifest that lists no bundles.
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Text.Json.Nodes;
 
 namespace UnityEngine
 {
@@ -23,7 +28,7 @@ namespace UnityEngine
 		{
 			type = type ?? typeof(Object);
 			if (type == typeof(TextAsset)) return new TextAsset(m_bytes) { name = name };
-			if (type == typeof(AssetBundleManifest)) return new AssetBundleManifest { name = name };
+			if (type == typeof(AssetBundleManifest)) return AssetBundleManifest.FromBytes(m_bytes, name);
 			return Placeholder.Asset(type, Path.GetFileNameWithoutExtension(name ?? ""));
 		}
 		public AssetBundleRequest LoadAssetAsync(string name) { return new AssetBundleRequest(LoadAsset(name)); }
@@ -68,12 +73,38 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>A blank manifest: no bundles, no dependencies.</summary>
+	/// <summary>The bundles of a download group, their hashes and dependencies (blank: no bundles).</summary>
 	public sealed class AssetBundleManifest : Object
 	{
-		public string[] GetAllAssetBundles() { return new string[0]; }
-		public string[] GetAllAssetBundlesWithVariant() { return new string[0]; }
-		public string[] GetAllDependencies(string assetBundleName) { return new string[0]; }
-		public Hash128 GetAssetBundleHash(string assetBundleName) { return new Hash128(); }
+		readonly Dictionary<string, KeyValuePair<Hash128, string[]>> m_bundles = new Dictionary<string, KeyValuePair<Hash128, string[]>>();
+
+		internal static AssetBundleManifest FromBytes(byte[] bytes, string name)
+		{
+			var manifest = new AssetBundleManifest { name = name };
+			JsonObject list = null;
+			try { list = JsonNode.Parse(bytes) as JsonObject; } catch (Exception) { }
+			if (list == null) return manifest;
+			foreach (var bundle in list)
+			{
+				var deps = bundle.Value?["dependencies"] as JsonArray;
+				manifest.m_bundles[bundle.Key] = new KeyValuePair<Hash128, string[]>(Hash128.Parse((string)bundle.Value?["hash"]),
+					deps == null ? new string[0] : deps.Select(d => (string)d).ToArray());
+			}
+			return manifest;
+		}
+
+		public string[] GetAllAssetBundles() { return m_bundles.Keys.ToArray(); }
+		/// <summary>The bundles whose name carries a variant ("name.variant").</summary>
+		public string[] GetAllAssetBundlesWithVariant() { return m_bundles.Keys.Where(n => n.Contains('.')).ToArray(); }
+		public string[] GetAllDependencies(string assetBundleName)
+		{
+			KeyValuePair<Hash128, string[]> b;
+			return assetBundleName != null && m_bundles.TryGetValue(assetBundleName, out b) ? (string[])b.Value.Clone() : new string[0];
+		}
+		public Hash128 GetAssetBundleHash(string assetBundleName)
+		{
+			KeyValuePair<Hash128, string[]> b;
+			return assetBundleName != null && m_bundles.TryGetValue(assetBundleName, out b) ? b.Key : new Hash128();
+		}
 	}
 }
