@@ -2,7 +2,10 @@
 // (the api_path of each row of Resources/Table/APIDataTable.json) with JSON replies
 // { "header": { result_code, session_id, server_time }, "result": { ... } }, keeping one user's state
 // for the run, seeded from the data folder. Result codes are the ResponseCodeTable's (read from
-// Resources/Table/ResponseCodeTable.json when present). Purchases answer unpaid.
+// Resources/Table/ResponseCodeTable.json when present). Purchases answer unpaid. As the download server it
+// answers GET resource/<path> from ResourceDir: a download group's file list (a filelist_path of
+// Resources/Table/AssetGroupTable.json) as the reply { asset_list: its bytes in base64 }, any other file
+// (an asset bundle) as its bytes.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -23,6 +26,7 @@ namespace GameServer
 		static UserState s_state;
 		static Dictionary<string, string> s_routes;		// api_path -> API name (KeyLabel)
 		static Dictionary<string, string> s_codes;		// ResponseCodeTable KeyLabel -> code
+		static string[] s_fileLists;					// the download groups' filelist_path
 		static readonly object s_lock = new object();
 
 		/// <summary>Every request seen, as "API name" and its body; for tests.</summary>
@@ -32,6 +36,9 @@ namespace GameServer
 		public static readonly Dictionary<string, string> ForcedResult = new Dictionary<string, string>();
 
 		public static UserState State { get { return s_state; } }
+
+		/// <summary>The folder the download server serves (Start sets it to the data folder's resource/; a test may point it elsewhere).</summary>
+		public static string ResourceDir;
 
 		/// <summary>Starts on 127.0.0.1:port (0 = any free port); returns the base URL, ending with "/".</summary>
 		public static string Start(int port, string dataDir)
@@ -47,6 +54,8 @@ namespace GameServer
 			string tableDir = FindTableDir(dataDir);
 			s_routes = LoadRoutes(tableDir);
 			s_codes = LoadCodes(tableDir);
+			s_fileLists = LoadFileLists(tableDir);
+			ResourceDir = Path.Combine(dataDir, "resource");
 			s_state = new UserState(dataDir);
 			s_state.NodeUrl = "ws://127.0.0.1:" + port + "/" + BattleSocket.Path;
 			lock (s_lock) { Received.Clear(); ForcedResult.Clear(); }
@@ -99,7 +108,15 @@ namespace GameServer
 			{
 				if (ctx.Request.HttpMethod == "GET" && path.StartsWith("resource/"))
 				{
-					reply = Reply("Success", s_state.ResourceList(path.Substring("resource/".Length)));
+					string file = Path.Combine(ResourceDir, path.Substring("resource/".Length).Replace('/', Path.DirectorySeparatorChar));
+					if (!s_fileLists.Any(l => path.EndsWith("/" + l)))
+					{
+						ctx.Response.StatusCode = File.Exists(file) ? 200 : 404;
+						if (File.Exists(file)) ctx.Response.OutputStream.Write(File.ReadAllBytes(file));
+						ctx.Response.Close();
+						return;
+					}
+					reply = Reply("Success", new JsonObject { ["asset_list"] = File.Exists(file) ? Convert.ToBase64String(File.ReadAllBytes(file)) : string.Empty });
 				}
 				else
 				{
@@ -199,6 +216,13 @@ namespace GameServer
 				if (!string.IsNullOrEmpty(label) && !codes.ContainsKey(label)) codes[label] = (string)row["code"];
 			}
 			return codes;
+		}
+
+		static string[] LoadFileLists(string tableDir)
+		{
+			string file = Path.Combine(tableDir, "AssetGroupTable.json");
+			if (!File.Exists(file)) return new string[0];
+			return Rows(file).Select(r => (string)r["filelist_path"]).Where(p => !string.IsNullOrEmpty(p)).ToArray();
 		}
 
 		static IEnumerable<JsonNode> Rows(string file)

@@ -1,6 +1,6 @@
 // Stand-in for the game's server: the one user's state for a run, seeded from the data folder
 // (user.json, charas.json, deck_disks.json, decks.json, items.json, friends.json, presents.json,
-// currency.json, prelogin.json, master_list.json, master/<master_id>.json, resource/<file list>,
+// currency.json, prelogin.json, master_list.json, master/<master_id>.json,
 // players.json, quests.json, gacha.json, achievements.json, login_bonus.json, books.json, event_battle_npc.json).
 // This file holds the state and the one dispatch; each domain's handlers are in UserState.<Domain>.cs.
 using System;
@@ -161,14 +161,6 @@ namespace GameServer
 				// Anything else is answered with the player's current parameters.
 				return U("vitality", "property");
 			}
-		}
-
-		/// <summary>The file list of one download group: its bytes, base64, from data/resource/.</summary>
-		public JsonObject ResourceList(string path)
-		{
-			string file = Path.Combine(m_dataDir, "resource", path.Replace('/', Path.DirectorySeparatorChar));
-			string list = File.Exists(file) ? Convert.ToBase64String(File.ReadAllBytes(file)) : string.Empty;
-			return new JsonObject { ["asset_list"] = list };
 		}
 
 		static long Now() { return long.Parse(DateTime.Now.ToString("yyyyMMddHHmmss")); }
