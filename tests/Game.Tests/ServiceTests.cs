@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.Audio;
@@ -87,6 +88,29 @@ namespace Game.Tests
 			Assert.InRange(Mixer("BGMmaster"), 0.01f, curve(0.5f) - 0.01f);
 			StandIn.RunUntil(() => false, 20);
 			Assert.Equal(0f, Mixer("BGMmaster"), 3);
+		}
+	
+		[Fact]
+		public void TheDownloadPageDownloadsWhatTheListsNameThenGoesHome()
+		{
+			// The download server holds file lists naming bundles this new device lacks.
+			Fresh.StartTitle(Fresh.NewDir());
+			string served = Path.Combine(System.AppContext.BaseDirectory, "data", "resource");
+			Server.ResourceDir = served;
+
+			// The title finds bundles missing and opens the download page, which fetches both groups and goes home.
+			Assert.True(Program.RunToHome(Program.FrameBudget));
+
+			foreach (string group in new[] { "first", "second" })
+			{
+				foreach (var bundle in System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(Path.Combine(served, "android", group, "filelist"))).AsObject())
+				{
+					string name = bundle.Key + "." + (string)bundle.Value["hash"];
+					string local = Path.Combine(bsAssetBundle.DownloadLocalPath, group, name);
+					Assert.True(File.Exists(local), local);
+					Assert.Equal(File.ReadAllBytes(Path.Combine(served, "android", name)), File.ReadAllBytes(local));
+				}
+			}
 		}
 	}
 }
