@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine: Random (System.Random under a seed, so runs repeat),
-// AndroidJavaObject/AndroidJavaClass/AndroidJavaRunnable (no Java here: calls do nothing and give
-// defaults), AOT's MonoPInvokeCallback, UnityEngine.Assertions and UnityEngine.SocialPlatforms.
+// AndroidJavaObject/AndroidJavaClass/AndroidJavaRunnable (no Java here: calls are kept in StandIn.JavaCalls
+// and give defaults), AOT's MonoPInvokeCallback, UnityEngine.Assertions and UnityEngine.SocialPlatforms.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -26,8 +27,8 @@ namespace UnityEngine
 	{
 		public AndroidJavaObject(string className, params object[] args) { this.className = className; }
 		internal string className { get; private set; }
-		public void Call(string methodName, params object[] args) { }
-		public T Call<T>(string methodName, params object[] args) { return default(T); }
+		public void Call(string methodName, params object[] args) { StandIn.JavaCalls.Add(new KeyValuePair<string, object[]>(className + "." + methodName, args)); }
+		public T Call<T>(string methodName, params object[] args) { Call(methodName, args); return default(T); }
 		public void CallStatic(string methodName, params object[] args) { }
 		public T CallStatic<T>(string methodName, params object[] args) { return default(T); }
 		public T GetStatic<T>(string fieldName) { return default(T); }

@@ -35,6 +35,15 @@ namespace UnityEngine
 		public static string LastOpenedUrl { get; internal set; }
 		/// <summary>Set by Application.Quit.</summary>
 		public static bool QuitRequested { get; set; }
+		/// <summary>The calls made on AndroidJavaObjects: "class.method" and the arguments, in order.</summary>
+		public static readonly List<KeyValuePair<string, object[]>> JavaCalls = new List<KeyValuePair<string, object[]>>();
+
+		/// <summary>The device sends the app to the background (true) or brings it back (false): OnApplicationPause
+		/// goes to every live script, as the engine sends it.</summary>
+		public static void ApplicationPause(bool paused)
+		{
+			foreach (var mb in LiveBehaviours()) CallMethod(mb, "OnApplicationPause", paused);
+		}
 
 		/// <summary>Runs one frame: Start for new behaviours, Update, coroutines, Invoke, LateUpdate,
 		/// end-of-frame coroutines, then the destroys that are due.</summary>
@@ -90,7 +99,7 @@ namespace UnityEngine
 			s_objects.Clear(); s_roots.Clear(); s_coroutines.Clear(); s_endOfFrame.Clear();
 			s_destroyQueue.Clear(); s_keep.Clear(); s_invokes.Clear(); s_assets.Clear(); s_nextFrame.Clear();
 			Resources.ClearCache(); PlayerPrefs.Reload();
-			LastOpenedUrl = null; QuitRequested = false; Random.InitState(0);
+			LastOpenedUrl = null; QuitRequested = false; JavaCalls.Clear(); Random.InitState(0);
 			Time.time = 0f; Time.unscaledTime = 0f; Time.timeSinceLevelLoad = 0f; Time.frameCount = 0; Time.timeScale = 1f;
 		}
 
