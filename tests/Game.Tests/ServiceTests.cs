@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Text.Json.Nodes;
 using UnityEngine;
 using UnityEngine.Audio;
 using Xunit;
@@ -111,6 +112,32 @@ namespace Game.Tests
 					Assert.Equal(File.ReadAllBytes(Path.Combine(served, "android", name)), File.ReadAllBytes(local));
 				}
 			}
+		}
+	
+		[Fact]
+		public void GoingToTheBackgroundSchedulesTheStaminaFullNotification()
+		{
+			// Five stamina short, the last point just recovered.
+			Fresh.StartTitle(Fresh.NewDir());
+			Server.State.User["vitality"] = new JsonObject { ["sp"] = 15, ["max_sp"] = 20, ["sp_last_recover_time"] = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") };
+			Assert.True(Program.RunToHome(Program.FrameBudget));
+
+			// With the push setting off nothing is scheduled.
+			bsSingleton<gdUserData>.Instance.Option.PushStamina = false;
+			StandIn.ApplicationPause(true);
+			Assert.DoesNotContain(StandIn.JavaCalls, c => c.Key.EndsWith(".sendNotification"));
+			StandIn.ApplicationPause(false);
+
+			// On: the notification fires when the last of the five points has recovered.
+			bsSingleton<gdUserData>.Instance.Option.PushStamina = true;
+			StandIn.ApplicationPause(true);
+			var scheduled = StandIn.JavaCalls.Last();
+			Assert.EndsWith(".sendNotification", scheduled.Key);
+			Assert.InRange((int)scheduled.Value[0], 4 * gdUserVitality.StaminaRecoverTime, 5 * gdUserVitality.StaminaRecoverTime);
+
+			// Back in the game the notification is cleared.
+			StandIn.ApplicationPause(false);
+			Assert.EndsWith(".clearNotification", StandIn.JavaCalls.Last().Key);
 		}
 	}
 }
