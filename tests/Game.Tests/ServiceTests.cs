@@ -112,6 +112,11 @@ namespace Game.Tests
 					Assert.Equal(File.ReadAllBytes(Path.Combine(served, "android", name)), File.ReadAllBytes(local));
 				}
 			}
+
+			// A downloaded bundle loads from the device (its art is blank; a text asset holds its bytes).
+			bsLoadHandler load = bsSingleton<bsAssetBundle>.Instance.LoadAssetAsync(Table.eAssetGroupTable.FIRST_DOWNLOAD_ASSETS, "card_chr_0107", "card_chr_0107", typeof(TextAsset));
+			Assert.True(StandIn.RunUntil(() => load.IsFinish(), 60));
+			Assert.Equal(File.ReadAllBytes(Path.Combine(served, "android", "card_chr_0107.0107aa00000000000000000000000001")), load.GetAsset<TextAsset>().bytes);
 		}
 	
 		[Fact]
