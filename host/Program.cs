@@ -128,13 +128,13 @@ public static class Program
 
 	static FieldInfo Field(string name) { return typeof(UITitleMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic); }
 
-	/// <summary>The home view once it is loaded and shown; null before.</summary>
+	/// <summary>The home view once it is loaded and shown and the holder takes view changes again; null before.</summary>
 	public static UIHomeView HomeView()
 	{
 		GameObject exe = GameObject.Find("/" + bs.exe);
 		UIViewHolder holder = exe != null ? exe.GetComponent<UIViewHolder>() : null;
 		UIHomeView home = holder != null ? holder.Current as UIHomeView : null;
-		return home != null && home.isLoaded && FadeDone() ? home : null;
+		return home != null && home.isLoaded && FadeDone() && !holder.IsDisableChange ? home : null;
 	}
 
 	static bool FadeDone()
