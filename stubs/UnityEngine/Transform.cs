@@ -38,7 +38,12 @@ namespace UnityEngine
 			if (before != after) StandIn.HierarchyActiveChanged(this, after);
 		}
 
-		public Transform GetChild(int index) { return m_children[index]; }
+		/// <summary>The child at index; below a blank placeholder the missing children up to index are made.</summary>
+		public Transform GetChild(int index)
+		{
+			while (gameObject.m_blank && index >= m_children.Count) Placeholder.Child(this, "child" + m_children.Count, gameObject.m_blankDepth);
+			return m_children[index];
+		}
 		public int GetSiblingIndex() { return m_parent != null ? m_parent.m_children.IndexOf(this) : 0; }
 		public void SetSiblingIndex(int index)
 		{
