@@ -162,7 +162,7 @@ namespace GameServer
 			return new JsonObject { ["friend_battle_list"] = list };
 		}
 
-		/// <summary>Support candidates: friends first (friend_flg 1), then the other players the server holds.</summary>
+		/// <summary>Support candidates: friends first (friend_flg 1), then the other players the server holds (not its NPCs, "npc": 1).</summary>
 		JsonNode SupportList(JsonObject body, out string error)
 		{
 			error = null;
@@ -173,7 +173,7 @@ namespace GameServer
 				e["friend_flg"] = 1;
 				list.Add(e);
 			}
-			foreach (JsonObject p in Players.OfType<JsonObject>().Where(p => !IsFriend(L(p, "friend_id"))))
+			foreach (JsonObject p in Players.OfType<JsonObject>().Where(p => !IsFriend(L(p, "friend_id")) && I(p, "npc") == 0))
 			{
 				JsonObject e = FriendEntry(p);
 				e["friend_flg"] = 0;
