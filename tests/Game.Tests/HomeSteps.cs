@@ -1,0 +1,70 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+	/// <summary>A player's steps from the home view: footer and menu buttons, views coming up, dialogs answered.</summary>
+	static class HomeSteps
+	{
+		/// <summary>A new start up to the home view.</summary>
+		public static void StartAtHome(string dir = null)
+		{
+			if (System.Environment.GetEnvironmentVariable("SOCIAL_LOG") != null) { System.IO.StreamWriter w = new System.IO.StreamWriter(System.Environment.GetEnvironmentVariable("SOCIAL_LOG"), true); w.AutoFlush = true; System.Console.SetOut(w); }
+			Fresh.StartTitle(dir ?? Fresh.NewDir());
+			Assert.True(Program.RunToHome(Program.FrameBudget));
+			// The footer works once the holder takes view changes again (the home view's fade-in is over).
+			Until(() => !Holder().IsDisableChange);
+		}
+
+		public static UIViewHolder Holder() { return GameObject.Find("/" + bs.exe).GetComponent<UIViewHolder>(); }
+
+		/// <summary>Waits until the holder's current view is T, loaded and faded in; returns it.</summary>
+		public static T WaitView<T>(int frames = 600) where T : UIView
+		{
+			T view = null;
+			StandIn.RunUntil(() =>
+			{
+				view = Holder().Current as T;
+				return view != null && view.isLoaded && bsSingleton<bsFadeManager>.Instance.IsFinish() && !Holder().IsDisableChange;
+			}, frames);
+			Assert.True(view != null, typeof(T).Name + " did not come up");
+			StandIn.RunUntil(() => false, 5);
+			return view;
+		}
+
+		/// <summary>Taps the child at path under the first live T.</summary>
+		public static void Tap<T>(string path) where T : Component
+		{
+			T owner = UnityEngine.Object.FindObjectOfType<T>();
+			Assert.True(owner != null, typeof(T).Name + " is not up");
+			Assert.True(Program.Tap(owner.gameObject, path), path + " is not under " + typeof(T).Name);
+		}
+
+		/// <summary>Taps a footer button (btn_00 home .. btn_04 shop, btn_05 menu).</summary>
+		public static void Footer(string button) { Tap<UIFooter>("footer_btn/" + button); }
+
+		/// <summary>Taps the menu list's button of the given ButtonMenu sort number under the first live T.</summary>
+		public static void MenuButton<T>(int sort) where T : Component
+		{
+			Tap<T>(string.Format("list_scroll/scrollview/uigrid/menu_btn_parts{0:D2}", sort));
+		}
+
+		/// <summary>Waits for a dialog and taps its button (btn_dialog_r yes, _l no, _c ok); returns the dialog's caption row.</summary>
+		public static void Answer(string button, int frames = 300)
+		{
+			UIDialog dialog = null;
+			StandIn.RunUntil(() => (dialog = UnityEngine.Object.FindObjectOfType<UIDialog>()) != null, frames);
+			Assert.True(dialog != null, "no dialog came up");
+			StandIn.RunUntil(() => false, 10);
+			Assert.True(Program.Tap(dialog.gameObject, "dialog_00/" + button));
+			StandIn.RunUntil(() => dialog == null, frames);
+		}
+
+		/// <summary>Runs frames until cond holds.</summary>
+		public static void Until(Func<bool> cond, int frames = 600)
+		{
+			Assert.True(StandIn.RunUntil(cond, frames));
+		}
+	}
+}
