@@ -24,12 +24,15 @@ namespace UnityEngine
 		{
 			var l = new List<T>();
 			foreach (var c in m_gameObject.m_components) if (!c.m_destroyed && c is T t) l.Add(t);
+			// A blank placeholder holds the one its prefab would have.
+			if (l.Count == 0 && m_gameObject.m_blank && Placeholder.AddMissing(m_gameObject, typeof(T)) is T added) l.Add(added);
 			return l.ToArray();
 		}
 		public Component[] GetComponents(Type type)
 		{
 			var l = new List<Component>();
 			foreach (var c in m_gameObject.m_components) if (!c.m_destroyed && type.IsInstanceOfType(c)) l.Add(c);
+			if (l.Count == 0 && m_gameObject.m_blank && Placeholder.AddMissing(m_gameObject, type) is Component added) l.Add(added);
 			return l.ToArray();
 		}
 		public void GetComponents<T>(List<T> results) { results.Clear(); results.AddRange(GetComponents<T>()); }

@@ -75,6 +75,7 @@ namespace UnityEngine
 				}
 				return new TextAsset(File.ReadAllBytes(file)) { name = name };
 			}
+			if (json && (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))) return Placeholder.Prefab(file, type, name);
 			return Placeholder.Asset(type, name);
 		}
 
@@ -123,6 +124,17 @@ namespace UnityEngine
 				return typeof(Component).IsAssignableFrom(type) ? go.GetComponent(type) : go;
 			}
 			return Blank(type, name);
+		}
+
+		/// <summary>A blank prefab with the named children its scripts search for by name (a JSON file
+		/// { "children": [ "a/b", ... ] }: what Transform.Find would make, made up front).</summary>
+		internal static Object Prefab(string file, Type type, string name)
+		{
+			var go = (GameObject)Asset(typeof(GameObject), name);
+			using (var doc = JsonDocument.Parse(File.ReadAllBytes(file)))
+				if (doc.RootElement.TryGetProperty("children", out var children))
+					foreach (var path in children.EnumerateArray()) go.transform.Find(path.GetString());
+			return typeof(Component).IsAssignableFrom(type) ? go.GetComponent(type) : go;
 		}
 
 		/// <summary>A blank non-GameObject asset: Texture2D 1x1, Sprite, AudioClip, Material, a ScriptableObject ...</summary>

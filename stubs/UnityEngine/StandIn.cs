@@ -49,8 +49,14 @@ namespace UnityEngine
 			var due = s_nextFrame.ToArray();
 			s_nextFrame.Clear();
 			foreach (var a in due) a();
+			// Behaviours added by a Start are started in the same frame, before any Update.
 			var behaviours = LiveBehaviours();
-			foreach (var b in behaviours) if (!b.m_started && b.isActiveAndEnabled && !b.m_destroyed) RunStart(b);
+			for (bool started = true; started; )
+			{
+				started = false;
+				foreach (var b in behaviours) if (!b.m_started && b.isActiveAndEnabled && !b.m_destroyed) { RunStart(b); started = true; }
+				if (started) behaviours = LiveBehaviours();
+			}
 			foreach (var b in behaviours) if (b.m_started && b.isActiveAndEnabled && !b.m_destroyed) Call(b, "Update");
 			StepCoroutines(false);
 			RunInvokes();
