@@ -13,11 +13,11 @@ public static class Scenes
 		s_mixer = new AudioMixer("sgfAudioMixer", "Master", "BGMmaster", "BGM", "TrackA", "TrackB", "UiSE", "GameSE");
 		StandIn.Scenes["TITLEMAIN"] = () => Build<titleMain>();
 		StandIn.Scenes["HOMEMAIN"] = () => { Build<UIViewHolder>(); new GameObject("_cam3D").AddComponent<Camera>(); };
-		StandIn.Scenes["BATTLE"] = () => Build<battleMain>();
+		StandIn.Scenes["BATTLE"] = () => Build<battleMain>(BattleWorld);
 	}
 
 	/// <summary>Every scene has these roots; the main script on "_exe" differs, and the home adds its 3D camera.</summary>
-	static void Build<TMain>() where TMain : MonoBehaviour
+	static void Build<TMain>(System.Action<GameObject> sceneObjects = null) where TMain : MonoBehaviour
 	{
 		GameObject sys = new GameObject(bs.sys);
 		sys.AddComponent<bs>();
@@ -43,6 +43,34 @@ public static class Scenes
 		// does the main script wake.
 		GameObject exe = new GameObject(bs.exe);
 		new GameObject("bsSceneFacade").AddComponent<bsSceneFacade>();
+		if (sceneObjects != null) sceneObjects(exe);
 		exe.AddComponent<TMain>();
+	}
+
+	/// <summary>The battle scene's 3D world under "_exe/_Battle" (btlProgStage: "World", where the characters and the
+	/// map go, and the "Camera" that post effects attach to) and the card grids under the 2D camera (cCARD_CTRL: the
+	/// decks, the field, the other players' hands; BattleUICharacter: "Chara2D").</summary>
+	static void BattleWorld(GameObject exe)
+	{
+		Transform cam2D = GameObject.Find(cmnUIManager.HierarchyCam2d).transform;
+		foreach (string grid in new[] { "PlayerDeck_00/DeckGrid", "PlayerDeck_01/DeckGrid", "PlayerDeck_02/DeckGrid", "PlayerDeck_03/DeckGrid",
+			"EnemyDeckPanel/DeckGrid", "PutField/PutGrid", "Hand_01/HandGrid", "Hand_02/HandGrid", "Hand_03/HandGrid", "Hand_04/HandGrid" })
+		{
+			string[] names = grid.Split('/');
+			GameObject panel = new GameObject(names[0]);
+			panel.transform.SetParent(cam2D, false);
+			panel.AddComponent<UIPanel>();
+			GameObject g = new GameObject(names[1]);
+			g.transform.SetParent(panel.transform, false);
+			g.AddComponent<UIGridEx>();
+		}
+		new GameObject("Chara2D").transform.SetParent(cam2D, false);
+
+		GameObject battle = new GameObject("_Battle");
+		battle.transform.SetParent(exe.transform, false);
+		new GameObject("World").transform.SetParent(battle.transform, false);
+		GameObject cam = new GameObject("Camera");
+		cam.transform.SetParent(battle.transform, false);
+		cam.AddComponent<Camera>();
 	}
 }
