@@ -361,16 +361,16 @@ public class gdUserBattle
 		info._skillLevel1 = disk.skill_level0;
 		info._skillLevel2 = disk.skill_level1;
 		info._skillLevel3 = disk.skill_level2;
-		for( ushort i = 0; i < gdDeckSlots.DECK_SLOT_MAX; i++ )
+		for( ushort i = 0; i < disk.slots.Length; i++ )
 		{
-			gdSlot slot = disk.slots.GetSlot( i );
+			gdSlot slot = disk.slots[ i ];
 			if( slot == null || slot.Chara == null )
 			{
 				continue;
 			}
 			gdCharacter chara = slot.Chara;
 			gdBtlDeckSet set = new gdBtlDeckSet();
-			set._diskNo = i;
+			set._diskNo = slot.idx;
 			set._charaId = chara.master_id;
 			set._level = chara.level;
 			set._exCount = chara.extend;
