@@ -126,14 +126,35 @@ namespace UnityEngine
 			return Blank(type, name);
 		}
 
-		/// <summary>A blank prefab with the named children its scripts search for by name (a JSON file
-		/// { "children": [ "a/b", ... ] }: what Transform.Find would make, made up front).</summary>
+		/// <summary>A blank prefab with the named children its scripts search for by name and the components
+		/// they collect rather than ask for (a JSON file { "children": [ "a/b", ... ], "components": { "a/b":
+		/// [ "TypeName", ... ] } }: what Transform.Find and GetComponent would make, made up front).</summary>
 		internal static Object Prefab(string file, Type type, string name)
 		{
 			var go = (GameObject)Asset(typeof(GameObject), name);
 			using (var doc = JsonDocument.Parse(File.ReadAllBytes(file)))
+			{
 				if (doc.RootElement.TryGetProperty("children", out var children))
 					foreach (var path in children.EnumerateArray()) go.transform.Find(path.GetString());
+				if (doc.RootElement.TryGetProperty("components", out var components))
+					foreach (var child in components.EnumerateObject())
+						foreach (var entry in child.Value.EnumerateArray())
+						{
+							// "TypeName", or { "type": "TypeName", "field": value, ... } for its serialized values
+							string typeName = entry.ValueKind == JsonValueKind.String ? entry.GetString() : entry.GetProperty("type").GetString();
+							Type t = null;
+							foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+								foreach (var c in asm.GetTypes()) if (c.Name == typeName && typeof(Component).IsAssignableFrom(c)) t = c;
+							if (t == null) continue;
+							var added = go.transform.Find(child.Name).gameObject.AddComponent(t);
+							if (entry.ValueKind != JsonValueKind.Object) continue;
+							foreach (var v in entry.EnumerateObject())
+							{
+								var f = t.GetField(v.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+								if (f != null && v.Name != "type") f.SetValue(added, JsonSerializer.Deserialize(v.Value.GetRawText(), f.FieldType));
+							}
+						}
+			}
 			return typeof(Component).IsAssignableFrom(type) ? go.GetComponent(type) : go;
 		}
 
