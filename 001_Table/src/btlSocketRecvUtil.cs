@@ -148,7 +148,7 @@ public class btlSocketRecvUtil {
 		btlSocketRoom socketRoom = bm.SocketManager.Room;
 		btlSocketBattle socketBattle = bm.SocketManager.Battle;
 
-		if (socketBattle.ResumeState!=btlSocketBattle.RESUME_STATE.READY) {
+		if (socketBattle.ResumeState!=btlSocketBattle.RESUME_STATE.NONE) {
 			return;
 		}
 		if (gdUserData.Battle.IsGuest) {
@@ -327,7 +327,7 @@ public class btlSocketRecvUtil {
 		btlSocketRoom socketRoom = bm.SocketManager.Room;
 		btlSocketBattle socketBattle = bm.SocketManager.Battle;
 
-		if (socketBattle.ResumeState!=btlSocketBattle.RESUME_STATE.READY) {
+		if (socketBattle.ResumeState!=btlSocketBattle.RESUME_STATE.NONE) {
 			return false;
 		}
 		if (Version != btlSktDataBase.SOCKET_DATA_VERSION) {
@@ -489,7 +489,7 @@ public class btlSocketRecvUtil {
 		btlSocketBattle socketBattle = bm.SocketManager.Battle;
 		// Server-side exits apply only in READY state. When the exiting user is this client, an
 		// error is logged but the exit still goes ahead.
-		if (socketBattle.ResumeState != btlSocketBattle.RESUME_STATE.READY ) {
+		if (socketBattle.ResumeState != btlSocketBattle.RESUME_STATE.NONE ) {
 			return false;
 		}
 
@@ -513,7 +513,7 @@ public class btlSocketRecvUtil {
 		if (data.ExitUserId==gdUserData.General.UserId) {
 
 			if (socketBattle.IsBattleJoined) {
-				if (socketBattle.ResumeState == btlSocketBattle.RESUME_STATE.READY) {
+				if (socketBattle.ResumeState == btlSocketBattle.RESUME_STATE.NONE) {
 					//取得
 					battleCommon.BattleDealRoundTurn bdrtCur = new battleCommon.BattleDealRoundTurn();
 					bdrtCur.Setup();
@@ -606,7 +606,7 @@ public class btlSocketRecvUtil {
 
 		// Card plays are ignored with true, not rejected, while this client has not joined or is
 		// resuming, so receiving goes on.
-		if (!bm.SocketManager.Battle.IsBattleJoined || bm.SocketManager.Battle.ResumeState!=btlSocketBattle.RESUME_STATE.READY ) {
+		if (!bm.SocketManager.Battle.IsBattleJoined || bm.SocketManager.Battle.ResumeState!=btlSocketBattle.RESUME_STATE.NONE ) {
 			NativeLog.nPrintD("RecvPutCard ignore");
 			return true;
 		}
@@ -653,7 +653,7 @@ public class btlSocketRecvUtil {
 
 		battleMain bm = battleMain.Instance;
 
-		if (!bm.SocketManager.Battle.IsBattleJoined || bm.SocketManager.Battle.ResumeState!=btlSocketBattle.RESUME_STATE.READY ) {
+		if (!bm.SocketManager.Battle.IsBattleJoined || bm.SocketManager.Battle.ResumeState!=btlSocketBattle.RESUME_STATE.NONE ) {
 			NativeLog.nPrintD("RecvDeckSkillInvoke ignore");
 			return true;
 		}
@@ -929,7 +929,7 @@ public class btlSocketRecvUtil {
 
 		battleMain bm = battleMain.Instance;
 
-		if (!bm.SocketManager.Battle.IsBattleJoined || bm.SocketManager.Battle.ResumeState!=btlSocketBattle.RESUME_STATE.READY ) {
+		if (!bm.SocketManager.Battle.IsBattleJoined || bm.SocketManager.Battle.ResumeState!=btlSocketBattle.RESUME_STATE.NONE ) {
 			NativeLog.nPrintD("RecvDeckSkillReserve ignore");
 			return true;
 		}
