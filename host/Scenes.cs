@@ -62,7 +62,9 @@ public static class Scenes
 			panel.AddComponent<UIPanel>();
 			GameObject g = new GameObject(names[1]);
 			g.transform.SetParent(panel.transform, false);
-			g.AddComponent<UIGridEx>();
+			UIGridEx g2 = g.AddComponent<UIGridEx>();
+			// A deck is a pile: its cards lie on one spot, and each reports when it is back on it.
+			if (names[1] == "DeckGrid") { g2.cellWidth = g2.cellHeight = 0f; g2.alwaysAnimate = true; }
 		}
 		new GameObject("Chara2D").transform.SetParent(cam2D, false);
 

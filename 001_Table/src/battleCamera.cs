@@ -122,19 +122,26 @@ public class battleCamera
 	}
 
 	// ---- デモ ----
+	// A start motion brings the enemies in, then deals the cards (ui_card).
 	public void PlayBattleStartCameraMotionProc()
 	{
-		Play(MOTION.BATTLE_START).events.Add(new KeyValuePair<float, System.Action>(0f, () => m_event.enemy_in()));
+		Motion m = Play(MOTION.BATTLE_START);
+		m.events.Add(new KeyValuePair<float, System.Action>(0f, () => m_event.enemy_in()));
+		m.events.Add(new KeyValuePair<float, System.Action>(MOTION_TIME * 0.5f, () => m_event.ui_card()));
 	}
 
 	public void PlayBattleSecondStartCameraMotionProc()
 	{
-		Play(MOTION.BATTLE_SECOND_START).events.Add(new KeyValuePair<float, System.Action>(0f, () => m_event.enemy_in()));
+		Motion m = Play(MOTION.BATTLE_SECOND_START);
+		m.events.Add(new KeyValuePair<float, System.Action>(0f, () => m_event.enemy_in()));
+		m.events.Add(new KeyValuePair<float, System.Action>(MOTION_TIME * 0.5f, () => m_event.ui_card()));
 	}
 
 	public void PlayBossStartCameraMotionProc()
 	{
-		Play(MOTION.BOSS_START).events.Add(new KeyValuePair<float, System.Action>(0f, () => m_event.boss_in()));
+		Motion m = Play(MOTION.BOSS_START);
+		m.events.Add(new KeyValuePair<float, System.Action>(0f, () => m_event.boss_in()));
+		m.events.Add(new KeyValuePair<float, System.Action>(MOTION_TIME * 0.5f, () => m_event.ui_card()));
 	}
 
 	public void PlayBossKoCameraMotionProc() { Play(MOTION.BOSS_KO); }
@@ -149,23 +156,11 @@ public class battleCamera
 	public bool IsPlayLoseMotion() { return IsPlay(MOTION.LOSE); }
 
 	/// <summary>
-	/// Ends a demo motion at once, firing the events it had left.
+	/// Ends a demo motion at once; the events it had left are skipped (a restore starts the deal itself).
 	/// </summary>
 	public void DemoCameraMotion_PlayEndProc()
 	{
-		if (m_motion == null)
-		{
-			return;
-		}
-		Motion motion = m_motion;
-		foreach (var ev in motion.events)
-		{
-			ev.Value();
-		}
-		if (m_motion == motion)
-		{
-			m_motion = null;
-		}
+		m_motion = null;
 	}
 
 	// ---- スキル ----
