@@ -54,7 +54,7 @@ namespace UnityEngine
 			for (bool started = true; started; )
 			{
 				started = false;
-				foreach (var b in behaviours) if (!b.m_started && b.isActiveAndEnabled && !b.m_destroyed) { RunStart(b); started = true; }
+				foreach (var b in behaviours) if (!b.m_started && b.isActiveAndEnabled && !b.m_destroyed && !DestroyDue(b)) { RunStart(b); started = true; }
 				if (started) behaviours = LiveBehaviours();
 			}
 			foreach (var b in behaviours) if (b.m_started && b.isActiveAndEnabled && !b.m_destroyed) Call(b, "Update");
@@ -265,6 +265,13 @@ namespace UnityEngine
 		}
 
 		// ---- destroy ----
+
+		/// <summary>A behaviour whose Destroy is due this frame (it is gone before it would start).</summary>
+		static bool DestroyDue(MonoBehaviour b)
+		{
+			foreach (var kv in s_destroyQueue) if (kv.Key <= Time.time && (ReferenceEquals(kv.Value, b) || ReferenceEquals(kv.Value, b.gameObject))) return true;
+			return false;
+		}
 
 		internal static void ScheduleDestroy(Object o, float t) { s_destroyQueue.Add(new KeyValuePair<float, Object>(Time.time + t, o)); }
 
