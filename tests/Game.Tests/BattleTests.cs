@@ -1,0 +1,58 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using Server = GameServer.GameServer;
+
+namespace Game.Tests
+{
+	/// <summary>Job 20: a quest battle from the home view, its cards put as a player taps them.</summary>
+	public class BattleTests
+	{
+		/// <summary>From the home view, the depart handler's own battle start (gdOutGame.GotoBattleScene) for the
+		/// battle, with the first supporter of the support list as the friend select sets it.</summary>
+		static void StartQuestBattle(int battleId)
+		{
+			UIHomeMain home = Object.FindObjectOfType<UIHomeMain>();
+			gdFriend support = null;
+			home.StartCoroutine(new netSeqSupportList((result) => { support = new gdFriend(result.data.support_list[0]); return true; }, battleId));
+			Assert.True(StandIn.RunUntil(() => support != null, 300));
+			gdOutGame.Instance.QuestList.SetBattle_PvE(bsSingleton<gdTable>.Instance.Battle.Item(battleId));
+			gdOutGame.Instance.QuestList.SetFriend(support);
+			gdOutGame.Instance.GotoBattleScene(home);
+		}
+
+		static Transform Cam2d(string path) { return GameObject.Find(cmnUIManager.HierarchyCam2d + "/" + path).transform; }
+
+		/// <summary>At the player's turn to select, as a player: a selected card goes with the enter button, else the
+		/// first card in hand that can be selected is tapped; with none, the enter button passes.</summary>
+		static void PlayerTaps()
+		{
+			battleMain btl = battleMain.Instance;
+			if (btl == null || btl.ProgStage == null || btl.ProgTurn.Proc != btlProgTurn.ePROC.PROC_SelectPutCard
+				|| !btl.OpeHolder.GetOpeBase(btl.ProgTurn.TurnOwner).IsLocalPlayer()) return;
+			Transform enter = Cam2d("battle_ui/cmn_ui/enter_btn");
+			CommonUIEnterButton enterBtn = enter.GetComponent<CommonUIEnterButton>();
+			if (enterBtn.SelectedCnt > 0) { if (enterBtn.isDeterminable) UICamera.Tap(enter.gameObject); return; }
+			UIPlayerCard card = Cam2d("battle_ui/card_pos/card_slot").GetComponentsInChildren<UIPlayerCard>()
+				.FirstOrDefault(c => c.Card != null && c.Card.m_ePlace == cCARD_CTRL.ePLACE.PLACE_HAND && c.isEnabled && !c.Selected);
+			UICamera.Tap(card != null ? card.gameObject : enter.gameObject);
+		}
+
+		[Fact]
+		public void QuestBattleDealsAndTakesTheTappedCard()
+		{
+			Fresh.StartTitle(Fresh.NewDir());
+			Assert.True(Program.RunToHome(Program.FrameBudget));
+			StartQuestBattle(1);
+
+			// The battle scene starts, commits the start, deals nine cards each; the player's first card goes to the field.
+			Assert.True(StandIn.RunUntil(() => { if (Time.frameCount % 5 == 0) PlayerTaps(); GameObject field = GameObject.Find(cmnUIManager.HierarchyCam2d + "/PutField/PutGrid"); return field != null && field.transform.childCount > 0; }, 1500));
+			string[] apis = Server.Received.Select(r => r.Key).ToArray();
+			Assert.Contains("BattleStartBegin", apis);
+			Assert.Contains("BattleStartCommit", apis);
+			Assert.Equal(1, (int)Server.Received.Last(r => r.Key == "BattleStartBegin").Value["battle_id"]);
+			Assert.Equal(8, Cam2d("battle_ui/card_pos/card_slot").childCount);
+			Assert.Equal(cCARD_CTRL.eOWNER.OWNER_P1, Cam2d("PutField/PutGrid").GetChild(0).GetComponent<UICard>().Card.m_eOwner);
+		}
+	}
+}
