@@ -58,8 +58,14 @@ namespace UnityEngine
 			var due = s_nextFrame.ToArray();
 			s_nextFrame.Clear();
 			foreach (var a in due) a();
+			// Behaviours added by a Start are started in the same frame, before any Update.
 			var behaviours = LiveBehaviours();
-			foreach (var b in behaviours) if (!b.m_started && b.isActiveAndEnabled && !b.m_destroyed) RunStart(b);
+			for (bool started = true; started; )
+			{
+				started = false;
+				foreach (var b in behaviours) if (!b.m_started && b.isActiveAndEnabled && !b.m_destroyed && !DestroyDue(b)) { RunStart(b); started = true; }
+				if (started) behaviours = LiveBehaviours();
+			}
 			foreach (var b in behaviours) if (b.m_started && b.isActiveAndEnabled && !b.m_destroyed) Call(b, "Update");
 			StepCoroutines(false);
 			RunInvokes();
@@ -268,6 +274,13 @@ namespace UnityEngine
 		}
 
 		// ---- destroy ----
+
+		/// <summary>A behaviour whose Destroy is due this frame (it is gone before it would start).</summary>
+		static bool DestroyDue(MonoBehaviour b)
+		{
+			foreach (var kv in s_destroyQueue) if (kv.Key <= Time.time && (ReferenceEquals(kv.Value, b) || ReferenceEquals(kv.Value, b.gameObject))) return true;
+			return false;
+		}
 
 		internal static void ScheduleDestroy(Object o, float t) { s_destroyQueue.Add(new KeyValuePair<float, Object>(Time.time + t, o)); }
 
