@@ -12,6 +12,7 @@ namespace UnityEngine
 		internal bool m_building;
 		internal bool m_blank, m_asset;	// a blank placeholder (see Placeholder); an asset outside the scene
 		internal int m_blankDepth;
+		internal System.Collections.Generic.HashSet<string> m_absent;	// names of children a blank's prefab data says its art has not
 
 		public string tag = "Untagged";
 		public int layer;

@@ -197,7 +197,8 @@ namespace UnityEngine
 
 	/// <summary>A ScriptableObject from JSON whose keys are its serialized field names; "$type" may name the type.
 	/// A prefab's JSON is its blank placeholder with the values its scripts read from the art set:
-	/// { "child/path": { "ComponentType": { "field or property": value } } } ("" = the root).</summary>
+	/// { "child/path": { "ComponentType": { "field or property": value } } } ("" = the root); a child path
+	/// given null is one the art has not, so a lookup of it finds nothing.</summary>
 	internal static class AssetJson
 	{
 		internal static Object Prefab(string file, Type type, string name)
@@ -206,6 +207,13 @@ namespace UnityEngine
 			using var doc = JsonDocument.Parse(File.ReadAllBytes(file), new JsonDocumentOptions { AllowTrailingCommas = true, CommentHandling = JsonCommentHandling.Skip });
 			foreach (var child in doc.RootElement.EnumerateObject())
 			{
+				if (child.Value.ValueKind == JsonValueKind.Null)
+				{
+					int cut = child.Name.LastIndexOf('/');
+					var parent = cut < 0 ? go : go.transform.Find(child.Name.Substring(0, cut)).gameObject;
+					(parent.m_absent ?? (parent.m_absent = new HashSet<string>())).Add(child.Name.Substring(cut + 1));
+					continue;
+				}
 				var t = child.Name.Length == 0 ? go.transform : go.transform.Find(child.Name);
 				foreach (var comp in child.Value.EnumerateObject())
 				{

@@ -514,7 +514,7 @@ namespace UnityEngine
 			dst.m_building = true;
 			dst.m_activeSelf = src.m_activeSelf;
 			dst.tag = src.tag; dst.layer = src.layer;
-			dst.m_blank = src.m_blank; dst.m_blankDepth = src.m_blankDepth;
+			dst.m_blank = src.m_blank; dst.m_blankDepth = src.m_blankDepth; dst.m_absent = src.m_absent;
 			map[src] = dst;
 			map[src.transform] = dst.transform;
 			pairs.Add(new KeyValuePair<Component, Component>(src.transform, dst.transform));
