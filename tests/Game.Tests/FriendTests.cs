@@ -23,6 +23,24 @@ namespace Game.Tests
 			OpenFriendMenu();
 			HomeSteps.MenuButton<UIFriendTopList>(4);
 			HomeSteps.WaitView<UIFriendSearchView>();
+			HomeSteps.Type<UIFriendSearch>("Input", "100000002");
+			HomeSteps.Tap<UIFriendSearch>("btn_dialog_c");
+			HomeSteps.WaitView<UIFriendSearchResultView>();
+			Assert.Equal("FRIEND", Fresh.Label<UIFriendSearchResult>("list_scroll/scrollview/uigrid/friend_item00/parts_title/Label_parts_title"));
+
+			HomeSteps.Tap<UIFriendSearchResult>("list_scroll/scrollview/uigrid/friend_item00");
+			HomeSteps.Answer("btn_dialog_r");
+			HomeSteps.Answer("btn_dialog_c");
+			Assert.Equal(2L, (long)Server.Received.Last(r => r.Key == "FriendRequest").Value["friend_id"]);
+
+			// The request shows in the list of requests sent (friend menu: requests sent).
+			HomeSteps.Footer("btn_05");
+			HomeSteps.WaitView<UIMenuTopView>();
+			HomeSteps.MenuButton<UIMenuButtonList>(3);
+			HomeSteps.WaitView<UIFriendView>();
+			HomeSteps.MenuButton<UIFriendTopList>(2);
+			HomeSteps.WaitView<UIFriendAppView>();
+			Assert.Equal("FRIEND", Fresh.Label<UIFriendApp>("list_scroll/scrollview/uigrid/friend_item00/parts_title/Label_parts_title"));
 		}
 	}
 }

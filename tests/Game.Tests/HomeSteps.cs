@@ -41,6 +41,16 @@ namespace Game.Tests
 			Assert.True(Program.Tap(owner.gameObject, path), path + " is not under " + typeof(T).Name);
 		}
 
+		/// <summary>Types text into the input at path under the first live T (its label, path/Label, shows it).</summary>
+		public static void Type<T>(string path, string text) where T : Component
+		{
+			Transform input = UnityEngine.Object.FindObjectOfType<T>().transform.Find(path);
+			UIInput field = input.GetComponent<UIInput>();
+			// As the prefab wires it: the input shows its text in its child Label.
+			if (input.Find("Label") != null) field.label = input.Find("Label").GetComponent<UILabel>();
+			field.value = text;
+		}
+
 		/// <summary>Taps a footer button (btn_00 home .. btn_04 shop, btn_05 menu).</summary>
 		public static void Footer(string button) { Tap<UIFooter>("footer_btn/" + button); }
 
