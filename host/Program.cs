@@ -128,8 +128,7 @@ public static class Program
 
 	static FieldInfo Field(string name) { return typeof(UITitleMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic); }
 
-	/// <summary>The home view once it is loaded and shown, and its holder takes view changes (the footer's
-	/// buttons work); null before.</summary>
+	/// <summary>The home view once it is loaded and shown and the holder takes view changes again; null before.</summary>
 	public static UIHomeView HomeView()
 	{
 		GameObject exe = GameObject.Find("/" + bs.exe);

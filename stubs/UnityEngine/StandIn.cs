@@ -35,6 +35,15 @@ namespace UnityEngine
 		public static string LastOpenedUrl { get; internal set; }
 		/// <summary>Set by Application.Quit.</summary>
 		public static bool QuitRequested { get; set; }
+		/// <summary>The calls made on AndroidJavaObjects: "class.method" and the arguments, in order.</summary>
+		public static readonly List<KeyValuePair<string, object[]>> JavaCalls = new List<KeyValuePair<string, object[]>>();
+
+		/// <summary>The device sends the app to the background (true) or brings it back (false): OnApplicationPause
+		/// goes to every live script, as the engine sends it.</summary>
+		public static void ApplicationPause(bool paused)
+		{
+			foreach (var mb in LiveBehaviours()) CallMethod(mb, "OnApplicationPause", paused);
+		}
 
 		/// <summary>Runs one frame: Start for new behaviours, Update, coroutines, Invoke, LateUpdate,
 		/// end-of-frame coroutines, then the destroys that are due.</summary>
@@ -49,8 +58,14 @@ namespace UnityEngine
 			var due = s_nextFrame.ToArray();
 			s_nextFrame.Clear();
 			foreach (var a in due) a();
+			// Behaviours added by a Start are started in the same frame, before any Update.
 			var behaviours = LiveBehaviours();
-			foreach (var b in behaviours) if (!b.m_started && b.isActiveAndEnabled && !b.m_destroyed) RunStart(b);
+			for (bool started = true; started; )
+			{
+				started = false;
+				foreach (var b in behaviours) if (!b.m_started && b.isActiveAndEnabled && !b.m_destroyed && !DestroyDue(b)) { RunStart(b); started = true; }
+				if (started) behaviours = LiveBehaviours();
+			}
 			foreach (var b in behaviours) if (b.m_started && b.isActiveAndEnabled && !b.m_destroyed) Call(b, "Update");
 			StepCoroutines(false);
 			RunInvokes();
@@ -90,7 +105,7 @@ namespace UnityEngine
 			s_objects.Clear(); s_roots.Clear(); s_coroutines.Clear(); s_endOfFrame.Clear();
 			s_destroyQueue.Clear(); s_keep.Clear(); s_invokes.Clear(); s_assets.Clear(); s_nextFrame.Clear();
 			Resources.ClearCache(); PlayerPrefs.Reload();
-			LastOpenedUrl = null; QuitRequested = false; Random.InitState(0);
+			LastOpenedUrl = null; QuitRequested = false; JavaCalls.Clear(); Random.InitState(0);
 			Time.time = 0f; Time.unscaledTime = 0f; Time.timeSinceLevelLoad = 0f; Time.frameCount = 0; Time.timeScale = 1f;
 		}
 
@@ -259,6 +274,13 @@ namespace UnityEngine
 		}
 
 		// ---- destroy ----
+
+		/// <summary>A behaviour whose Destroy is due this frame (it is gone before it would start).</summary>
+		static bool DestroyDue(MonoBehaviour b)
+		{
+			foreach (var kv in s_destroyQueue) if (kv.Key <= Time.time && (ReferenceEquals(kv.Value, b) || ReferenceEquals(kv.Value, b.gameObject))) return true;
+			return false;
+		}
 
 		internal static void ScheduleDestroy(Object o, float t) { s_destroyQueue.Add(new KeyValuePair<float, Object>(Time.time + t, o)); }
 
