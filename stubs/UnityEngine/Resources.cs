@@ -76,7 +76,6 @@ namespace UnityEngine
 				}
 				return new TextAsset(File.ReadAllBytes(file)) { name = name };
 			}
-			if (json && (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))) return Placeholder.Prefab(file, type, name);
 			return Placeholder.Asset(type, name);
 		}
 
@@ -250,8 +249,10 @@ namespace UnityEngine
 	{
 		internal static Object Prefab(string file, Type type, string name)
 		{
-			var go = (GameObject)Placeholder.Asset(typeof(GameObject), name);
 			using var doc = JsonDocument.Parse(File.ReadAllBytes(file), new JsonDocumentOptions { AllowTrailingCommas = true, CommentHandling = JsonCommentHandling.Skip });
+			// The other form ({ "children": [...], "components": {...} }) is Placeholder.Prefab's.
+			if (doc.RootElement.TryGetProperty("children", out _) || doc.RootElement.TryGetProperty("components", out _)) return Placeholder.Prefab(file, type, name);
+			var go = (GameObject)Placeholder.Asset(typeof(GameObject), name);
 			foreach (var child in doc.RootElement.EnumerateObject())
 			{
 				if (child.Value.ValueKind == JsonValueKind.Null)
