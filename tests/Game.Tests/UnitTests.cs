@@ -47,7 +47,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>The unit list's icon of the given unit (the list shows every unit: 4 per test at most).</summary>
-		static UIUnitListIcon Icon(UIUnitListSale list, long userCharaId)
+		static UIUnitListIcon Icon(UIUnitList list, long userCharaId)
 		{
 			UIUnitListIcon icon = list.iconList.FirstOrDefault(i => i.CharaData != null && i.CharaData.id == userCharaId);
 			Assert.True(icon != null, "no icon of unit " + userCharaId);
@@ -112,6 +112,56 @@ namespace Game.Tests
 			JsonObject sell = Server.Received.Last(r => r.Key == "CharaSell").Value;
 			Assert.Equal(new long[] { 1102 }, sell["sell_list"].AsArray().Select(x => (long)x["user_chara_id"]).ToArray());
 			Assert.Contains(bsSingleton<gdUserData>.Instance.Character.CharacterList, c => c.id == 1101 && c.favorite_flg);
+		}
+
+		[Fact]
+		public void EnhancingWithTwoMaterialsRaisesExpAndRemovesThem()
+		{
+			// Unit 1101 (chara 4) is enhanced with 1102 and 1103 (chara 5, level 1).
+			Menu(StartAtUnitTop(new[] { 4, 1 }, new[] { 5, 1 }, new[] { 5, 1 }), 2);
+			UnitSteps.WaitView<UIUnitEnhanceTargetView>();
+			Assert.True(UICamera.Tap(Icon(UnitSteps.WaitFor<UIUnitEnhanceTarget>(l => l.gameObject.activeInHierarchy), 1101).gameObject));
+			UnitSteps.WaitView<UIUnitEnhanceView>();
+			UIUnitEnhanceMain main = UnitSteps.WaitFor<UIUnitEnhanceMain>(m => m.gameObject.activeInHierarchy);
+			Assert.True(Program.Tap(main.gameObject, "status_win_set/enhance_mode/icon_slot/empty_slot00"));
+
+			// The material list: two units, then OK back to the enhance view and its enhance button.
+			UnitSteps.WaitView<UIUnitEnhanceElementView>();
+			UIUnitEnhanceElement materials = UnitSteps.WaitFor<UIUnitEnhanceElement>(l => l.gameObject.activeInHierarchy);
+			Assert.True(UICamera.Tap(Icon(materials, 1102).gameObject));
+			Assert.True(UICamera.Tap(Icon(materials, 1103).gameObject));
+			Assert.True(Program.Tap(Object.FindObjectOfType<UIUnitEnhanceElement_Bottom>().gameObject, "menu_win_set01/btn_set00/btn_01"));
+			UnitSteps.WaitView<UIUnitEnhanceView>();
+			main = UnitSteps.WaitFor<UIUnitEnhanceMain>(m => m.gameObject.activeInHierarchy);
+			Assert.True(Program.Tap(main.gameObject, "status_win_set/btn_01"));
+			Assert.True(StandIn.RunUntil(() => Server.Received.Any(r => r.Key == "StrengthenChara"), 600));
+
+			JsonObject sent = Server.Received.Last(r => r.Key == "StrengthenChara").Value;
+			Assert.Equal(1101, (long)sent["user_chara_id"]);
+			Assert.Equal(new long[] { 1102, 1103 }, sent["material_list"].AsArray().Select(x => (long)x["user_chara_id"]).ToArray());
+			Assert.True(StandIn.RunUntil(() => bsSingleton<gdUserData>.Instance.Character.CharacterList.Any(c => c.id == 1101 && c.exp > 0), 300));
+			Assert.DoesNotContain(bsSingleton<gdUserData>.Instance.Character.CharacterList, c => c.id == 1102 || c.id == 1103);
+		}
+
+		[Fact]
+		public void EvolutionWithItsMaterialsYieldsTheEvolvedUnit()
+		{
+			// Unit 1101 (chara 1 at its level limit 40) evolves into chara 3 for 2 of item 4 (the seed has 3) and 1000 gold.
+			Menu(StartAtUnitTop(new[] { 1, 40 }), 3);
+			UnitSteps.WaitView<UIUnitEvolutionTargetView>();
+			Assert.True(UICamera.Tap(Icon(UnitSteps.WaitFor<UIUnitEvolutionTarget>(l => l.gameObject.activeInHierarchy), 1101).gameObject));
+			UnitSteps.WaitView<UIUnitEvolutionView>();
+			int gold = gdUserData.Parameter.Property.Gold;
+			Assert.True(Program.Tap(UnitSteps.WaitFor<UIUnitEvolutionMain>(m => m.gameObject.activeInHierarchy).gameObject, "status_win_set/btn_01"));
+			Assert.True(StandIn.RunUntil(() => Server.Received.Any(r => r.Key == "EvolveChara"), 600));
+
+			JsonObject sent = Server.Received.Last(r => r.Key == "EvolveChara").Value;
+			Assert.Equal(1101, (long)sent["user_chara_id"]);
+			// The client sends its evolution row as the evolved unit's table id (UIUnitEvolutionAnimView: evolMaster.selfId).
+			Assert.Equal(3, (int)sent["chara_evolution_id"]);
+			Assert.True(StandIn.RunUntil(() => bsSingleton<gdUserData>.Instance.Character.CharacterList.Any(c => c.id == 1101 && c.master_id == 3), 300));
+			Assert.Equal(gold - 1000, gdUserData.Parameter.Property.Gold);
+			Assert.Equal(1, (int)Server.State.Items.OfType<JsonObject>().First(i => (int)i["item_id"] == 4)["item_count"]);
 		}
 	}
 }
