@@ -6,7 +6,7 @@ using Server = GameServer.GameServer;
 
 namespace Game.Tests
 {
-	/// <summary>Jobs 9-11: the unit list, enhancement, evolution, sale and favourites, from the home view's footer.</summary>
+	/// <summary>Jobs 9-12: the unit list, enhancement, evolution, sale, favourites and deck edit, from the home view's footer.</summary>
 	public class UnitTests
 	{
 		/// <summary>A new user whose units are the server's seed plus the given ones (chara_id, level), at the unit top.</summary>
@@ -162,6 +162,35 @@ namespace Game.Tests
 			Assert.True(StandIn.RunUntil(() => bsSingleton<gdUserData>.Instance.Character.CharacterList.Any(c => c.id == 1101 && c.master_id == 3), 300));
 			Assert.Equal(gold - 1000, gdUserData.Parameter.Property.Gold);
 			Assert.Equal(1, (int)Server.State.Items.OfType<JsonObject>().First(i => (int)i["item_id"] == 4)["item_count"]);
+		}
+
+		[Fact]
+		public void DeckEditIsSavedAndReadBack()
+		{
+			// The seed deck 1 holds units 1001 and 1002 in its slots 0 and 1; the player puts unit 1101 in the empty slot 2
+			// (the board's second place).
+			Menu(StartAtUnitTop(new[] { 4, 1 }), 4);
+			UnitSteps.WaitView<UIDeckEditView>();
+			UIDeckSlot slot = UnitSteps.WaitFor<UIDeckSlot>(s => s.gameObject.activeInHierarchy && s.Idx == 1 && s.State == UIDeckSlot.SlotState.Empty);
+			Assert.Equal(2, slot.Slot.idx);
+			Assert.True(UICamera.Tap(slot.gameObject));
+			UnitSteps.WaitView<UIDeckEditUnitListView>();
+			Assert.True(UICamera.Tap(Icon(UnitSteps.WaitFor<UIDeckEditUnitList>(l => l.gameObject.activeInHierarchy), 1101).gameObject));
+			UnitSteps.WaitView<UIDeckEditView>();
+			UIDeckEditMain main = UnitSteps.WaitFor<UIDeckEditMain>(m => m.gameObject.activeInHierarchy);
+			int sent = Server.Received.Count(r => r.Key == "EditDeckChara");
+			Assert.True(Program.Tap(main.gameObject, "btn_set/deck_edit_btn/btn_deck_edit_02"));
+			Assert.True(StandIn.RunUntil(() => Server.Received.Count(r => r.Key == "EditDeckChara") > sent, 300));
+
+			JsonObject deck = Server.Received.Last(r => r.Key == "EditDeckChara").Value["set_deck_list"].AsArray().OfType<JsonObject>().First(d => (int)d["deck_no"] == 1);
+			Assert.Contains(deck["deck_set"].AsArray(), s => (int)s["disk_no"] == 2 && (long)s["user_chara_id"] == 1101);
+
+			// A fresh deck list from the server shows the unit in slot 2.
+			bsNetDeckData read = null;
+			bsCoroutine.StartCoroutine(new netSeqDeckList(r => { read = r.data.set_deck_list.First(d => d.deck_no == 1); return true; }));
+			Assert.True(StandIn.RunUntil(() => read != null, 300));
+			Assert.Contains(read.deck_set, s => s.disk_no == 2 && s.user_chara_id == 1101);
+			Assert.Equal(1101, bsSingleton<gdUserData>.Instance.DeckDisk.GetDisk(0).slots.GetSlots().First(s => s.idx == 2).CharaId);
 		}
 	}
 }
