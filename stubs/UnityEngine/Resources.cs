@@ -202,6 +202,20 @@ namespace UnityEngine
 			return AddMissing(go, type);
 		}
 
+		/// <summary>A script of the same assembly as the field's owner, made straight on MonoBehaviour: a link
+		/// between the scripts' own parts that they set at run time (a view linking its list and menus), which a
+		/// blank prefab does not hold.</summary>
+		static bool IsScriptLink(Type ft, Assembly own)
+		{
+			if (ft.Assembly != own) return false;
+			for (var b = ft.BaseType; b != null; b = b.BaseType)
+			{
+				if (b == typeof(MonoBehaviour)) return true;
+				if (b.Assembly != own) return false;
+			}
+			return false;
+		}
+
 		/// <summary>Fills the null serialized fields of a component just added to a blank object, as if its prefab set them.</summary>
 		internal static void FillFields(Component c)
 		{
@@ -217,7 +231,7 @@ namespace UnityEngine
 					object v = null;
 					if (ft == typeof(GameObject)) v = Child(c.transform, f.Name, depth + 1);
 					else if (ft == typeof(Transform)) v = Child(c.transform, f.Name, depth + 1).transform;
-					else if (typeof(Component).IsAssignableFrom(ft)) { if (CanAdd(ft)) v = Child(c.transform, f.Name, depth + 1).AddComponent(ft); }
+					else if (typeof(Component).IsAssignableFrom(ft)) { if (CanAdd(ft) && !IsScriptLink(ft, t.Assembly)) v = Child(c.transform, f.Name, depth + 1).AddComponent(ft); }
 					else if (typeof(Object).IsAssignableFrom(ft)) v = Blank(ft, f.Name);
 					else if (ft == typeof(string)) v = "";
 					else if (ft.IsArray) v = Array.CreateInstance(ft.GetElementType(), 0);
