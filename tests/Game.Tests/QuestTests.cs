@@ -1,0 +1,96 @@
+using System.Linq;
+using System.Text.Json.Nodes;
+using UnityEngine;
+using Xunit;
+using Server = GameServer.GameServer;
+
+namespace Game.Tests
+{
+	/// <summary>Jobs 5, 7 and 18: the quest list, a quest's details and depart (friend, deck, battle start), a
+	/// battle's prologue story played in the scenario view, the quest list's tutorial popups.</summary>
+	public class QuestTests
+	{
+		/// <summary>The player taps through the tutorial popups while they are up (a tap anywhere closes one).</summary>
+		static void TapPopups()
+		{
+			GameObject cover = GameObject.Find("transparent_collider");
+			if (cover != null && Object.FindObjectOfType<UITextDialog>() != null)
+				UICamera.Tap(cover.GetComponentInChildren<UIEventTrigger>().gameObject);
+		}
+
+		/// <summary>From the home view: the footer's quest button, the tutorial popups tapped away; the quest list.</summary>
+		static UIQuestList OpenQuestList(System.Action beforeLogin = null)
+		{
+			Fresh.StartTitle(Fresh.NewDir());
+			if (beforeLogin != null) beforeLogin();
+			Assert.True(Program.RunToHome(Program.FrameBudget));
+			HomeSteps.Footer("btn_01");
+			HomeSteps.WaitView<UIQuestListView>();
+			HomeSteps.Until(() => { TapPopups(); return !Server.Received.Any(r => r.Key == "TutorialStep") ? false : GameObject.Find("transparent_collider") == null || Object.FindObjectOfType<UITextDialog>() == null; });
+			StandIn.RunUntil(() => { TapPopups(); return false; }, 30);
+			return Object.FindObjectOfType<UIQuestList>();
+		}
+
+		/// <summary>The quests the list shows (its live buttons that hold a quest).</summary>
+		static int[] ListedQuests()
+		{
+			return Object.FindObjectsOfType<UIQuest_QuestButton>().Where(b => b.gameObject.activeInHierarchy && b.data != null)
+				.Select(b => b.data.Master.selfId).Distinct().OrderBy(i => i).ToArray();
+		}
+
+		/// <summary>Area 1, its first quest, depart from the details, the first supporter; the deck select view.</summary>
+		static UIDeckEditMain DepartToDeckSelect(out gdFriend friend, System.Action beforeLogin = null)
+		{
+			OpenQuestList(beforeLogin);
+			UIQuestList_AreaButton area = Object.FindObjectsOfType<UIQuestList_AreaButton>().First(b => b.gameObject.activeInHierarchy);
+			Assert.True(Program.Tap(area.gameObject, "list00"));
+			HomeSteps.Until(() => ListedQuests().Length > 0);
+			Assert.True(UICamera.Tap(Object.FindObjectsOfType<UIQuest_QuestButton>().First(b => b.gameObject.activeInHierarchy && b.data != null).gameObject));
+			HomeSteps.Until(() => Object.FindObjectOfType<UIQuest_Details>() != null);
+			HomeSteps.Tap<UIQuest_Details>("quest_details_win/btn_set00/btn_00");
+			HomeSteps.WaitView<UIQuestFriendSelectView>();
+			HomeSteps.Until(() => Object.FindObjectsOfType<UIQuestFriendSelect_Button>().Any(b => b.gameObject.activeInHierarchy && b.friend != null));
+			UIQuestFriendSelect_Button supporter = Object.FindObjectsOfType<UIQuestFriendSelect_Button>().First(b => b.gameObject.activeInHierarchy && b.friend != null);
+			friend = supporter.friend;
+			Assert.True(UICamera.Tap(supporter.gameObject));
+			HomeSteps.WaitView<UIQuestDeckSelectView>();
+			return Object.FindObjectOfType<UIDeckEditMain>();
+		}
+
+		[Fact]
+		public void QuestListShowsTheAreaAndItsOpenQuestOnly()
+		{
+			OpenQuestList();
+			Assert.Contains("BattleList", Server.Received.Select(r => r.Key));
+			Assert.Contains("QuestList", Server.Received.Select(r => r.Key));
+
+			UIQuestList_AreaButton area = Object.FindObjectsOfType<UIQuestList_AreaButton>().Single(b => b.gameObject.activeInHierarchy);
+			Assert.Equal(cmnTableString.GetName(bsSingleton<gdTable>.Instance.Area.Item(1).name_id), area.transform.Find("list00/quest_name_win/Label_area_name_txt00").GetComponent<UILabel>().text);
+			Assert.True(Program.Tap(area.gameObject, "list00"));
+			HomeSteps.Until(() => ListedQuests().Length > 0);
+
+			// Quest 2 needs quest 1 cleared, quest 3 needs quest 2: only quest 1 is open.
+			Assert.Equal(new[] { 1 }, ListedQuests());
+		}
+
+		[Fact]
+		public void DepartSendsTheBattleStartWithTheChosenDeckAndSupporter()
+		{
+			// The battle's prologue story has been read, so the depart goes straight to the battle.
+			gdFriend friend;
+			UIDeckEditMain deck = DepartToDeckSelect(out friend, () => Server.State.Stories["1"] = new JsonObject { ["step"] = 1 });
+			int formIdx = bsSingleton<gdUserData>.Instance.DeckDisk.FormIdx;
+			Assert.True(Program.Tap(deck.gameObject, "btn_set/deck_quest_btn/btn_deck_quest_00"));
+			HomeSteps.Until(() => Server.Received.Any(r => r.Key == "BattleStartBegin"));
+
+			JsonObject start = Server.Received.Last(r => r.Key == "BattleStartBegin").Value;
+			Assert.Equal("1", start["battle_id"].ToString());
+			Assert.Equal((formIdx + 1).ToString(), start["deck_no"].ToString());
+			Assert.Equal(friend._id.ToString(), start["support_user_id"].ToString());
+			// The start succeeded: the battle scene is requested.
+			HomeSteps.Until(() => bsSingleton<bsSceneManager>.Instance.Current == bsScene.ID.BATTLE);
+			Assert.Contains("AcceptQuest", Server.Received.Select(r => r.Key));
+			Assert.DoesNotContain("StoryUpdate", Server.Received.Select(r => r.Key));
+		}
+	}
+}
