@@ -33,6 +33,7 @@ namespace Game.Tests
 			gdMasterData.Clear();
 			gdMaster.Clear();
 			UITitleMain.LoginFailed = false;
+			UIQuestList._nowTab = UIQuestList.TabType.Normal;
 			UIViewHolder.defaultView = Table.eViewSettingsTable.UIHomeView;
 			DialogManager.SelectResult = true;
 			typeof(bsUserKey).GetField("container", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
