@@ -92,5 +92,43 @@ namespace Game.Tests
 			Assert.Contains("AcceptQuest", Server.Received.Select(r => r.Key));
 			Assert.DoesNotContain("StoryUpdate", Server.Received.Select(r => r.Key));
 		}
+
+		[Fact]
+		public void BattlePrologueStoryPlaysToItsEndAndTheStoryUpdateReachesTheServer()
+		{
+			// Battle 1's prologue is story 1, not read yet: the depart plays it first.
+			gdFriend friend;
+			UIDeckEditMain deck = DepartToDeckSelect(out friend);
+			Assert.True(Program.Tap(deck.gameObject, "btn_set/deck_quest_btn/btn_deck_quest_00"));
+			HomeSteps.WaitView<UIScenarioView>();
+			Assert.DoesNotContain("StoryUpdate", Server.Received.Select(r => r.Key));
+
+			// The player taps through the scenario's pauses until it ends.
+			HomeSteps.Until(() =>
+			{
+				UIScenarioMain scenario = Object.FindObjectOfType<UIScenarioMain>();
+				if (scenario != null) Program.Tap(scenario.gameObject, "bg_tex");
+				return Server.Received.Any(r => r.Key == "BattleStartBegin");
+			});
+
+			JsonObject update = Server.Received.Single(r => r.Key == "StoryUpdate").Value;
+			Assert.Equal("1", update["story_list"][0]["story_id"].ToString());
+			Assert.NotNull(Server.State.Stories["1"]);
+			Assert.True(gdUserData.Collection.Story.IsCollected(1));
+		}
+
+		[Fact]
+		public void QuestListTutorialPopupsAdvanceTheirStepAndSendIt()
+		{
+			// The seed user has not seen the quest list's lesson (tutorial id 31 of group QUEST_LESSON_000).
+			OpenQuestList();
+			int lesson = bsSingleton<gdTable>.Instance.TutorialPopupGroup.Item(Table.eTutorialPopupGroupTable.QUEST_LESSON_000).tutorial_id;
+
+			JsonObject step = Server.Received.First(r => r.Key == "TutorialStep").Value;
+			Assert.Equal(lesson.ToString(), step["tutorial_list"][0]["tutorial_id"].ToString());
+			Assert.NotNull(Server.State.User["tutorial_step"][lesson.ToString()]);
+			Assert.True(gdUserData.Common.TutorialStep.IsComplete(lesson));
+			Assert.True(cmnUIPopupManager.IsAlreadyDisplayed(Table.eTutorialPopupGroupTable.QUEST_LESSON_000));
+		}
 	}
 }
