@@ -236,8 +236,9 @@ namespace UnityEngine
 	{
 		internal static Object Prefab(string file, Type type, string name)
 		{
-			var go = (GameObject)Placeholder.Asset(typeof(GameObject), name);
 			using var doc = JsonDocument.Parse(File.ReadAllBytes(file), new JsonDocumentOptions { AllowTrailingCommas = true, CommentHandling = JsonCommentHandling.Skip });
+			if (doc.RootElement.TryGetProperty("children", out _) || doc.RootElement.TryGetProperty("components", out _)) return Placeholder.Prefab(file, type, name);	// the { "children", "components" } form
+			var go = (GameObject)Placeholder.Asset(typeof(GameObject), name);
 			foreach (var child in doc.RootElement.EnumerateObject())
 			{
 				if (child.Value.ValueKind == JsonValueKind.Null)
