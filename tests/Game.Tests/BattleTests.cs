@@ -10,7 +10,7 @@ namespace Game.Tests
 	{
 		/// <summary>From the home view, the depart handler's own battle start (gdOutGame.GotoBattleScene) for the
 		/// battle, with the first supporter of the support list as the friend select sets it.</summary>
-		static void StartQuestBattle(int battleId)
+		internal static void StartQuestBattle(int battleId)
 		{
 			UIHomeMain home = Object.FindObjectOfType<UIHomeMain>();
 			gdFriend support = null;
