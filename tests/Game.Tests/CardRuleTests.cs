@@ -9,14 +9,14 @@ namespace Game.Tests
 	/// special rules from the BattleTable master rows): strength with revolution, and the win type of a play.</summary>
 	public class CardRuleTests
 	{
-		/// <summary>From the home view, as the depart sets the battle (gdUserBattle.SetBtlStartData), the battle's
-		/// master row carrying the special rules given as SPECIAL_RULES bit numbers.</summary>
+		/// <summary>Battle 1, set as the depart sets it (gdUserBattle.SetBtlStartData) unless a battle of it runs, with
+		/// its master row carrying the special rules given as SPECIAL_RULES bit numbers.</summary>
 		internal static CC NewCtrl(params int[] rules)
 		{
 			int bits = 0;
 			foreach (int r in rules) bits |= 1 << r;
 			gdMasterData.Update(new List<BattleTable.Data> { new BattleTable.Data { selfId = 1, special_rules = bits } });
-			gdUserData.Battle.SetBtlStartData(gdUserBattle.MODE.PvE, 1, 0, null);
+			if (gdUserData.Battle.BattleId != 1) gdUserData.Battle.SetBtlStartData(gdUserBattle.MODE.PvE, 1, 0, null);	// in a battle already
 			return new CC();
 		}
 
