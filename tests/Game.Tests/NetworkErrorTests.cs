@@ -1,0 +1,32 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using Server = GameServer.GameServer;
+
+namespace Game.Tests
+{
+	/// <summary>Job 2's error paths: a result code takes netSequence's path that its ResponseCodeTable row names.</summary>
+	public class NetworkErrorTests
+	{
+		[Fact]
+		public void ErrorCodeRetriesOrGoesBackToTheTitleAsItsRowSays()
+		{
+			// RequestFailed (behaviour RETRY): the player taps OK and the same request goes out again.
+			Fresh.StartTitle(Fresh.NewDir());
+			Server.ForcedResult["UserInfo"] = "RequestFailed";
+			Assert.False(Program.RunToHome(300));
+			UnitSteps.Answer("btn_dialog_c");
+			Assert.True(StandIn.RunUntil(() => Program.HomeView() != null, Program.FrameBudget));
+			Assert.Equal(3, Server.Received.Count(r => r.Key == "UserInfo"));	// failed, sent again, and the home view's own
+
+			// InternalError (behaviour TITLE): OK leads back to the title, and no home view comes.
+			Fresh.StartTitle(Fresh.NewDir());
+			Server.ForcedResult["UserInfo"] = "InternalError";
+			Assert.False(Program.RunToHome(300));
+			UnitSteps.Answer("btn_dialog_c");
+			Assert.True(StandIn.RunUntil(() => bsSingleton<bsSceneManager>.Instance.Current == bsScene.ID.TITLEMAIN && Object.FindObjectOfType<UITitleMain>() != null, 600));
+			Assert.Null(Program.HomeView());
+			Assert.Equal(1, Server.Received.Count(r => r.Key == "UserInfo"));
+		}
+	}
+}
