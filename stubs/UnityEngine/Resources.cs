@@ -143,6 +143,15 @@ namespace UnityEngine
 			return o;
 		}
 
+		/// <summary>A prefab holds finitely many numbered parts: a blank one makes "name00".."name99" on lookup, no
+		/// higher, so a search that counts them until one is missing ends.</summary>
+		internal static bool PastNumbered(string name)
+		{
+			int i = name.Length;
+			while (i > 0 && char.IsDigit(name[i - 1])) i--;
+			return i < name.Length && i > 0 && name.Length - i <= 9 && long.Parse(name.Substring(i)) >= 100;
+		}
+
 		internal static GameObject Child(Transform parent, string name, int depth)
 		{
 			var go = new GameObject(name) { m_blank = true, m_blankDepth = depth };

@@ -67,6 +67,7 @@ namespace UnityEngine
 				Transform next = null;
 				if (part == "..") next = t.m_parent;
 				else foreach (var c in t.m_children) if (!c.m_destroyed && c.gameObject.name == part) { next = c; break; }
+				if (next == null && t.gameObject.m_blank && Placeholder.PastNumbered(part)) return null;
 				if (next == null && t.gameObject.m_blank && part != ".." && (t.gameObject.m_absent == null || !t.gameObject.m_absent.Contains(part))) next = Placeholder.Child(t, part, t.gameObject.m_blankDepth).transform;
 				if (next == null) return null;
 				t = next;
