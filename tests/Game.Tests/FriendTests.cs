@@ -42,5 +42,43 @@ namespace Game.Tests
 			HomeSteps.WaitView<UIFriendAppView>();
 			Assert.Equal("FRIEND", Fresh.Label<UIFriendApp>("list_scroll/scrollview/uigrid/friend_item00/parts_title/Label_parts_title"));
 		}
+	
+		[Fact]
+		public void SearchWithAnEmptyCodeOpensTheDialogAndSendsNoRequest()
+		{
+			OpenFriendMenu();
+			HomeSteps.MenuButton<UIFriendTopList>(4);
+			HomeSteps.WaitView<UIFriendSearchView>();
+			HomeSteps.Type<UIFriendSearch>("Input", "");
+			HomeSteps.Tap<UIFriendSearch>("btn_dialog_c");
+
+			HomeSteps.Until(() => Object.FindObjectOfType<UIDialog>() != null, 60);
+			HomeSteps.Answer("btn_dialog_c");
+			Assert.IsType<UIFriendSearchView>(HomeSteps.Holder().Current);
+			Assert.DoesNotContain(Server.Received, r => r.Key == "FriendSearch" || r.Key == "FriendRequest");
+		}
+
+		[Fact]
+		public void ApprovingAReceivedRequestMovesItIntoTheFriendList()
+		{
+			OpenFriendMenu();
+			HomeSteps.MenuButton<UIFriendTopList>(3);
+			HomeSteps.WaitView<UIFriendWaitView>();
+			Assert.Equal("APPLICANT", Fresh.Label<UIFriendWait>("list_scroll/scrollview/uigrid/friend_item00/parts_title/Label_parts_title"));
+
+			HomeSteps.Tap<UIFriendWait>("list_scroll/scrollview/uigrid/friend_item00");
+			HomeSteps.Answer("btn_dialog_r");
+			HomeSteps.Answer("btn_dialog_c");
+			Assert.Equal(3L, (long)Server.Received.Last(r => r.Key == "AllowApprovalRequest").Value["friend_id"]);
+			Assert.Equal(0, gdUserData.Friend.FriendApplyList.Count());
+
+			HomeSteps.Footer("btn_05");
+			HomeSteps.WaitView<UIMenuTopView>();
+			HomeSteps.MenuButton<UIMenuButtonList>(3);
+			HomeSteps.WaitView<UIFriendView>();
+			HomeSteps.MenuButton<UIFriendTopList>(1);
+			HomeSteps.WaitView<UIFriendListView>();
+			Assert.Equal("APPLICANT", Fresh.Label<UIFriendList>("list_scroll/scrollview/uigrid/friend_item00/parts_title/Label_parts_title"));
+		}
 	}
 }
