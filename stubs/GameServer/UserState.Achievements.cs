@@ -1,5 +1,5 @@
 // Stand-in for the game's server (see GameServer.cs): achievements (data/achievements.json rows as
-// bsNetAchievement). A cleared achievement's reward is received once: its AchievementConditionTable row
+// bsNetAchievement; clear flag 0 not cleared, 1 cleared, 2 its reward received). A cleared achievement's reward is received once: its AchievementConditionTable row
 // (achievement_id, level) names a reward_group of AchievementRewardTable rows, or the row's own
 // "reward" list ({ item_kind, item_id, item_count }) stands in; rewards go to the present box, as the
 // client's dialog says.
@@ -20,7 +20,7 @@ namespace GameServer
 				list.Add(new JsonObject
 				{
 					["achievement_id"] = I(a, "achievement_id"), ["achievement_level"] = I(a, "achievement_level"),
-					["achievement_clear_flg"] = I(a, "achievement_clear_flg"), ["mission_progress_value"] = I(a, "mission_progress_value"),
+					["achievement_clear_flg"] = I(a, "received") != 0 ? 2 : I(a, "achievement_clear_flg"), ["mission_progress_value"] = I(a, "mission_progress_value"),
 				});
 			return new JsonObject { ["achievement_list"] = list };
 		}

@@ -1,7 +1,8 @@
 // Stand-in for the game's server (see GameServer.cs): the present box. Receiving moves each present
 // into the user's units, items, deck disks, gold, friend points or currency (ePresentTypeTable kinds);
 // a unit present with the unit box full is skipped (bsNetPresentReceive.SKIPPED) and stays in the box.
-// Pages hold PRESENT_PAGE_SIZE presents, numbered from 1.
+// Pages hold PRESENT_PAGE_SIZE presents, numbered from 1. Comment type 2 is a plain present's comment (the
+// client takes 0 and 1 as the multi-battle ranking reward's, whose replace string names the reward).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,7 +15,7 @@ namespace GameServer
 		const int PRESENT_PAGE_SIZE = 100;
 
 		/// <summary>Puts a present in the box (quest step rewards, achievement rewards, login bonuses).</summary>
-		void AddPresent(int kind, int id, int level, int count, int commentType = 0)
+		void AddPresent(int kind, int id, int level, int count, int commentType = 2)
 		{
 			long pid = Presents.OfType<JsonObject>().Select(p => L(p, "present_id")).DefaultIfEmpty(3000).Max() + 1;
 			Presents.Add(new JsonObject

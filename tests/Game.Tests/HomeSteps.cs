@@ -8,13 +8,20 @@ namespace Game.Tests
 	static class HomeSteps
 	{
 		/// <summary>A new start up to the home view.</summary>
-		public static void StartAtHome(string dir = null)
+		public static void StartAtHome(string dir = null, Action atServer = null)
 		{
 			if (System.Environment.GetEnvironmentVariable("SOCIAL_LOG") != null) { System.IO.StreamWriter w = new System.IO.StreamWriter(System.Environment.GetEnvironmentVariable("SOCIAL_LOG"), true); w.AutoFlush = true; System.Console.SetOut(w); }
 			Fresh.StartTitle(dir ?? Fresh.NewDir());
+			// The server's state as the test needs it before the login.
+			if (atServer != null) atServer();
 			Assert.True(Program.RunToHome(Program.FrameBudget));
 			// The footer works once the holder takes view changes again (the home view's fade-in is over).
 			Until(() => !Holder().IsDisableChange);
+			// The home view's top buttons work once its lists and the login bonus are through.
+			UIHomeMain home = UnityEngine.Object.FindObjectOfType<UIHomeMain>();
+			System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+			UICommonButton info = (UICommonButton)typeof(UIHomeMain).GetField("informationBtn", flags).GetValue(home);
+			Until(() => typeof(UICommonButton).GetField("onTapButton", flags).GetValue(info) != null);
 		}
 
 		public static UIViewHolder Holder() { return GameObject.Find("/" + bs.exe).GetComponent<UIViewHolder>(); }
