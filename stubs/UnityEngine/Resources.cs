@@ -126,6 +126,38 @@ namespace UnityEngine
 			return Blank(type, name);
 		}
 
+		/// <summary>A blank prefab with the named children its scripts search for by name and the components
+		/// they collect rather than ask for (a JSON file { "children": [ "a/b", ... ], "components": { "a/b":
+		/// [ "TypeName", ... ] } }: what Transform.Find and GetComponent would make, made up front).</summary>
+		internal static Object Prefab(string file, Type type, string name)
+		{
+			var go = (GameObject)Asset(typeof(GameObject), name);
+			using (var doc = JsonDocument.Parse(File.ReadAllBytes(file)))
+			{
+				if (doc.RootElement.TryGetProperty("children", out var children))
+					foreach (var path in children.EnumerateArray()) go.transform.Find(path.GetString());
+				if (doc.RootElement.TryGetProperty("components", out var components))
+					foreach (var child in components.EnumerateObject())
+						foreach (var entry in child.Value.EnumerateArray())
+						{
+							// "TypeName", or { "type": "TypeName", "field": value, ... } for its serialized values
+							string typeName = entry.ValueKind == JsonValueKind.String ? entry.GetString() : entry.GetProperty("type").GetString();
+							Type t = null;
+							foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+								foreach (var c in asm.GetTypes()) if (c.Name == typeName && typeof(Component).IsAssignableFrom(c)) t = c;
+							if (t == null) continue;
+							var added = go.transform.Find(child.Name).gameObject.AddComponent(t);
+							if (entry.ValueKind != JsonValueKind.Object) continue;
+							foreach (var v in entry.EnumerateObject())
+							{
+								var f = t.GetField(v.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+								if (f != null && v.Name != "type") f.SetValue(added, JsonSerializer.Deserialize(v.Value.GetRawText(), f.FieldType));
+							}
+						}
+			}
+			return typeof(Component).IsAssignableFrom(type) ? go.GetComponent(type) : go;
+		}
+
 		/// <summary>A blank non-GameObject asset: Texture2D 1x1, Sprite, AudioClip, Material, a ScriptableObject ...</summary>
 		static Object Blank(Type type, string name)
 		{
@@ -178,6 +210,20 @@ namespace UnityEngine
 			return AddMissing(go, type);
 		}
 
+		/// <summary>A script of the same assembly as the field's owner, made straight on MonoBehaviour: a link
+		/// between the scripts' own parts that they set at run time (a view linking its list and menus), which a
+		/// blank prefab does not hold.</summary>
+		static bool IsScriptLink(Type ft, Assembly own)
+		{
+			if (ft.Assembly != own) return false;
+			for (var b = ft.BaseType; b != null; b = b.BaseType)
+			{
+				if (b == typeof(MonoBehaviour)) return true;
+				if (b.Assembly != own) return false;
+			}
+			return false;
+		}
+
 		/// <summary>Fills the null serialized fields of a component just added to a blank object, as if its prefab set them.</summary>
 		internal static void FillFields(Component c)
 		{
@@ -193,7 +239,7 @@ namespace UnityEngine
 					object v = null;
 					if (ft == typeof(GameObject)) v = Child(c.transform, f.Name, depth + 1);
 					else if (ft == typeof(Transform)) v = Child(c.transform, f.Name, depth + 1).transform;
-					else if (typeof(Component).IsAssignableFrom(ft)) { if (CanAdd(ft)) v = Child(c.transform, f.Name, depth + 1).AddComponent(ft); }
+					else if (typeof(Component).IsAssignableFrom(ft)) { if (CanAdd(ft) && !IsScriptLink(ft, t.Assembly)) v = Child(c.transform, f.Name, depth + 1).AddComponent(ft); }
 					else if (typeof(Object).IsAssignableFrom(ft)) v = Blank(ft, f.Name);
 					else if (ft == typeof(string)) v = "";
 					else if (ft.IsArray) v = Array.CreateInstance(ft.GetElementType(), 0);
@@ -212,8 +258,10 @@ namespace UnityEngine
 	{
 		internal static Object Prefab(string file, Type type, string name)
 		{
-			var go = (GameObject)Placeholder.Asset(typeof(GameObject), name);
 			using var doc = JsonDocument.Parse(File.ReadAllBytes(file), new JsonDocumentOptions { AllowTrailingCommas = true, CommentHandling = JsonCommentHandling.Skip });
+			// The other form ({ "children": [...], "components": {...} }) is Placeholder.Prefab's.
+			if (doc.RootElement.TryGetProperty("children", out _) || doc.RootElement.TryGetProperty("components", out _)) return Placeholder.Prefab(file, type, name);
+			var go = (GameObject)Placeholder.Asset(typeof(GameObject), name);
 			foreach (var child in doc.RootElement.EnumerateObject())
 			{
 				if (child.Value.ValueKind == JsonValueKind.Null)
