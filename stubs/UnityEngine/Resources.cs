@@ -66,7 +66,7 @@ namespace UnityEngine
 			if (typeof(TextAsset).IsAssignableFrom(type)) return new TextAsset(File.ReadAllBytes(file)) { name = name };
 			bool json = file.EndsWith(".json", StringComparison.OrdinalIgnoreCase);
 			if (json && typeof(ScriptableObject).IsAssignableFrom(type) && type != typeof(ScriptableObject)) return AssetJson.Load(file, type, name);
-			if (json && (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))) return AssetJson.Prefab(file, type, name);
+			if (json && (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))) return Placeholder.IsListed(file) ? Placeholder.Prefab(file, type, name) : AssetJson.Prefab(file, type, name);
 			if (type == typeof(Object) || type == typeof(ScriptableObject))
 			{
 				if (json)
@@ -76,7 +76,6 @@ namespace UnityEngine
 				}
 				return new TextAsset(File.ReadAllBytes(file)) { name = name };
 			}
-			if (json && (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))) return Placeholder.Prefab(file, type, name);
 			return Placeholder.Asset(type, name);
 		}
 
@@ -130,6 +129,17 @@ namespace UnityEngine
 		/// <summary>A blank prefab with the named children its scripts search for by name and the components
 		/// they collect rather than ask for (a JSON file { "children": [ "a/b", ... ], "components": { "a/b":
 		/// [ "TypeName", ... ] } }: what Transform.Find and GetComponent would make, made up front).</summary>
+		/// <summary>Whether a prefab's JSON file is in this form (a "children" list or a "components" map of lists),
+		/// not AssetJson's { "child/path": { "ComponentType": { values } } }.</summary>
+		internal static bool IsListed(string file)
+		{
+			using var doc = JsonDocument.Parse(File.ReadAllBytes(file), new JsonDocumentOptions { AllowTrailingCommas = true, CommentHandling = JsonCommentHandling.Skip });
+			if (doc.RootElement.TryGetProperty("children", out var c) && c.ValueKind == JsonValueKind.Array) return true;
+			if (!doc.RootElement.TryGetProperty("components", out var m) || m.ValueKind != JsonValueKind.Object) return false;
+			foreach (var e in m.EnumerateObject()) if (e.Value.ValueKind != JsonValueKind.Array) return false;
+			return true;
+		}
+
 		internal static Object Prefab(string file, Type type, string name)
 		{
 			var go = (GameObject)Asset(typeof(GameObject), name);
