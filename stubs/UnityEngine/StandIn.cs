@@ -66,7 +66,10 @@ namespace UnityEngine
 				foreach (var b in behaviours) if (!b.m_started && b.isActiveAndEnabled && !b.m_destroyed && !DestroyDue(b)) { RunStart(b); started = true; }
 				if (started) behaviours = LiveBehaviours();
 			}
-			foreach (var b in behaviours) if (b.m_started && b.isActiveAndEnabled && !b.m_destroyed) Call(b, "Update");
+			// The Update pass takes the behaviours enabled when it begins: one a script enables during the pass has
+			// its first Update next frame (so it sees this frame's state after the scripts already updating).
+			var updating = behaviours.FindAll(b => b.m_started && b.isActiveAndEnabled && !b.m_destroyed);
+			foreach (var b in updating) if (b.isActiveAndEnabled && !b.m_destroyed) Call(b, "Update");
 			StepCoroutines(false);
 			RunInvokes();
 			foreach (var b in behaviours) if (b.m_started && b.isActiveAndEnabled && !b.m_destroyed) Call(b, "LateUpdate");
