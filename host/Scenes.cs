@@ -60,6 +60,8 @@ public static class Scenes
 			GameObject panel = new GameObject(names[0]);
 			panel.transform.SetParent(cam2D, false);
 			panel.AddComponent<UIPanel>();
+			// The field lies in the middle of the screen, above the hands: a card put from a hand moves to it.
+			if (names[0] == "PutField") panel.transform.localPosition = new Vector3(0f, 120f, 0f);
 			GameObject g = new GameObject(names[1]);
 			g.transform.SetParent(panel.transform, false);
 			UIGridEx g2 = g.AddComponent<UIGridEx>();
