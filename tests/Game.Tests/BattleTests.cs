@@ -10,6 +10,7 @@ namespace Game.Tests
 	{
 		/// <summary>From the home view, the depart handler's own battle start (gdOutGame.GotoBattleScene) for the
 		/// battle, with the first supporter of the support list as the friend select sets it.</summary>
+		internal static void StartQuestBattleP(int battleId) { StartQuestBattle(battleId); }
 		static void StartQuestBattle(int battleId)
 		{
 			UIHomeMain home = Object.FindObjectOfType<UIHomeMain>();
@@ -25,6 +26,7 @@ namespace Game.Tests
 
 		/// <summary>At the player's turn to select, as a player: a selected card goes with the enter button, else the
 		/// first card in hand that can be selected is tapped; with none, the enter button passes.</summary>
+		internal static void PlayerTapsP() { PlayerTaps(); }
 		static void PlayerTaps()
 		{
 			battleMain btl = battleMain.Instance;
