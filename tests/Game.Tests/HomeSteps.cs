@@ -10,7 +10,6 @@ namespace Game.Tests
 		/// <summary>A new start up to the home view.</summary>
 		public static void StartAtHome(string dir = null, Action atServer = null)
 		{
-			if (System.Environment.GetEnvironmentVariable("SOCIAL_LOG") != null) { System.IO.StreamWriter w = new System.IO.StreamWriter(System.Environment.GetEnvironmentVariable("SOCIAL_LOG"), true); w.AutoFlush = true; System.Console.SetOut(w); }
 			Fresh.StartTitle(dir ?? Fresh.NewDir());
 			// The server's state as the test needs it before the login.
 			if (atServer != null) atServer();
