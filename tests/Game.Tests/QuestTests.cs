@@ -130,5 +130,27 @@ namespace Game.Tests
 			Assert.True(gdUserData.Common.TutorialStep.IsComplete(lesson));
 			Assert.True(cmnUIPopupManager.IsAlreadyDisplayed(Table.eTutorialPopupGroupTable.QUEST_LESSON_000));
 		}
+
+		/// <summary>Quest unlock rules (gdOutGameQuest.IsOpen, need_clear_quest_id): a cleared quest opens the one that
+		/// needs it and no further; a quest already cleared once shows as cleared; a received quest shows as received.</summary>
+		[Fact]
+		public void ClearingAQuestOpensTheNextOneOnly()
+		{
+			gdOutGameQuestContainer list = null;
+			OpenQuestList(() =>
+			{
+				Server.State.QuestProgress.Add(new JsonObject { ["quest_id"] = 1, ["step"] = 1, ["clear_count"] = 1, ["last_order_date"] = "2017-01-01 00:00:00" });
+				Server.State.Orders.Add(new JsonObject { ["quest_id"] = 2, ["quest_progress"] = 0, ["quest_expire_date"] = 0 });
+			});
+			list = gdOutGame.Instance.QuestList;
+
+			Assert.True(list.GetQuestData(1).IsOpen);
+			Assert.True(list.GetQuestData(1).IsClear);
+			Assert.True(list.GetQuestData(2).IsOpen);
+			Assert.True(list.GetQuestData(2).IsReceive);
+			Assert.False(list.GetQuestData(2).IsReportable);
+			Assert.False(list.GetQuestData(3).IsOpen);
+			Assert.Equal(new[] { 2 }, list.ReceivedList.Select(q => q.Master.selfId).ToArray());
+		}
 	}
 }
