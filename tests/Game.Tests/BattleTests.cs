@@ -56,5 +56,23 @@ namespace Game.Tests
 			Assert.Equal(8, Cam2d("battle_ui/card_pos/card_slot").childCount);
 			Assert.Equal(cCARD_CTRL.eOWNER.OWNER_P1, Cam2d("PutField/PutGrid").GetChild(0).GetComponent<UICard>().Card.m_eOwner);
 		}
+
+		/// <summary>Job 20/21: the player puts cards as tapped, the enemy's AI answers, rounds and turns go on until the
+		/// stage is cleared; the battle end request goes out with the beaten enemies and the result screen opens.</summary>
+		[Fact]
+		public void QuestBattleIsWonAndEnds()
+		{
+			Fresh.StartTitle(Fresh.NewDir());
+			Assert.True(Program.RunToHome(Program.FrameBudget));
+			int expBefore = (int)Server.State.User["user_exp"];
+			StartQuestBattle(1);
+
+			Assert.True(StandIn.RunUntil(() => { if (Time.frameCount % 5 == 0) PlayerTaps(); return Object.FindObjectOfType<UIBattleResultMain>() != null; }, 4000));
+			// The end request tells the enemies beaten in each wave; the server gave the battle's exp.
+			var end = Server.Received.Last(r => r.Key == "BattleEnd").Value;
+			Assert.Equal(1, end["battle_info"].AsArray().Count);
+			Assert.Equal(1, (int)end["battle_info"][0]["enemy"][0]["enemy_id"]);
+			Assert.True((int)Server.State.User["user_exp"] > expBefore);
+		}
 	}
 }
