@@ -10,7 +10,6 @@ namespace Game.Tests
 	{
 		/// <summary>From the home view, the depart handler's own battle start (gdOutGame.GotoBattleScene) for the
 		/// battle, with the first supporter of the support list as the friend select sets it.</summary>
-		internal static void StartQuestBattleP(int battleId) { StartQuestBattle(battleId); }
 		static void StartQuestBattle(int battleId)
 		{
 			UIHomeMain home = Object.FindObjectOfType<UIHomeMain>();
@@ -26,7 +25,6 @@ namespace Game.Tests
 
 		/// <summary>At the player's turn to select, as a player: a selected card goes with the enter button, else the
 		/// first card in hand that can be selected is tapped; with none, the enter button passes.</summary>
-		internal static void PlayerTapsP() { PlayerTaps(); }
 		static void PlayerTaps()
 		{
 			battleMain btl = battleMain.Instance;
@@ -58,13 +56,13 @@ namespace Game.Tests
 		}
 
 		/// <summary>Job 20/21: the player puts cards as tapped, the enemy's AI answers, rounds and turns go on until the
-		/// stage is cleared; the battle end request goes out with the beaten enemies and the result screen opens.</summary>
+		/// stage is cleared; the battle end request goes out with the beaten enemies and the result screen shows the gold they gave.</summary>
 		[Fact]
-		public void QuestBattleIsWonAndEnds()
+		public void QuestBattleWonShowsTheRewards()
 		{
 			Fresh.StartTitle(Fresh.NewDir());
 			Assert.True(Program.RunToHome(Program.FrameBudget));
-			int expBefore = (int)Server.State.User["user_exp"];
+			int expBefore = (int)Server.State.User["user_exp"], cpBefore = (int)Server.State.User["property"]["cp"];
 			StartQuestBattle(1);
 
 			Assert.True(StandIn.RunUntil(() => { if (Time.frameCount % 5 == 0) PlayerTaps(); return Object.FindObjectOfType<UIBattleResultMain>() != null; }, 4000));
@@ -73,6 +71,20 @@ namespace Game.Tests
 			Assert.Equal(1, end["battle_info"].AsArray().Count);
 			Assert.Equal(1, (int)end["battle_info"][0]["enemy"][0]["enemy_id"]);
 			Assert.True((int)Server.State.User["user_exp"] > expBefore);
+
+			// The result pages, as a player goes through them: the exp gauges (the deck disk's level-up dialog
+			// closed), then the next button, then the gold the beaten enemies gave.
+			GameObject next = Object.FindObjectOfType<UIBattleResultMain>().transform.Find("btn_battle_result").gameObject;
+			UIBattleResult_Gold gold = Object.FindObjectOfType<UIBattleResult_Gold>();
+			UILabel goldLabel = gold.transform.Find("gold_txt_win/Label_get_gold_num").GetComponent<UILabel>();
+			Assert.True(StandIn.RunUntil(() =>
+			{
+				UIStatusUpdateDialog levelUp = Object.FindObjectOfType<UIStatusUpdateDialog>();
+				if (Time.frameCount % 20 == 0 && levelUp != null) UICamera.Tap(levelUp.transform.Find("dialog_00/btn_dialog_c").gameObject);
+				else if (Time.frameCount % 20 == 10 && next.activeInHierarchy) UICamera.Tap(next);
+				return goldLabel.text.Length > 0;
+			}, 600));
+			Assert.Equal(((int)Server.State.User["property"]["cp"] - cpBefore) + "G", goldLabel.text);
 		}
 	}
 }
