@@ -186,6 +186,15 @@ namespace UnityEngine
 			return o;
 		}
 
+		/// <summary>A prefab holds finitely many numbered parts: a blank one makes "name00".."name99" on lookup, no
+		/// higher, so a search that counts them until one is missing ends.</summary>
+		internal static bool PastNumbered(string name)
+		{
+			int i = name.Length;
+			while (i > 0 && char.IsDigit(name[i - 1])) i--;
+			return i < name.Length && i > 0 && name.Length - i <= 9 && long.Parse(name.Substring(i)) >= 100;
+		}
+
 		internal static GameObject Child(Transform parent, string name, int depth)
 		{
 			var go = new GameObject(name) { m_blank = true, m_blankDepth = depth };
@@ -212,6 +221,20 @@ namespace UnityEngine
 			return AddMissing(go, type);
 		}
 
+		/// <summary>A script of the same assembly as the field's owner, made straight on MonoBehaviour: a link
+		/// between the scripts' own parts that they set at run time (a view linking its list and menus), which a
+		/// blank prefab does not hold.</summary>
+		static bool IsScriptLink(Type ft, Assembly own)
+		{
+			if (ft.Assembly != own) return false;
+			for (var b = ft.BaseType; b != null; b = b.BaseType)
+			{
+				if (b == typeof(MonoBehaviour)) return true;
+				if (b.Assembly != own) return false;
+			}
+			return false;
+		}
+
 		/// <summary>Fills the null serialized fields of a component just added to a blank object, as if its prefab set them.</summary>
 		internal static void FillFields(Component c)
 		{
@@ -227,7 +250,7 @@ namespace UnityEngine
 					object v = null;
 					if (ft == typeof(GameObject)) v = Child(c.transform, f.Name, depth + 1);
 					else if (ft == typeof(Transform)) v = Child(c.transform, f.Name, depth + 1).transform;
-					else if (typeof(Component).IsAssignableFrom(ft)) { if (CanAdd(ft)) v = Child(c.transform, f.Name, depth + 1).AddComponent(ft); }
+					else if (typeof(Component).IsAssignableFrom(ft)) { if (CanAdd(ft) && !IsScriptLink(ft, t.Assembly)) v = Child(c.transform, f.Name, depth + 1).AddComponent(ft); }
 					else if (typeof(Object).IsAssignableFrom(ft)) v = Blank(ft, f.Name);
 					else if (ft == typeof(string)) v = "";
 					else if (ft.IsArray) v = Array.CreateInstance(ft.GetElementType(), 0);
@@ -246,8 +269,10 @@ namespace UnityEngine
 	{
 		internal static Object Prefab(string file, Type type, string name)
 		{
-			var go = (GameObject)Placeholder.Asset(typeof(GameObject), name);
 			using var doc = JsonDocument.Parse(File.ReadAllBytes(file), new JsonDocumentOptions { AllowTrailingCommas = true, CommentHandling = JsonCommentHandling.Skip });
+			// The other form ({ "children": [...], "components": {...} }) is Placeholder.Prefab's.
+			if (doc.RootElement.TryGetProperty("children", out _) || doc.RootElement.TryGetProperty("components", out _)) return Placeholder.Prefab(file, type, name);
+			var go = (GameObject)Placeholder.Asset(typeof(GameObject), name);
 			foreach (var child in doc.RootElement.EnumerateObject())
 			{
 				if (child.Value.ValueKind == JsonValueKind.Null)

@@ -1,0 +1,117 @@
+using System.Linq;
+using System.Text.Json.Nodes;
+using UnityEngine;
+using Xunit;
+using Server = GameServer.GameServer;
+
+namespace Game.Tests
+{
+	/// <summary>Jobs 9-11: the unit list, enhancement, evolution, sale and favourites, from the home view's footer.</summary>
+	public class UnitTests
+	{
+		/// <summary>A new user whose units are the server's seed plus the given ones (chara_id, level), at the unit top.</summary>
+		static UIUnitTopList StartAtUnitTop(params int[][] extra)
+		{
+			Fresh.StartTitle(Fresh.NewDir());
+			long id = 1101;
+			foreach (int[] u in extra)
+				Server.State.Charas.Add(new JsonObject { ["user_chara_id"] = id++, ["chara_id"] = u[0], ["level"] = u[1], ["max_level"] = 40, ["exp"] = 0, ["hp"] = 100, ["attack"] = 50, ["defence"] = 50, ["luck"] = 10, ["ex_count"] = 0, ["skill_level"] = 1, ["favorite_flg"] = 0 });
+			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Assert.True(Program.Tap(Object.FindObjectOfType<UIFooter>().gameObject, "footer_btn/btn_02"));
+			UnitSteps.WaitView<UIUnitTopView>();
+			return UnitSteps.WaitFor<UIUnitTopList>(l => l.gameObject.activeInHierarchy);
+		}
+
+		/// <summary>Taps the unit top's menu button of the given ButtonMenu sort number (1 list, 2 enhance, 3 evolution, 4 deck edit).</summary>
+		static void Menu(UIUnitTopList top, int sort)
+		{
+			Assert.True(Program.Tap(top.gameObject, string.Format("list_scroll/scrollview/uigrid/menu_btn_parts{0:D2}", sort)));
+		}
+
+		[Fact]
+		public void SortingTheUnitListByLevelOrdersIt()
+		{
+			Menu(StartAtUnitTop(new[] { 4, 12 }, new[] { 5, 7 }), 1);
+			UnitSteps.WaitView<UIUnitListView>();
+			UIUnitListSubtitle subtitle = UnitSteps.WaitFor<UIUnitListSubtitle>(s => s.gameObject.activeInHierarchy && s.unitList != null);
+			Assert.True(Program.Tap(subtitle.gameObject, "sub_title_win00/btn_00"));
+			UIUnitListSortMenu sort = UnitSteps.WaitFor<UIUnitListSortMenu>();
+			// Level is the eighth sort (UIUnitListSortMenu.Filter.Sort.Level); the order stays descending.
+			Assert.True(Program.Tap(sort.gameObject, "sort_dialog_00/group_sort/uigrid_sort_00/btn_07"));
+			Assert.True(Program.Tap(sort.gameObject, "sort_dialog_00/btn_dialog_r"));
+			StandIn.RunUntil(() => false, 30);
+
+			int[] levels = subtitle.unitList.dataList.Where(d => d != null && d.chara != null).Select(d => d.chara.level).ToArray();
+			Assert.Equal(new[] { 12, 7, 1, 1 }, levels);
+			Assert.Equal(UIUnitListSortMenu.Filter.Sort.Level, subtitle.filter.sort);
+		}
+
+		/// <summary>The unit list's icon of the given unit (the list shows every unit: 4 per test at most).</summary>
+		static UIUnitListIcon Icon(UIUnitListSale list, long userCharaId)
+		{
+			UIUnitListIcon icon = list.iconList.FirstOrDefault(i => i.CharaData != null && i.CharaData.id == userCharaId);
+			Assert.True(icon != null, "no icon of unit " + userCharaId);
+			return icon;
+		}
+
+		static UIUnitListSale OpenUnitList(params int[][] extra)
+		{
+			Menu(StartAtUnitTop(extra), 1);
+			UnitSteps.WaitView<UIUnitListView>();
+			return UnitSteps.WaitFor<UIUnitListSale>(l => l.gameObject.activeInHierarchy);
+		}
+
+		/// <summary>The bottom menu's sale button, then the given units, then "decide" and "yes".</summary>
+		static void Sell(UIUnitListSale list, params long[] ids)
+		{
+			UIUnitListSaleBottomMenu menu = Object.FindObjectOfType<UIUnitListSaleBottomMenu>();
+			Assert.True(Program.Tap(menu.gameObject, "menu_win_set00/btn_00"));
+			StandIn.RunUntil(() => false, 10);
+			foreach (long id in ids) Assert.True(UICamera.Tap(Icon(list, id).gameObject));
+			StandIn.RunUntil(() => false, 5);
+			Program.Tap(menu.gameObject, "menu_win_set01/btn_set01/btn_02");
+		}
+
+		[Fact]
+		public void SaleOfTwoUnitsRaisesTheMoney()
+		{
+			// Units 1101 (chara 4, level 1: sells for 100) and 1102 (chara 5, level 3: 200 + 10 * 2).
+			UIUnitListSale list = OpenUnitList(new[] { 4, 1 }, new[] { 5, 3 });
+			int gold = gdUserData.Parameter.Property.Gold;
+			Sell(list, 1101, 1102);
+			UnitSteps.Answer("btn_dialog_r");
+			Assert.True(StandIn.RunUntil(() => Server.Received.Any(r => r.Key == "CharaSell") && gdUserData.Parameter.Property.Gold != gold, 300));
+
+			JsonObject sell = Server.Received.Last(r => r.Key == "CharaSell").Value;
+			Assert.Equal(new long[] { 1101, 1102 }, sell["sell_list"].AsArray().Select(x => (long)x["user_chara_id"]).ToArray());
+			Assert.Equal(gold + 320, gdUserData.Parameter.Property.Gold);
+			Assert.Equal(gold + 320, (int)Server.State.User["property"]["cp"]);
+			Assert.DoesNotContain(bsSingleton<gdUserData>.Instance.Character.CharacterList, c => c.id == 1101 || c.id == 1102);
+		}
+
+		[Fact]
+		public void LockedFavouriteCannotBeSold()
+		{
+			UIUnitListSale list = OpenUnitList(new[] { 4, 1 }, new[] { 5, 3 });
+			// The player opens unit 1101's detail, locks it and goes back: the lock is sent.
+			Assert.True(UICamera.Tap(Icon(list, 1101).gameObject));
+			UnitSteps.WaitView<UIUnitDetailView>();
+			UIUnitDetailMain detail = UnitSteps.WaitFor<UIUnitDetailMain>(d => d.gameObject.activeInHierarchy);
+			Assert.True(Program.Tap(detail.gameObject, "status_set/btn_lock"));
+			Assert.True(Program.Tap(detail.gameObject, "btn_set/btn_back"));
+			UnitSteps.WaitView<UIUnitListView>();
+			JsonObject fav = Server.Received.Last(r => r.Key == "Favorite").Value;
+			Assert.Equal(1101, (long)fav["user_chara_id"]);
+			Assert.Equal(1, (int)Server.State.Charas.OfType<JsonObject>().First(c => (long)c["user_chara_id"] == 1101)["favorite_flg"]);
+
+			// In the sale the locked unit is not taken: only 1102 is sold.
+			list = UnitSteps.WaitFor<UIUnitListSale>(l => l.gameObject.activeInHierarchy);
+			Sell(list, 1101, 1102);
+			UnitSteps.Answer("btn_dialog_r");
+			Assert.True(StandIn.RunUntil(() => Server.Received.Any(r => r.Key == "CharaSell"), 300));
+			JsonObject sell = Server.Received.Last(r => r.Key == "CharaSell").Value;
+			Assert.Equal(new long[] { 1102 }, sell["sell_list"].AsArray().Select(x => (long)x["user_chara_id"]).ToArray());
+			Assert.Contains(bsSingleton<gdUserData>.Instance.Character.CharacterList, c => c.id == 1101 && c.favorite_flg);
+		}
+	}
+}
