@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+	/// <summary>The game's own UI parts on NGUI, on a blank object: path binding and taps, tween groups, grids.</summary>
+	public class UiTests
+	{
+		[Fact]
+		public void ButtonTweenGroupAndGridWork()
+		{
+			Fresh.StartTitle(Fresh.NewDir());
+			StandIn.Frame();
+
+			// UICommonButton binds its button by path (UIComponentBase) and a tap runs the callback set on it.
+			GameObject btnObj = new GameObject("btn");
+			btnObj.AddComponent<UIButtonEx>();	// as the button's prefab has it
+			UICommonButton button = btnObj.AddComponent<UICommonButton>();
+			int taps = 0;
+			button.SetCallback(() => taps++);
+			StandIn.Frame();
+			Assert.True(UICamera.Tap(btnObj));
+			Assert.Equal(1, taps);
+
+			// A tween group played by UITweenManager ends in game time and runs its completion.
+			GameObject tweenObj = new GameObject("tween");
+			TweenAlpha alpha = tweenObj.AddComponent<TweenAlpha>();
+			alpha.from = 0f; alpha.to = 1f; alpha.duration = 0.5f;
+			UITweenManager tm = UITweenManager.FromObject(tweenObj);
+			bool done = false;
+			tm.Queue.AddCompletion(0, new EventDelegate(() => done = true));
+			tm.Play(0, UITweenManager.Dir.Forward, UITweenManager.ResetType.BeforePlay);
+			Assert.False(done);
+			Assert.True(StandIn.RunUntil(() => done, 60));
+			Assert.InRange(Time.frameCount, 15, 200);
+
+			// The grid lays its children out by its cells.
+			GameObject gridObj = new GameObject("grid");
+			UIGridEx grid = gridObj.AddComponent<UIGridEx>();
+			grid.cellWidth = 100f;
+			var children = new List<Transform>();
+			for (int i = 0; i < 3; i++) { Transform c = new GameObject("c" + i).transform; c.SetParent(gridObj.transform, false); children.Add(c); }
+			grid.Reposition(true);
+			StandIn.RunUntil(() => false, 30);
+			Assert.Equal(new[] { 0f, 100f, 200f }, children.ConvertAll(c => c.localPosition.x).ToArray());
+		}
+	}
+}
