@@ -15,6 +15,10 @@ public class UIGameSettingView : UIView {
 
 	// 開始
 	protected override void OnStart() {
+		// The settings are the option dialog (on the option_dialog prefab's child, which its closing removes with the prefab).
+		GameObject go = cmnUIUtility.CreatePrefab(Table.eResourceTable.option_dialog, false, gdResource.SCOPE.SCENE);
+		cmnUtilities.InitGameObject(go, UIDialogHolder.Instance.transform);
+		go.transform.Find("option_dialog_01").gameObject.AddComponent<UIOptionDialog>().Init();
 	}
 
 	// 更新

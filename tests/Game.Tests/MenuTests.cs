@@ -31,5 +31,30 @@ namespace Game.Tests
 			Assert.Equal("RENAMED", (string)Server.Received.Last(r => r.Key == "UpdateUserProfile").Value["user_name"]);
 			Assert.Equal("RENAMED", Fresh.Label<UIHeaderLabels>("Label_player_name_00"));
 		}
+
+		[Fact]
+		public void AChangedSoundVolumeIsSentAsAnOptionUpdateAndReadBackAfterARestart()
+		{
+			string dir = Fresh.NewDir();
+			HomeSteps.StartAtHome(dir);
+			OpenMenu();
+			HomeSteps.MenuButton<UIMenuButtonList>(2);
+			HomeSteps.WaitView<UIMenuGameSettingsView>();
+			HomeSteps.MenuButton<UIMenuButtonList>(1);
+			HomeSteps.WaitView<UIGameSettingView>();
+
+			// The BGM slider dragged to a quarter, then the dialog closed.
+			UISlider bgm = Object.FindObjectOfType<UIOptionDialog>().transform.Find("sound/vol_slider_00").GetComponent<UISlider>();
+			bgm.value = 0.25f;
+			bgm.onDragFinished();
+			HomeSteps.Tap<UIOptionDialog>("btn_dialog_c");
+			HomeSteps.Until(() => Object.FindObjectOfType<UIOptionDialog>() == null);
+			Assert.Contains(Server.Received, r => r.Key == "UpdateOption");
+
+			// A restart (same folder); the server keeps what it was sent.
+			System.Text.Json.Nodes.JsonNode kept = Server.State.User["option"].DeepClone();
+			HomeSteps.StartAtHome(dir, () => Server.State.User["option"] = kept);
+			Assert.Equal(0.25f, bsSingleton<gdUserData>.Instance.Option.VolumeBGM, 2);
+		}
 	}
 }
