@@ -54,5 +54,37 @@ namespace Game.Tests
 			Assert.Equal(8, Cam2d("battle_ui/card_pos/card_slot").childCount);
 			Assert.Equal(cCARD_CTRL.eOWNER.OWNER_P1, Cam2d("PutField/PutGrid").GetChild(0).GetComponent<UICard>().Card.m_eOwner);
 		}
+
+		/// <summary>Job 20/21: the player puts cards as tapped, the enemy's AI answers, rounds and turns go on until the
+		/// stage is cleared; the battle end request goes out with the beaten enemies and the result screen shows the gold they gave.</summary>
+		[Fact]
+		public void QuestBattleWonShowsTheRewards()
+		{
+			Fresh.StartTitle(Fresh.NewDir());
+			Assert.True(Program.RunToHome(Program.FrameBudget));
+			int expBefore = (int)Server.State.User["user_exp"], cpBefore = (int)Server.State.User["property"]["cp"];
+			StartQuestBattle(1);
+
+			Assert.True(StandIn.RunUntil(() => { if (Time.frameCount % 5 == 0) PlayerTaps(); return Object.FindObjectOfType<UIBattleResultMain>() != null; }, 4000));
+			// The end request tells the enemies beaten in each wave; the server gave the battle's exp.
+			var end = Server.Received.Last(r => r.Key == "BattleEnd").Value;
+			Assert.Equal(1, end["battle_info"].AsArray().Count);
+			Assert.Equal(1, (int)end["battle_info"][0]["enemy"][0]["enemy_id"]);
+			Assert.True((int)Server.State.User["user_exp"] > expBefore);
+
+			// The result pages, as a player goes through them: the exp gauges (the deck disk's level-up dialog
+			// closed), then the next button, then the gold the beaten enemies gave.
+			GameObject next = Object.FindObjectOfType<UIBattleResultMain>().transform.Find("btn_battle_result").gameObject;
+			UIBattleResult_Gold gold = Object.FindObjectOfType<UIBattleResult_Gold>();
+			UILabel goldLabel = gold.transform.Find("gold_txt_win/Label_get_gold_num").GetComponent<UILabel>();
+			Assert.True(StandIn.RunUntil(() =>
+			{
+				UIStatusUpdateDialog levelUp = Object.FindObjectOfType<UIStatusUpdateDialog>();
+				if (Time.frameCount % 20 == 0 && levelUp != null) UICamera.Tap(levelUp.transform.Find("dialog_00/btn_dialog_c").gameObject);
+				else if (Time.frameCount % 20 == 10 && next.activeInHierarchy) UICamera.Tap(next);
+				return goldLabel.text.Length > 0;
+			}, 600));
+			Assert.Equal(((int)Server.State.User["property"]["cp"] - cpBefore) + "G", goldLabel.text);
+		}
 	}
 }
