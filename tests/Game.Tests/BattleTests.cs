@@ -86,5 +86,54 @@ namespace Game.Tests
 			}, 600));
 			Assert.Equal(((int)Server.State.User["property"]["cp"] - cpBefore) + "G", goldLabel.text);
 		}
+
+		static string Hand(cCARD_CTRL ctrl)
+		{
+			return string.Join(",", ctrl.GetHandCardUniqueIdList(cCARD_CTRL.eOWNER.OWNER_P1));
+		}
+
+		static bool AtPlayerSelect(battleMain btl)
+		{
+			return btl != null && btl.ProgStage != null && btl.ProgTurn.Proc == btlProgTurn.ePROC.PROC_SelectPutCard
+				&& btl.OpeHolder.GetOpeBase(btl.ProgTurn.TurnOwner).IsLocalPlayer();
+		}
+
+		/// <summary>Job 22: a battle cut off at the player's turn after cards were put resumes from the title: the title's own
+		/// restore commits the saved battle's start again and, the player agreeing, the battle comes back at the same round
+		/// and turn with the same hand.</summary>
+		[Fact]
+		public void CutOffBattleResumesFromTheTitleAtTheSameTurn()
+		{
+			string dir = Fresh.NewDir();
+			Fresh.StartTitle(dir);
+			Assert.True(Program.RunToHome(Program.FrameBudget));
+			StartQuestBattle(1);
+			Assert.True(StandIn.RunUntil(() =>
+			{
+				GameObject field = GameObject.Find(cmnUIManager.HierarchyCam2d + "/PutField/PutGrid");
+				if (field != null && field.transform.childCount > 0 && AtPlayerSelect(battleMain.Instance)) return true;
+				if (Time.frameCount % 5 == 0) PlayerTaps();
+				return false;
+			}, 2000));
+			int round = battleMain.Instance.ProgRound.RoundNow, turn = battleMain.Instance.ProgTurn.TurnNow;
+			string hand = Hand(battleMain.Instance.GetCardCtrl());
+			long token = gdUserData.Battle.BattleToken;
+
+			// The app is cut off here and started again against the same server.
+			Fresh.StartTitle(dir, true);
+			int sent = Server.Received.Count;
+			Assert.False(Program.RunToHome(300));
+			Assert.True(StandIn.RunUntil(() =>
+			{
+				UIDialog ask = Object.FindObjectOfType<UIDialog>();
+				if (ask != null && Time.frameCount % 10 == 0) Program.Tap(ask.gameObject, "dialog_00/btn_dialog_r");
+				return AtPlayerSelect(battleMain.Instance);
+			}, 1500));
+			var commit = Server.Received.Skip(sent).Last(r => r.Key == "BattleStartCommit").Value;
+			Assert.Equal(token, (long)commit["battle_token"]);
+			Assert.Equal(round, battleMain.Instance.ProgRound.RoundNow);
+			Assert.Equal(turn, battleMain.Instance.ProgTurn.TurnNow);
+			Assert.Equal(hand, Hand(battleMain.Instance.GetCardCtrl()));
+		}
 	}
 }

@@ -20,8 +20,9 @@ namespace Game.Tests
 			return dir;
 		}
 
-		/// <summary>Starts at the title with the given persistent folder (a second start passes the first one's).</summary>
-		public static void StartTitle(string persistentDir)
+		/// <summary>Starts at the title with the given persistent folder (a second start passes the first one's);
+		/// with sameServer, the client restarts against the server stand-in that is already up, as a new process of the app would.</summary>
+		public static void StartTitle(string persistentDir, bool sameServer = false)
 		{
 			Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DIR", persistentDir);
 			StandIn.Reset();
@@ -39,7 +40,7 @@ namespace Game.Tests
 			typeof(bsUserKey).GetField("container", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 			typeof(gdOutGame).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 
-			Program.StartServer();
+			if (!sameServer) Program.StartServer();
 			Scenes.Register();
 			SceneManager.LoadScene("TITLEMAIN");
 		}
