@@ -135,5 +135,41 @@ namespace Game.Tests
 			Assert.Equal(turn, battleMain.Instance.ProgTurn.TurnNow);
 			Assert.Equal(hand, Hand(battleMain.Instance.GetCardCtrl()));
 		}
+
+		/// <summary>Job 23: a GvE event battle begun from the quest list's event battle (EvBattleStartBegin: this player
+		/// hosts the room). The battle's socket enters the room, the host starts the battle and its syncs go out, a chat
+		/// phrase tapped is relayed to the room.</summary>
+		[Fact]
+		public void EventBattleRoomIsEnteredSyncedAndChattedIn()
+		{
+			Fresh.StartTitle(Fresh.NewDir());
+			Assert.True(Program.RunToHome(Program.FrameBudget));
+			HomeSteps.Footer("btn_01");
+			HomeSteps.WaitView<UIQuestListView>();
+			gdOutGame.Instance.QuestList.SetBattle_FriendStart(new gdOutGameEventBattle(bsSingleton<gdTable>.Instance.EventBattle.Item(1)));
+			gdOutGame.Instance.GotoBattleScene(Object.FindObjectOfType<UIQuestList>());
+			Assert.True(StandIn.RunUntil(() => GameServer.BattleSocket.Members(gdUserData.Battle.RoomId).Contains(gdUserData.General.UserId), 900));
+			Assert.Contains("EvBattleStartBegin", Server.Received.Select(r => r.Key));
+
+			// The host taps the battle start; the player puts cards and, at a turn of theirs, taps the first chat phrase.
+			const int SYNC_BTL = 10, CHAT = 17;
+			bool chatTapped = false;
+			Assert.True(StandIn.RunUntil(() =>
+			{
+				GameObject gve = GameObject.Find(cmnUIManager.HierarchyCam2d + "/battle_ui/battle_ui_GvE");
+				if (gve == null) return false;
+				Transform start = gve.transform.Find("battle_start/btn_dialog_c");
+				if (start.gameObject.activeInHierarchy && Time.frameCount % 10 == 0) UICamera.Tap(start.gameObject);
+				Transform chat = gve.transform.Find("chat_btn00");
+				if (!chatTapped && chat.GetComponent<BattleUIGvE_ChatButton>() != null && AtPlayerSelect(battleMain.Instance)) chatTapped = UICamera.Tap(chat.gameObject);
+				else if (Time.frameCount % 5 == 0) PlayerTaps();
+				return Relayed(CHAT) && Relayed(SYNC_BTL);
+			}, 1500));
+		}
+
+		static bool Relayed(int type)
+		{
+			return GameServer.BattleSocket.Relayed.ToArray().Any(r => (int)r.Value["Type"] == type && (long)r.Value["SendUserId"] == gdUserData.General.UserId);
+		}
 	}
 }
