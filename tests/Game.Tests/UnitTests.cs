@@ -192,5 +192,35 @@ namespace Game.Tests
 			Assert.Contains(read.deck_set, s => s.disk_no == 2 && s.user_chara_id == 1101);
 			Assert.Equal(1101, bsSingleton<gdUserData>.Instance.DeckDisk.GetDisk(0).slots.GetSlots().First(s => s.idx == 2).CharaId);
 		}
+
+		[Fact]
+		public void EnhanceExpAndGoldFollowTheMaterialsAndTheTarget()
+		{
+			// Target 1101: chara 2 (attribute 2, attack attribute 2, union price 300) at level 10. The corrections are 50% each.
+			Fresh.StartTitle(Fresh.NewDir());
+			int[][] units = { new[] { 2, 10 }, new[] { 5, 3 }, new[] { 4, 1 }, new[] { 2, 1 }, new[] { 1, 2 } };
+			long id = 1101;
+			foreach (int[] u in units)
+				Server.State.Charas.Add(new JsonObject { ["user_chara_id"] = id++, ["chara_id"] = u[0], ["level"] = u[1], ["max_level"] = 40, ["exp"] = 0, ["hp"] = 100, ["attack"] = 50, ["defence"] = 50, ["luck"] = 10, ["ex_count"] = 0, ["skill_level"] = 1, ["favorite_flg"] = 0 });
+			Assert.True(Program.RunToHome(Program.FrameBudget));
+			var enhance = new gdOutGameEnhance();
+			enhance.ChangeTarget(bsSingleton<gdUserData>.Instance.Character.GetCharacter(1101));
+			Assert.Equal(3000, enhance.UseGoldValue());
+
+			// Exp of one material: union_exp + union_ex_exp per level above 1, raised by each attribute the target shares.
+			int Exp(params long[] ids) { enhance.SlotReset(); foreach (long m in ids) enhance.SlotAddElement(m); return enhance.AddExpValue(); }
+			Assert.Equal(450, Exp(1102));	// chara 5 level 3: (200 + 50 * 2) * 1.5, same attribute
+			Assert.Equal(100, Exp(1103));	// chara 4 level 1: 100, nothing shared
+			Assert.Equal(600, Exp(1104));	// chara 2 level 1: 300 * 2, both shared
+			Assert.Equal(350, Exp(1105));	// chara 1 level 2: 300 + 50
+			Assert.Equal(1500, Exp(1102, 1103, 1104, 1105));
+			Assert.Equal(3000, enhance.UseGoldValue());	// the cost does not grow with the materials
+
+			// Five slots at most; a unit made the target leaves the materials.
+			Exp(1102, 1103, 1104, 1105, 1001, 1002);
+			Assert.Equal(new long[] { 1102, 1103, 1104, 1105, 1001 }, enhance.material_ids);
+			enhance.ChangeTarget(bsSingleton<gdUserData>.Instance.Character.GetCharacter(1102));
+			Assert.Equal(new long[] { 1103, 1104, 1105, 1001 }, enhance.material_ids);
+		}
 	}
 }
