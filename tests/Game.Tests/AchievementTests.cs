@@ -1,0 +1,35 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using Server = GameServer.GameServer;
+
+namespace Game.Tests
+{
+	/// <summary>Job 16: achievements, from the home view's achievement button.</summary>
+	public class AchievementTests
+	{
+		[Fact]
+		public void AnAchievementRewardIsReceivedOnce()
+		{
+			HomeSteps.StartAtHome();
+			HomeSteps.Tap<UIHomeMain>("home_top/ic_home_01");
+			HomeSteps.WaitView<UIAchievementView>();
+
+			// The cleared achievement (1) heads the list; its reward is received.
+			HomeSteps.Tap<UIAchievement>("list_scroll/scrollview/uigrid/present_item00");
+			HomeSteps.Answer("btn_dialog_r");
+			HomeSteps.Until(() => Server.Received.Count(r => r.Key == "AchievementList") >= 2);
+			Assert.Equal(1L, (long)Server.Received.Single(r => r.Key == "AchievementReward").Value["achievement_id"]);
+
+			// The reward dialog closed, the list shows the achievement received: a second tap opens no claim and sends nothing.
+			HomeSteps.Until(() => Object.FindObjectOfType<UIGetListItemDialog>() != null);
+			StandIn.RunUntil(() => false, 10);
+			HomeSteps.Tap<UIGetListItemDialog>("dialog_00/btn_dialog_c");
+			HomeSteps.Until(() => Object.FindObjectOfType<UIGetListItemDialog>() == null);
+			HomeSteps.Tap<UIAchievement>("list_scroll/scrollview/uigrid/present_item00");
+			StandIn.RunUntil(() => false, 30);
+			Assert.Null(Object.FindObjectOfType<UIDialog>());
+			Assert.Single(Server.Received, r => r.Key == "AchievementReward");
+		}
+	}
+}

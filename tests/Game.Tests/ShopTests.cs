@@ -1,0 +1,50 @@
+using System.Linq;
+using System.Text.Json.Nodes;
+using UnityEngine;
+using Xunit;
+using Server = GameServer.GameServer;
+
+namespace Game.Tests
+{
+	/// <summary>Job 14: the shop (footer btn_04).</summary>
+	public class ShopTests
+	{
+		[Fact]
+		public void AStaminaRecoverySpendsCurrencyAndFillsStamina()
+		{
+			HomeSteps.StartAtHome(null, () => Server.State.User["vitality"] = new JsonObject { ["sp"] = 5, ["max_sp"] = 20, ["sp_last_recover_time"] = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") });
+			int currency = gdUserData.Parameter.Property.Currency;
+			HomeSteps.Footer("btn_04");
+			HomeSteps.WaitView<UIShopTopView>();
+			HomeSteps.MenuButton<UIShopTopList>(2);
+			HomeSteps.Answer("btn_dialog_r");
+			HomeSteps.Answer("btn_dialog_c");
+
+			Assert.Single(Server.Received, r => r.Key == "StaminaRecover");
+			Assert.True(gdUserData.Parameter.Property.Currency < currency);
+			Assert.Equal("20/20", Fresh.Label<UIHeaderLabels>("Label_stamina_num_00"));
+		}
+
+		[Fact]
+		public void APurchaseWithTheBillingUnpaidAddsNothing()
+		{
+			HomeSteps.StartAtHome();
+			int currency = gdUserData.Parameter.Property.Currency;
+			HomeSteps.Footer("btn_04");
+			HomeSteps.WaitView<UIShopTopView>();
+			HomeSteps.MenuButton<UIShopTopList>(1);
+			// The age check: 20 or over.
+			HomeSteps.Until(() => Object.FindObjectOfType<UIAgeDialog>() != null);
+			StandIn.RunUntil(() => false, 10);
+			HomeSteps.Tap<UIAgeDialog>("age_dialog_00/btn_verify_age/btn_verify_age_02");
+			HomeSteps.WaitView<UIShopListView>();
+
+			// The currency list's first pack, tapped: the billing stand-in answers unpaid.
+			HomeSteps.Until(() => Object.FindObjectOfType<UIShopListButton>() != null);
+			HomeSteps.Tap<UIShopList>("list_scroll/scrollview/uigrid/item_btn_parts00");
+			StandIn.RunUntil(() => false, 60);
+			Assert.DoesNotContain(Server.Received, r => r.Key == "CurrencyBuy");
+			Assert.Equal(currency, gdUserData.Parameter.Property.Currency);
+		}
+	}
+}
