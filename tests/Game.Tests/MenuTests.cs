@@ -51,9 +51,9 @@ namespace Game.Tests
 			HomeSteps.Until(() => Object.FindObjectOfType<UIOptionDialog>() == null);
 			Assert.Contains(Server.Received, r => r.Key == "UpdateOption");
 
-			// A restart (same folder); the server keeps what it was sent.
-			System.Text.Json.Nodes.JsonNode kept = Server.State.User["option"].DeepClone();
-			HomeSteps.StartAtHome(dir, () => Server.State.User["option"] = kept);
+			// A restart of the app (same folder, the same server).
+			Fresh.StartTitle(dir, true);
+			Assert.True(Program.RunToHome(Program.FrameBudget));
 			Assert.Equal(0.25f, bsSingleton<gdUserData>.Instance.Option.VolumeBGM, 2);
 		}
 	}
