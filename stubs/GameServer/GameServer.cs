@@ -30,7 +30,8 @@ namespace GameServer
 		static readonly object s_lock = new object();
 
 		/// <summary>Every request seen, as "API name" and its body; for tests.</summary>
-		public static readonly List<KeyValuePair<string, JsonObject>> Received = new List<KeyValuePair<string, JsonObject>>();
+		public static List<KeyValuePair<string, JsonObject>> Received { get { lock (s_lock) return new List<KeyValuePair<string, JsonObject>>(s_received); } }
+		static readonly List<KeyValuePair<string, JsonObject>> s_received = new List<KeyValuePair<string, JsonObject>>();
 
 		/// <summary>When set, the next request of this API answers with this ResponseCodeTable KeyLabel.</summary>
 		public static readonly Dictionary<string, string> ForcedResult = new Dictionary<string, string>();
@@ -58,7 +59,7 @@ namespace GameServer
 			ResourceDir = Path.Combine(dataDir, "resource");
 			s_state = new UserState(dataDir);
 			s_state.NodeUrl = "ws://127.0.0.1:" + port + "/" + BattleSocket.Path;
-			lock (s_lock) { Received.Clear(); ForcedResult.Clear(); }
+			lock (s_lock) { s_received.Clear(); ForcedResult.Clear(); }
 			string root = "http://127.0.0.1:" + port + "/";
 			s_listener = new HttpListener();
 			s_listener.Prefixes.Add(root);
@@ -130,7 +131,7 @@ namespace GameServer
 					JsonObject req = string.IsNullOrEmpty(text) ? new JsonObject() : (JsonNode.Parse(text) as JsonObject ?? new JsonObject());
 					JsonObject header = req["header"] as JsonObject ?? new JsonObject();
 					JsonObject body = req["body"] as JsonObject ?? new JsonObject();
-					Received.Add(new KeyValuePair<string, JsonObject>(api, body));
+					s_received.Add(new KeyValuePair<string, JsonObject>(api, body));
 					reply = Handle(api, header, body);
 				}
 			}
