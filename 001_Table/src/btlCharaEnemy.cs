@@ -1174,6 +1174,21 @@ using System.Linq;
 				
 				yield return new WaitForSeconds(0f);
 			}
+
+			// プレイヤーへのダメージ (charaIndex -1): the hit lowers the target player's HP; a reraise worked out
+			// in the damage calculation leaves its remaining HP.
+			foreach (btlDamage.DamageTakenData dmgTakenData in listDmgTakenData.Where(p => p.charaIndex == -1).Where(p => p.owner == (int)opePlayerTarget.CardCtrlOwner))
+			{
+				btlDamage.DamageData dmgData = dmgTakenData.damageData;
+				UIDamageNumber.DamageType eDmgType = dmgData.isMiss ? UIDamageNumber.DamageType.MISS : UIDamageNumber.DamageType.Normal;
+				opePlayerTarget.SubHP(dmgData.damage, eDmgType);
+				if (dmgTakenData.isReraise) opePlayerTarget.SetHP(dmgTakenData.remainHp);
+				if (opePlayerTarget.IsLocalPlayer() && dmgData.damage > 0)
+				{
+					battleMain.Instance.ProgRound.Event_EnemyCharAttackPlayerDamageUI();
+					battleMain.Instance.GetCardCtrl().SetPlayerDamageNum(dmgData.damage, false, eDmgType);
+				}
+			}
 	
 			SetTween( false );
 
