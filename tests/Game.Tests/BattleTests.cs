@@ -171,5 +171,41 @@ namespace Game.Tests
 		{
 			return GameServer.BattleSocket.Relayed.ToArray().Any(r => (int)r.Value["Type"] == type && (long)r.Value["SendUserId"] == gdUserData.General.UserId);
 		}
+
+		/// <summary>Job 20: a lost battle (battle 5's first wave hits hard) offers continue and retire. The player
+		/// continues for currency (BattleContinue; the HP comes back full), loses again and retires (BattleRetire).</summary>
+		[Fact]
+		public void LostBattleOffersContinueAndRetire()
+		{
+			Fresh.StartTitle(Fresh.NewDir());
+			Assert.True(Program.RunToHome(Program.FrameBudget));
+			StartQuestBattle(5);
+			Assert.True(StandIn.RunUntil(() => { if (Time.frameCount % 5 == 0) PlayerTaps(); return Object.FindObjectOfType<BattleUIContinueDialog>() != null; }, 1500));
+			btlOpePlayer player = battleMain.Instance.OpeHolder.OpeLocalPlayer;
+			Assert.Equal(0, player.GetHP());
+
+			// Continue with one card exchange, confirmed.
+			ChooseOnContinueDialog("dialog/list_button/btn_help01", () => Server.Received.Any(r => r.Key == "BattleContinue") && Object.FindObjectOfType<BattleUIContinueDialog>() == null);
+			Assert.True(StandIn.RunUntil(() => player.GetHP() == player.GetHPMax(), 300));
+
+			// Lost again: retire, confirmed.
+			Assert.True(StandIn.RunUntil(() => { if (Time.frameCount % 5 == 0) PlayerTaps(); return Object.FindObjectOfType<BattleUIContinueDialog>() != null; }, 1500));
+			ChooseOnContinueDialog("dialog/list_button/btn_help00", () => Server.Received.Any(r => r.Key == "BattleRetire"));
+			Assert.DoesNotContain("BattleEnd", Server.Received.Select(r => r.Key));
+		}
+
+		static void ChooseOnContinueDialog(string button, System.Func<bool> done)
+		{
+			bool tapped = false;
+			Assert.True(StandIn.RunUntil(() =>
+			{
+				UIDialog ask = Object.FindObjectOfType<UIDialog>();
+				BattleUIContinueDialog dialog = Object.FindObjectOfType<BattleUIContinueDialog>();
+				if (Time.frameCount % 10 != 0) { }
+				else if (ask != null) Program.Tap(ask.gameObject, "dialog_00/btn_dialog_r");
+				else if (!tapped && dialog != null) tapped = Program.Tap(dialog.gameObject, button);
+				return done();
+			}, 600));
+		}
 	}
 }
