@@ -138,9 +138,9 @@ namespace Game.Tests
 
 		/// <summary>Job 23: a GvE event battle begun from the quest list's event battle (EvBattleStartBegin: this player
 		/// hosts the room). The battle's socket enters the room, the host starts the battle and its syncs go out, a chat
-		/// phrase tapped is relayed to the room.</summary>
+		/// phrase tapped is relayed to the room; the room fallen, the retired battle's socket leaves the room.</summary>
 		[Fact]
-		public void EventBattleRoomIsEnteredSyncedAndChattedIn()
+		public void EventBattleRoomIsEnteredSyncedAndLeft()
 		{
 			Fresh.StartTitle(Fresh.NewDir());
 			Assert.True(Program.RunToHome(Program.FrameBudget));
@@ -164,6 +164,14 @@ namespace Game.Tests
 				if (!chatTapped && chat.GetComponent<BattleUIGvE_ChatButton>() != null && AtPlayerSelect(battleMain.Instance)) chatTapped = UICamera.Tap(chat.gameObject);
 				else if (Time.frameCount % 5 == 0) PlayerTaps();
 				return Relayed(CHAT) && Relayed(SYNC_BTL);
+			}, 1500));
+
+			// The event battle's enemies hit hard: every player in the room falls, the game retires the battle
+			// (EvBattleRetire) and its socket leaves the room.
+			Assert.True(StandIn.RunUntil(() =>
+			{
+				if (Time.frameCount % 5 == 0) PlayerTaps();
+				return GameServer.BattleSocket.Members(gdUserData.Battle.RoomId).Length == 0 && Server.Received.Any(r => r.Key == "EvBattleRetire");
 			}, 1500));
 		}
 
