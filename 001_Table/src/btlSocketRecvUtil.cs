@@ -132,7 +132,7 @@ public class btlSocketRecvUtil {
 	}
 
 	/// <summary>
-	/// Another player asks to resume. Only a client in READY state acts on it; a guest also acts
+	/// Another player asks to resume. Only a client in NONE state acts on it; a guest also acts
 	/// only when the host sent it and the guest is a host candidate.
 	/// </summary>
 	public static void RecvNotifyResumeRequest(btlSktDataNotify data) {
@@ -314,7 +314,7 @@ public class btlSocketRecvUtil {
 	}
 
 	/// <summary>
-	/// Only the host handles room entry. Guests, clients that are not READY, other protocol
+	/// Only the host handles room entry. Guests, clients not in NONE state, other protocol
 	/// versions and other room ids are all rejected with false.
 	/// </summary>
 	private static bool RecvEnterRoomCommon(long UserId, int RoomId, int Version) {
@@ -487,7 +487,7 @@ public class btlSocketRecvUtil {
 
 		battleMain bm = battleMain.Instance;
 		btlSocketBattle socketBattle = bm.SocketManager.Battle;
-		// Server-side exits apply only in READY state. When the exiting user is this client, an
+		// Server-side exits apply only in NONE state. When the exiting user is this client, an
 		// error is logged but the exit still goes ahead.
 		if (socketBattle.ResumeState != btlSocketBattle.RESUME_STATE.NONE ) {
 			return false;
@@ -525,7 +525,7 @@ public class btlSocketRecvUtil {
 
 					// The exit key is compared with the current battle/deal/round/turn. If the key
 					// is the same as or newer than the current position, pending sends are cleared
-					// and the client stays READY. If the key is older, the sender is dropped
+					// and the client goes to READY. If the key is older, the sender is dropped
 					// instead.
 					if ( bdrtCur.IsNew(bdrtKey) || bdrtCur.IsEqualBDRT(bdrtKey) ) {
 						NativeLog.nPrintD("<color=magenta>RecvPlayerExitClient ClearSendQue</color>");
