@@ -15,7 +15,7 @@ namespace Game.Tests
 		static battleMain InBattle()
 		{
 			Fresh.StartTitle(Fresh.NewDir());
-			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 			BattleTests.StartQuestBattle(1);
 			Assert.True(StandIn.RunUntil(() => battleMain.Instance != null && battleMain.Instance.ProgStage != null
 				&& battleMain.Instance.ProgTurn.Proc == btlProgTurn.ePROC.PROC_SelectPutCard, 1500));

@@ -42,7 +42,7 @@ namespace Game.Tests
 		public void QuestBattleDealsAndTakesTheTappedCard()
 		{
 			Fresh.StartTitle(Fresh.NewDir());
-			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 			StartQuestBattle(1);
 
 			// The battle scene starts, commits the start, deals nine cards each; the player's first card goes to the field.
@@ -61,7 +61,7 @@ namespace Game.Tests
 		public void QuestBattleWonShowsTheRewards()
 		{
 			Fresh.StartTitle(Fresh.NewDir());
-			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 			int expBefore = (int)Server.State.User["user_exp"], cpBefore = (int)Server.State.User["property"]["cp"];
 			StartQuestBattle(1);
 
@@ -106,7 +106,7 @@ namespace Game.Tests
 		{
 			string dir = Fresh.NewDir();
 			Fresh.StartTitle(dir);
-			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 			StartQuestBattle(1);
 			Assert.True(StandIn.RunUntil(() =>
 			{
@@ -122,7 +122,7 @@ namespace Game.Tests
 			// The app is cut off here and started again against the same server.
 			Fresh.StartTitle(dir, true);
 			int sent = Server.Received.Count;
-			Assert.False(Program.RunToHome(300));
+			Assert.False(Fresh.RunToHome(300));
 			Assert.True(StandIn.RunUntil(() =>
 			{
 				UIDialog ask = Object.FindObjectOfType<UIDialog>();
@@ -143,7 +143,7 @@ namespace Game.Tests
 		public void EventBattleRoomIsEnteredSyncedAndLeft()
 		{
 			Fresh.StartTitle(Fresh.NewDir());
-			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 			HomeSteps.Footer("btn_01");
 			HomeSteps.WaitView<UIQuestListView>();
 			gdOutGame.Instance.QuestList.SetBattle_FriendStart(new gdOutGameEventBattle(bsSingleton<gdTable>.Instance.EventBattle.Item(1)));
@@ -186,7 +186,7 @@ namespace Game.Tests
 		public void LostBattleOffersContinueAndRetire()
 		{
 			Fresh.StartTitle(Fresh.NewDir());
-			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 			StartQuestBattle(5);
 			Assert.True(StandIn.RunUntil(() => { if (Time.frameCount % 5 == 0) PlayerTaps(); return Object.FindObjectOfType<BattleUIContinueDialog>() != null; }, 1500));
 			btlOpePlayer player = battleMain.Instance.OpeHolder.OpeLocalPlayer;

@@ -36,7 +36,7 @@ namespace Game.Tests
 		public void StrengthReversesAfterARevolutionWin()
 		{
 			Fresh.StartTitle(Fresh.NewDir());
-			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 			CC c = NewCtrl();
 
 			// 3 lowest ... K, A, 2 highest, joker 13 (numbers 3, K, A, 2, joker)
@@ -65,7 +65,7 @@ namespace Game.Tests
 		public void WinTypeOfAPlay()
 		{
 			Fresh.StartTitle(Fresh.NewDir());
-			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 			CC c = NewCtrl(2);	// WIN_TYPE_8: 8-cut
 
 			Assert.Equal(CC.eWIN_TYPE.WIN_TYPE_NONE, c.JudgeWinType(null));

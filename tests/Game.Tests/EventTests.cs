@@ -14,7 +14,7 @@ namespace Game.Tests
 		{
 			Fresh.StartTitle(Fresh.NewDir());
 			Server.State.EventPoints["1"] = new JsonObject { ["today_point"] = 40, ["total_point"] = 250 };
-			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 			HomeSteps.Footer("btn_01");
 			HomeSteps.WaitView<UIQuestListView>();
 			// The quest list's lesson popups, tapped away as a player does.

@@ -43,7 +43,7 @@ namespace Game.Tests
 		{
 			Fresh.StartTitle(Fresh.NewDir());
 			Server.State.User["property"]["free_currency"] = 3;
-			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 			Assert.True(Program.Tap(Object.FindObjectOfType<UIFooter>().gameObject, "footer_btn/btn_03"));
 			UnitSteps.WaitView<UIGachaTopView>();
 			Assert.True(Program.Tap(UnitSteps.WaitFor<UIGachaButtonBase>().gameObject, "btn_set/btn_00"));

@@ -13,7 +13,7 @@ namespace Game.Tests
 			Fresh.StartTitle(dir ?? Fresh.NewDir());
 			// The server's state as the test needs it before the login.
 			if (atServer != null) atServer();
-			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 			// The footer works once the holder takes view changes again (the home view's fade-in is over).
 			Until(() => !Holder().IsDisableChange);
 			// The home view's top buttons work once its lists and the login bonus are through.

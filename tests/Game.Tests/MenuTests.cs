@@ -53,7 +53,7 @@ namespace Game.Tests
 
 			// A restart of the app (same folder, the same server).
 			Fresh.StartTitle(dir, true);
-			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 			Assert.Equal(0.25f, bsSingleton<gdUserData>.Instance.Option.VolumeBGM, 2);
 		}
 	}

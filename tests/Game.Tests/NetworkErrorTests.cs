@@ -14,18 +14,18 @@ namespace Game.Tests
 			// RequestFailed (behaviour RETRY): the player taps OK and the same request goes out again.
 			Fresh.StartTitle(Fresh.NewDir());
 			Server.ForcedResult["UserInfo"] = "RequestFailed";
-			Assert.False(Program.RunToHome(300));
+			Assert.False(Fresh.RunToHome(300));
 			UnitSteps.Answer("btn_dialog_c");
-			Assert.True(StandIn.RunUntil(() => Program.HomeView() != null, Program.FrameBudget));
+			Assert.True(StandIn.RunUntil(() => Fresh.HomeView() != null, Program.FrameBudget));
 			Assert.True(Server.Received.Count(r => r.Key == "UserInfo") >= 2);	// failed, then sent again
 
 			// InternalError (behaviour TITLE): OK leads back to the title, and no home view comes.
 			Fresh.StartTitle(Fresh.NewDir());
 			Server.ForcedResult["UserInfo"] = "InternalError";
-			Assert.False(Program.RunToHome(300));
+			Assert.False(Fresh.RunToHome(300));
 			UnitSteps.Answer("btn_dialog_c");
 			Assert.True(StandIn.RunUntil(() => bsSingleton<bsSceneManager>.Instance.Current == bsScene.ID.TITLEMAIN && Object.FindObjectOfType<UITitleMain>() != null, 600));
-			Assert.Null(Program.HomeView());
+			Assert.Null(Fresh.HomeView());
 			Assert.Equal(1, Server.Received.Count(r => r.Key == "UserInfo"));
 		}
 	}

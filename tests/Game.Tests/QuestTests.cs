@@ -23,7 +23,7 @@ namespace Game.Tests
 		{
 			Fresh.StartTitle(Fresh.NewDir());
 			if (beforeLogin != null) beforeLogin();
-			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 			HomeSteps.Footer("btn_01");
 			HomeSteps.WaitView<UIQuestListView>();
 			HomeSteps.Until(() => { TapPopups(); return !Server.Received.Any(r => r.Key == "TutorialStep") ? false : GameObject.Find("transparent_collider") == null || Object.FindObjectOfType<UITextDialog>() == null; });

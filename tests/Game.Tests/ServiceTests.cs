@@ -47,7 +47,7 @@ namespace Game.Tests
 			Assert.Equal(Table.eSoundBGMTable.TITLE_INTRO, audio.BgmId);
 			Assert.Contains(ResourceName(bsSingleton<gdTable>.Instance.SoundBGM.Item(Table.eSoundBGMTable.TITLE_INTRO).resource_id), Clips("BGM"));
 
-			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 			Assert.True(StandIn.RunUntil(() => !Holder().IsDisableChange, 600));
 			Assert.Equal(bsSingleton<gdTable>.Instance.ViewSettings[Table.eViewSettingsTable.UIHomeView].bgm, audio.BgmId);
 
@@ -100,7 +100,7 @@ namespace Game.Tests
 			Server.ResourceDir = served;
 
 			// The title finds bundles missing and opens the download page, which fetches both groups and goes home.
-			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 
 			foreach (string group in new[] { "first", "second" })
 			{
@@ -125,7 +125,7 @@ namespace Game.Tests
 			// Five stamina short, the last point just recovered.
 			Fresh.StartTitle(Fresh.NewDir());
 			Server.State.User["vitality"] = new JsonObject { ["sp"] = 15, ["max_sp"] = 20, ["sp_last_recover_time"] = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") };
-			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 
 			// With the push setting off nothing is scheduled.
 			bsSingleton<gdUserData>.Instance.Option.PushStamina = false;

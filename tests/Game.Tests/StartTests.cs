@@ -15,7 +15,7 @@ namespace Game.Tests
 		public void NewUserReachesTheHomeView()
 		{
 			Fresh.StartTitle(Fresh.NewDir());
-			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 
 			string[] apis = Server.Received.Select(r => r.Key).ToArray();
 			Assert.Contains("Login", apis);
@@ -31,11 +31,11 @@ namespace Game.Tests
 		{
 			string dir = Fresh.NewDir();
 			Fresh.StartTitle(dir);
-			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 			string key = (string)Server.State.User["user_key"];
 
 			Fresh.StartTitle(dir);
-			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 
 			// The client sends the key it saved: the server knows it, no new user is made.
 			Assert.Equal(key, (string)Server.Received.First(r => r.Key == "Login").Value["user_key"]);
@@ -47,7 +47,7 @@ namespace Game.Tests
 		{
 			string dir = Fresh.NewDir();
 			Fresh.StartTitle(dir);
-			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 			Fresh.StartTitle(dir);
 			Assert.True(StandIn.RunUntil(() => Object.FindObjectOfType<UITitleMain>() != null, 300));
 			string battleSave = string.Format(bsSaveLoad.GetRootDirectory() + btlSaveLoad.Path, 0);

@@ -13,7 +13,7 @@ namespace Game.Tests
 		public static void HomeThenFooter(int button)
 		{
 			Fresh.StartTitle(Fresh.NewDir());
-			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 			Assert.True(Program.Tap(UnityEngine.Object.FindObjectOfType<UIFooter>().gameObject, "footer_btn/btn_0" + button));
 		}
 

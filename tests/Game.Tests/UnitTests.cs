@@ -16,7 +16,7 @@ namespace Game.Tests
 			long id = 1101;
 			foreach (int[] u in extra)
 				Server.State.Charas.Add(new JsonObject { ["user_chara_id"] = id++, ["chara_id"] = u[0], ["level"] = u[1], ["max_level"] = 40, ["exp"] = 0, ["hp"] = 100, ["attack"] = 50, ["defence"] = 50, ["luck"] = 10, ["ex_count"] = 0, ["skill_level"] = 1, ["favorite_flg"] = 0 });
-			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 			Assert.True(Program.Tap(Object.FindObjectOfType<UIFooter>().gameObject, "footer_btn/btn_02"));
 			UnitSteps.WaitView<UIUnitTopView>();
 			return UnitSteps.WaitFor<UIUnitTopList>(l => l.gameObject.activeInHierarchy);
@@ -202,7 +202,7 @@ namespace Game.Tests
 			long id = 1101;
 			foreach (int[] u in units)
 				Server.State.Charas.Add(new JsonObject { ["user_chara_id"] = id++, ["chara_id"] = u[0], ["level"] = u[1], ["max_level"] = 40, ["exp"] = 0, ["hp"] = 100, ["attack"] = 50, ["defence"] = 50, ["luck"] = 10, ["ex_count"] = 0, ["skill_level"] = 1, ["favorite_flg"] = 0 });
-			Assert.True(Program.RunToHome(Program.FrameBudget));
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 			var enhance = new gdOutGameEnhance();
 			enhance.ChangeTarget(bsSingleton<gdUserData>.Instance.Character.GetCharacter(1101));
 			Assert.Equal(3000, enhance.UseGoldValue());
