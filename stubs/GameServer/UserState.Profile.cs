@@ -1,7 +1,7 @@
 // Stand-in for the game's server (see GameServer.cs): the player's own settings and account: name,
 // birthday (age bracket 1..3, once), options, chat words, the daily login bonus (LoginBonusTable rows of
-// the NORMAL group, 1, when present, else data/login_bonus.json "rewards" by day; the day's bonus goes
-// to the present box) and the device move: SetMoveKey issues a password for the player id, and
+// the NORMAL group, 1; the day's bonus goes to the present box, the user's "login_bonus" keeps the days
+// received and the last date) and the device move: SetMoveKey issues a password for the player id, and
 // InputMoveKey with that player id and password moves the account: it answers a new user key.
 using System;
 using System.Collections.Generic;
@@ -54,31 +54,27 @@ namespace GameServer
 			return new JsonArray();
 		}
 
+		/// <summary>Due when the user has not yet received today's bonus.</summary>
+		bool LoginBonusDue() { return (string)User["login_bonus"]?["last_date"] != DateTime.Now.ToString("yyyy-MM-dd"); }
+
 		/// <summary>Once a day: the next day's bonus of the NORMAL group goes to the present box.</summary>
 		JsonNode LoginBonus(JsonObject body, out string error)
 		{
 			error = null;
-			string today = DateTime.Now.ToString("yyyy-MM-dd");
+			JsonObject state = User["login_bonus"] as JsonObject ?? (JsonObject)(User["login_bonus"] = new JsonObject());
 			JsonArray got = new JsonArray();
-			int count = I(LoginBonusData, "login_count");
-			if ((string)LoginBonusData["last_date"] != today)
+			int count = I(state, "login_count");
+			if (LoginBonusDue())
 			{
-				LoginBonusData["last_date"] = today;
+				state["last_date"] = DateTime.Now.ToString("yyyy-MM-dd");
 				count++;
-				LoginBonusData["login_count"] = count;
+				state["login_count"] = count;
 				List<JsonObject> rows = Master("LoginBonusTable").Where(r => I(r, "login_bonus_group_id") == 1).ToList();
 				if (rows.Count > 0)
 				{
 					int days = rows.Max(r => I(r, "login_count"));
 					foreach (JsonObject r in rows.Where(r => I(r, "login_count") == (count - 1) % days + 1))
 						got.Add(new JsonObject { ["item_kind"] = I(r, "type"), ["item_id"] = I(r, "object_id"), ["item_count"] = I(r, "count"), ["item_level"] = I(r, "level") });
-				}
-				else
-				{
-					JsonArray days = List(LoginBonusData["rewards"]);
-					if (days.Count > 0)
-						foreach (JsonObject r in List(days[(count - 1) % days.Count]).OfType<JsonObject>())
-							got.Add(Copy(r));
 				}
 				foreach (JsonObject r in got.OfType<JsonObject>())
 				{

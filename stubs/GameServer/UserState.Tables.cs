@@ -25,8 +25,8 @@ namespace GameServer
 		public JsonObject EventPoints, Books;
 		/// <summary>The gacha's rows (category, gacha, rarity_group, cards) and draws made per gacha id.</summary>
 		public JsonObject Gacha, GachaDraws;
-		/// <summary>Login bonus rows and the day count reached; the issued device move key.</summary>
-		public JsonObject LoginBonusData, MoveKey;
+		/// <summary>The issued device move key.</summary>
+		public JsonObject MoveKey;
 		readonly Random m_rand = new Random(1);
 		string m_tableDir;
 
@@ -45,7 +45,6 @@ namespace GameServer
 			Books = Load("books.json") as JsonObject ?? new JsonObject();
 			Gacha = Load("gacha.json") as JsonObject ?? new JsonObject();
 			GachaDraws = new JsonObject();
-			LoginBonusData = Load("login_bonus.json") as JsonObject ?? new JsonObject();
 			MoveKey = new JsonObject();
 			foreach (JsonObject c in Charas.OfType<JsonObject>()) Book(I(c, "chara_id"));
 		}

@@ -1,7 +1,7 @@
 // Stand-in for the game's server: the one user's state for a run, seeded from the data folder
 // (user.json, charas.json, deck_disks.json, decks.json, items.json, friends.json, presents.json,
 // currency.json, prelogin.json, master_list.json, master/<master_id>.json,
-// players.json, quests.json, gacha.json, achievements.json, login_bonus.json, books.json, event_battle_npc.json).
+// players.json, quests.json, gacha.json, achievements.json, books.json, event_battle_npc.json).
 // This file holds the state and the one dispatch; each domain's handlers are in UserState.<Domain>.cs.
 using System;
 using System.Collections.Generic;
@@ -72,7 +72,7 @@ namespace GameServer
 			case "UserInfo":
 				{
 					JsonObject r = U("user_key", "user_id", "player_id", "user_name", "birthday", "user_level", "user_exp", "vitality", "property", "support_point", "chara", "friend", "boost_effect", "sys_battle_boost_effect", "sys_unit_boost_effect", "tutorial_step", "option", "information_list", "chat_word");
-					r["_login_bonus_recept"] = false;
+					r["_login_bonus_recept"] = LoginBonusDue();
 					return r;
 				}
 			case "UpdateUserProfile": return UpdateUserProfile(body, out error);

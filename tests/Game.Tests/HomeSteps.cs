@@ -7,10 +7,10 @@ namespace Game.Tests
 	/// <summary>A player's steps from the home view: footer and menu buttons, views coming up, dialogs answered.</summary>
 	static class HomeSteps
 	{
-		/// <summary>A new start up to the home view.</summary>
-		public static void StartAtHome(string dir = null, Action atServer = null)
+		/// <summary>A new start up to the home view (with sameServer, a restart against the server that is up).</summary>
+		public static void StartAtHome(string dir = null, Action atServer = null, bool sameServer = false)
 		{
-			Fresh.StartTitle(dir ?? Fresh.NewDir());
+			Fresh.StartTitle(dir ?? Fresh.NewDir(), sameServer);
 			// The server's state as the test needs it before the login.
 			if (atServer != null) atServer();
 			Assert.True(Fresh.RunToHome(Program.FrameBudget));

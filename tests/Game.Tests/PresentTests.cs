@@ -19,7 +19,8 @@ namespace Game.Tests
 			// The game's confirmation has the one OK button; the result dialog follows.
 			HomeSteps.Answer("btn_dialog_c");
 			HomeSteps.Until(() => Server.Received.Any(r => r.Key == "GetPresent"));
-			Assert.Equal(new long[] { 3001, 3002 }, Server.Received.Last(r => r.Key == "GetPresent").Value["present_list"].AsArray().Select(p => (long)p["present_id"]));
+			// The two seeded presents and the day's login bonus.
+			Assert.Equal(new long[] { 3001, 3002, 3003 }, Server.Received.Last(r => r.Key == "GetPresent").Value["present_list"].AsArray().Select(p => (long)p["present_id"]));
 			HomeSteps.Answer("btn_dialog_c");
 			// The item list is fetched again after the receipt: 3 held + 2 received.
 			HomeSteps.Until(() => gdUserData.Instance.Item.Item(4).Count == 5);

@@ -8,7 +8,7 @@ using Server = GameServer.GameServer;
 
 namespace Game.Tests
 {
-	/// <summary>Jobs 1-3: the start from the title to the home view, and the title's corner buttons.</summary>
+	/// <summary>Jobs 1-4: the start from the title to the home view (its daily login bonus), and the title's corner buttons.</summary>
 	public class StartTests
 	{
 		[Fact]
@@ -40,6 +40,24 @@ namespace Game.Tests
 			// The client sends the key it saved: the server knows it, no new user is made.
 			Assert.Equal(key, (string)Server.Received.First(r => r.Key == "Login").Value["user_key"]);
 			Assert.Equal(key, (string)Server.State.User["user_key"]);
+		}
+
+		[Fact]
+		public void TheLoginBonusComesUpOnTheFirstHomeOfTheDayOnly()
+		{
+			string dir = Fresh.NewDir();
+			HomeSteps.StartAtHome(dir);
+			// Day 1 of the NORMAL group: the dialog names its reward, which waits in the present box.
+			UnitSteps.WaitFor<UINormalLoginDialog>();
+			Table.LoginBonusTable.Param day1 = bsSingleton<gdTable>.Instance.LoginBonus.EnumerateNum().First(p => p.login_bonus_group_id == Table.eLoginBonusGroupTable.NORMAL && p.login_count == 1);
+			Assert.Equal(cmnTableString.GetName(bsSingleton<gdTable>.Instance.Item.Item(day1.object_id).name_id) + "\nを獲得！", Fresh.Label<UINormalLoginDialog>("get_bonus_info/Label_get_bonus_txt"));
+			Assert.Contains(Server.State.Presents.OfType<JsonObject>(), p => (int)p["item_kind"] == day1.type && (int)p["item_count"] == day1.count);
+			Assert.Equal(1, (int)Server.State.User["login_bonus"]["login_count"]);
+
+			// A second start the same day: none is due, none comes up.
+			HomeSteps.StartAtHome(dir, sameServer: true);
+			Assert.Null(Object.FindObjectOfType<UILoginDialog>());
+			Assert.Single(Server.Received, r => r.Key == "LoginBonus");
 		}
 
 		[Fact]
