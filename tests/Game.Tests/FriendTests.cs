@@ -44,15 +44,16 @@ namespace Game.Tests
 		}
 	
 		[Fact]
-		public void SearchWithAnEmptyCodeOpensTheDialogAndSendsNoRequest()
+		public void SearchWithABlankCodeOpensTheEmptyInputDialogAndSendsNoRequest()
 		{
 			OpenFriendMenu();
 			HomeSteps.MenuButton<UIFriendTopList>(4);
 			HomeSteps.WaitView<UIFriendSearchView>();
-			HomeSteps.Type<UIFriendSearch>("Input", "");
+			// Spaces and a full-width space: the StringTable row DISABLE_INPUT_CODE strips them.
+			HomeSteps.Type<UIFriendSearch>("Input", " \u3000 ");
 			HomeSteps.Tap<UIFriendSearch>("btn_dialog_c");
 
-			HomeSteps.Until(() => Object.FindObjectOfType<UIDialog>() != null, 60);
+			HomeSteps.Until(() => Object.FindObjectOfType<UIDialog>() != null && Fresh.Label<UIDialog>("dialog_00/cap_header/Label_cap_title") == "FRIEND_SEARCH_EMPTY", 60);
 			HomeSteps.Answer("btn_dialog_c");
 			Assert.IsType<UIFriendSearchView>(HomeSteps.Holder().Current);
 			Assert.DoesNotContain(Server.Received, r => r.Key == "FriendSearch" || r.Key == "FriendRequest");
