@@ -1,5 +1,5 @@
 // Stand-in for the game's server (see GameServer.cs): the player's own settings and account: name,
-// birthday (age bracket 1..3, once), options, chat words, the daily login bonus (LoginBonusTable rows of
+// birthday (age bracket 1..3, the last one registered), options, chat words, the daily login bonus (LoginBonusTable rows of
 // the NORMAL group, 1, when present, else data/login_bonus.json "rewards" by day; the day's bonus goes
 // to the present box) and the device move: SetMoveKey issues a password for the player id, and
 // InputMoveKey with that player id and password moves the account: it answers a new user key.
@@ -28,7 +28,6 @@ namespace GameServer
 			error = null;
 			int birthday = I(body, "birthday");
 			if (birthday < 1 || birthday > 3) { error = "InvalidBirthday"; return new JsonObject(); }
-			if (I(User, "birthday") != 0) { error = "BirthdayAlreadyRegistered"; return new JsonObject(); }
 			User["birthday"] = birthday;
 			return new JsonArray();
 		}

@@ -46,5 +46,22 @@ namespace Game.Tests
 			Assert.DoesNotContain(Server.Received, r => r.Key == "CurrencyBuy");
 			Assert.Equal(currency, gdUserData.Parameter.Property.Currency);
 		}
+
+		[Fact]
+		public void ASecondVisitAsksTheAgeAgainAndReachesThePurchaseList()
+		{
+			HomeSteps.StartAtHome();
+			for (int visit = 0; visit < 2; ++visit)
+			{
+				HomeSteps.Footer("btn_04");
+				HomeSteps.WaitView<UIShopTopView>();
+				HomeSteps.MenuButton<UIShopTopList>(1);
+				HomeSteps.Until(() => Object.FindObjectOfType<UIAgeDialog>() != null);
+				StandIn.RunUntil(() => false, 10);
+				HomeSteps.Tap<UIAgeDialog>("age_dialog_00/btn_verify_age/btn_verify_age_02");
+				HomeSteps.WaitView<UIShopListView>();
+			}
+			Assert.Equal(2, Server.Received.Count(r => r.Key == "RegistBirthday"));
+		}
 	}
 }
