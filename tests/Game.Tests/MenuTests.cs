@@ -33,6 +33,25 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void InviteSerialCodeAndTheTermsListsCopyrightAreReachedFromTheMenu()
+		{
+			HomeSteps.StartAtHome();
+			OpenMenu();
+			HomeSteps.MenuButton<UIMenuButtonList>(9);
+			HomeSteps.WaitView<UIInviteView>();
+			OpenMenu();
+			HomeSteps.MenuButton<UIMenuButtonList>(10);
+			HomeSteps.WaitView<UISerialCodeView>();
+			OpenMenu();
+			HomeSteps.MenuButton<UIMenuButtonList>(7);
+			HomeSteps.WaitView<UIMenuHelpView>();
+			HomeSteps.MenuButton<UIMenuButtonList>(2);
+			HomeSteps.WaitView<UITermsOfUseView>();
+			HomeSteps.MenuButton<UIMenuButtonList>(1);
+			HomeSteps.WaitView<UICopyrightView>();
+		}
+
+		[Fact]
 		public void AChangedSoundVolumeIsSentAsAnOptionUpdateAndReadBackAfterARestart()
 		{
 			string dir = Fresh.NewDir();
