@@ -15,14 +15,16 @@ public class UICamera : MonoBehaviour
 		go.SendMessage(funcName, obj, SendMessageOptions.DontRequireReceiver);
 	}
 
-	/// <summary>Taps go as a finger would: OnPress(true), OnPress(false), then OnClick. An object that is
-	/// inactive, or whose collider is disabled, is not hit and gets nothing; returns whether it was hit.</summary>
+	/// <summary>Taps go as a finger would: OnPress(true), OnPress(false), then OnClick, the engine's input
+	/// seeing the press and release in the next frame. An object that is inactive, or whose collider is
+	/// disabled, is not hit and gets nothing; returns whether it was hit.</summary>
 	public static bool Tap(GameObject go)
 	{
 		if (go == null || !go.activeInHierarchy) return false;
 		Collider col = go.GetComponent<Collider>();
 		if (col != null && !col.enabled) return false;
 		hoveredObject = go;
+		StandIn.PointerTap();
 		Notify(go, "OnPress", true);
 		Notify(go, "OnPress", false);
 		Notify(go, "OnClick", null);

@@ -1,4 +1,5 @@
-// Stand-in for the Unity engine: Input (nothing is pressed: taps come in through the UI's event path),
+// Stand-in for the Unity engine: Input (taps come in through the UI's event path; the first button goes down
+// and up for the frame of each tap, StandIn.PointerTap),
 // Touch, KeyCode, Screen, SleepTimeout, Camera (projection math), and Physics with Ray, RaycastHit,
 // LayerMask and colliders (no physics is simulated; a ray hits no collider).
 using System;
@@ -27,8 +28,8 @@ namespace UnityEngine
 		public static int touchCount { get { return 0; } }
 		public static bool GetKey(KeyCode key) { return false; }
 		public static bool GetMouseButton(int button) { return false; }
-		public static bool GetMouseButtonDown(int button) { return false; }
-		public static bool GetMouseButtonUp(int button) { return false; }
+		public static bool GetMouseButtonDown(int button) { return button == 0 && Time.frameCount == StandIn.TapFrame; }
+		public static bool GetMouseButtonUp(int button) { return button == 0 && Time.frameCount == StandIn.TapFrame; }
 	}
 
 	public static class SleepTimeout

@@ -33,6 +33,11 @@ namespace UnityEngine
 
 		/// <summary>The last URL Application.OpenURL was given.</summary>
 		public static string LastOpenedUrl { get; internal set; }
+		/// <summary>The frame of the last tap: the first mouse button (finger) goes down and up in it.</summary>
+		internal static int TapFrame = -1;
+		/// <summary>A tap (UICamera.Tap): Input.GetMouseButtonDown(0) and GetMouseButtonUp(0) answer true in the
+		/// frame that takes it, the next one (host and tests tap between frames).</summary>
+		public static void PointerTap() { TapFrame = Time.frameCount + 1; }
 		/// <summary>Set by Application.Quit.</summary>
 		public static bool QuitRequested { get; set; }
 		/// <summary>The calls made on AndroidJavaObjects: "class.method" and the arguments, in order.</summary>
@@ -108,7 +113,7 @@ namespace UnityEngine
 			s_objects.Clear(); s_roots.Clear(); s_coroutines.Clear(); s_endOfFrame.Clear();
 			s_destroyQueue.Clear(); s_keep.Clear(); s_invokes.Clear(); s_assets.Clear(); s_nextFrame.Clear();
 			Resources.ClearCache(); PlayerPrefs.Reload();
-			LastOpenedUrl = null; QuitRequested = false; JavaCalls.Clear(); Random.InitState(0);
+			LastOpenedUrl = null; QuitRequested = false; TapFrame = -1; JavaCalls.Clear(); Random.InitState(0);
 			Time.time = 0f; Time.unscaledTime = 0f; Time.timeSinceLevelLoad = 0f; Time.frameCount = 0; Time.timeScale = 1f;
 		}
 
