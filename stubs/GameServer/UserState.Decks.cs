@@ -34,10 +34,25 @@ namespace GameServer
 				JsonObject r = (JsonObject)Copy(d);
 				JsonObject deck = Decks.OfType<JsonObject>().FirstOrDefault(x => L(x, "user_deck_disk_id") == L(d, "user_deck_disk_id"));
 				r["deck_no"] = deck == null ? 0 : I(deck, "deck_no");
-				if (r["deck_set"] == null) r["deck_set"] = deck == null ? new JsonArray() : Copy(deck["deck_set"]);
+				r["deck_set"] = DiskSlots(d, deck);
 				list.Add(r);
 			}
 			return list;
+		}
+
+		/// <summary>A disk's slots as the client reads them: one for each DeckSet row of the disk's group (disk_no =
+		/// deck_set_no), as the disk holds it, else as the deck that uses it does, else empty in the row's first state.</summary>
+		JsonArray DiskSlots(JsonObject disk, JsonObject deck)
+		{
+			JsonArray set = new JsonArray();
+			int group = I(MasterRow("DeckDiskTable", I(disk, "deck_disk_id")), "deck_set_group_id");
+			foreach (JsonObject row in Master("DeckSetTable").Where(r => I(r, "deck_set_group_id") == group).OrderBy(r => I(r, "deck_set_no")))
+			{
+				int no = I(row, "deck_set_no");
+				JsonNode held = List(disk["deck_set"]).Concat(List(deck?["deck_set"])).FirstOrDefault(x => I(x, "disk_no") == no);
+				set.Add(Copy(held) ?? new JsonObject { ["user_chara_id"] = -1, ["disk_no"] = no, ["status"] = I(row, "init_slot_status") });
+			}
+			return set;
 		}
 
 		JsonNode DeckList(JsonObject body, out string error)
