@@ -41,6 +41,7 @@ namespace Game.Tests
 			DialogManager.SelectResult = true;
 			typeof(bsUserKey).GetField("container", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 			typeof(gdOutGame).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+			typeof(UIUnitListSubtitle).GetField("_filter", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 
 			if (!sameServer) Program.StartServer();
 			Scenes.Register();
