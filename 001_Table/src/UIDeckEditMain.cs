@@ -350,7 +350,8 @@ public partial class UIDeckEditMain : UIBase
 
 	private void ModeApply()
 	{
-		// Every mode except Edit opens in info mode, so tapping a slot only moves the cursor.
+		// Every mode except Edit opens in info mode, so tapping a slot only moves the cursor (a sealed one
+		// opens its unseal dialog).
 		_isInfoMode = viewMode != Mode.Edit ? true : false;
 		editBtnsTF   .gameObject.SetActive(viewMode == Mode.Edit);
 		selectBtnsTF .gameObject.SetActive(viewMode == Mode.Select);
@@ -603,7 +604,7 @@ public partial class UIDeckEditMain : UIBase
 	{
 		NativeLog.nPrintI("#METHOD# Formation:" + board.Formation._idx + " board:" + board.Idx + " slot:" + slot.Idx);
 		
-		if (_isInfoMode == true) {
+		if (_isInfoMode == true && slot.State != UIDeckSlot.SlotState.Sealed) {
 			UpdateCursored(board.Idx, slot.Idx);
 			return;
 		}
@@ -623,6 +624,10 @@ public partial class UIDeckEditMain : UIBase
 				// the tap toggled the cursor off, FocusSlot is null.
 				GotoReplace();
 				FocusRelease();
+				break;
+
+			case UIDeckSlot.SlotState.Sealed:
+				InitSealReleaseDialog(board, slot);
 				break;
 		}
 	}
