@@ -11,7 +11,7 @@ namespace Game.Tests
 	public class QuestTests
 	{
 		/// <summary>The player taps through the tutorial popups while they are up (a tap anywhere closes one).</summary>
-		static void TapPopups()
+		internal static void TapPopups()
 		{
 			GameObject cover = GameObject.Find("transparent_collider");
 			if (cover != null && Object.FindObjectOfType<UITextDialog>() != null)

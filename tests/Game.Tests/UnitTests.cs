@@ -28,13 +28,20 @@ namespace Game.Tests
 			Assert.True(Program.Tap(top.gameObject, string.Format("list_scroll/scrollview/uigrid/menu_btn_parts{0:D2}", sort)));
 		}
 
-		[Fact]
-		public void SortingTheUnitListByLevelOrdersIt()
+		/// <summary>The unit list, then its subtitle's sort button: the sort dialog comes up. Returns the subtitle.</summary>
+		static UIUnitListSubtitle OpenSortDialog(params int[][] extra)
 		{
-			Menu(StartAtUnitTop(new[] { 4, 12 }, new[] { 5, 7 }), 1);
+			Menu(StartAtUnitTop(extra), 1);
 			UnitSteps.WaitView<UIUnitListView>();
 			UIUnitListSubtitle subtitle = UnitSteps.WaitFor<UIUnitListSubtitle>(s => s.gameObject.activeInHierarchy && s.unitList != null);
 			Assert.True(Program.Tap(subtitle.gameObject, "sub_title_win00/btn_00"));
+			return subtitle;
+		}
+
+		[Fact]
+		public void SortingTheUnitListByLevelOrdersIt()
+		{
+			UIUnitListSubtitle subtitle = OpenSortDialog(new[] { 4, 12 }, new[] { 5, 7 });
 			UIUnitListSortMenu sort = UnitSteps.WaitFor<UIUnitListSortMenu>();
 			// Level is the eighth sort (UIUnitListSortMenu.Filter.Sort.Level); the order stays descending.
 			Assert.True(Program.Tap(sort.gameObject, "sort_dialog_00/group_sort/uigrid_sort_00/btn_07"));
@@ -44,6 +51,23 @@ namespace Game.Tests
 			int[] levels = subtitle.unitList.dataList.Where(d => d != null && d.chara != null).Select(d => d.chara.level).ToArray();
 			Assert.Equal(new[] { 12, 7, 1, 1 }, levels);
 			Assert.Equal(UIUnitListSortMenu.Filter.Sort.Level, subtitle.filter.sort);
+		}
+
+		[Fact]
+		public void FilteringTheUnitListByAttributeNarrowsIt()
+		{
+			// Attribute 1 (the filter's first): the seed's 1001 (chara 1) and the player's 1101 (chara 3); 1002 (chara 2) is attribute 2.
+			UIUnitListSubtitle subtitle = OpenSortDialog(new[] { 3, 1 });
+			UIUnitListSortMenu sort = UnitSteps.WaitFor<UIUnitListSortMenu>();
+			Assert.True(Program.Tap(sort.gameObject, "sort_dialog_00/btn_sort_r"));
+			// "All" turns every attribute off, then the first one on.
+			Assert.True(Program.Tap(sort.gameObject, "sort_dialog_00/group_filter/uigrid_btn_filter_01/btn_00"));
+			Assert.True(Program.Tap(sort.gameObject, "sort_dialog_00/group_filter/uigrid_btn_filter_01/btn_01"));
+			Assert.True(Program.Tap(sort.gameObject, "sort_dialog_00/btn_dialog_r"));
+			StandIn.RunUntil(() => false, 30);
+
+			Assert.Equal(new long[] { 1001, 1101 }, subtitle.unitList.dataList.Where(d => d != null && d.chara != null).Select(d => d.chara.id).OrderBy(i => i));
+			Assert.Equal(new[] { true, false, false, false, false, false }, subtitle.filter.attribute);
 		}
 
 		/// <summary>The unit list's icon of the given unit (the list shows every unit: 4 per test at most).</summary>
@@ -114,26 +138,30 @@ namespace Game.Tests
 			Assert.Contains(bsSingleton<gdUserData>.Instance.Character.CharacterList, c => c.id == 1101 && c.favorite_flg);
 		}
 
-		[Fact]
-		public void EnhancingWithTwoMaterialsRaisesExpAndRemovesThem()
+		/// <summary>The unit top's enhance: the target, then the materials from the material list, OK back to the
+		/// enhance view and its enhance button.</summary>
+		static void TapEnhance(UIUnitTopList top, long target, params long[] materials)
 		{
-			// Unit 1101 (chara 4) is enhanced with 1102 and 1103 (chara 5, level 1).
-			Menu(StartAtUnitTop(new[] { 4, 1 }, new[] { 5, 1 }, new[] { 5, 1 }), 2);
+			Menu(top, 2);
 			UnitSteps.WaitView<UIUnitEnhanceTargetView>();
-			Assert.True(UICamera.Tap(Icon(UnitSteps.WaitFor<UIUnitEnhanceTarget>(l => l.gameObject.activeInHierarchy), 1101).gameObject));
+			Assert.True(UICamera.Tap(Icon(UnitSteps.WaitFor<UIUnitEnhanceTarget>(l => l.gameObject.activeInHierarchy), target).gameObject));
 			UnitSteps.WaitView<UIUnitEnhanceView>();
 			UIUnitEnhanceMain main = UnitSteps.WaitFor<UIUnitEnhanceMain>(m => m.gameObject.activeInHierarchy);
 			Assert.True(Program.Tap(main.gameObject, "status_win_set/enhance_mode/icon_slot/empty_slot00"));
-
-			// The material list: two units, then OK back to the enhance view and its enhance button.
 			UnitSteps.WaitView<UIUnitEnhanceElementView>();
-			UIUnitEnhanceElement materials = UnitSteps.WaitFor<UIUnitEnhanceElement>(l => l.gameObject.activeInHierarchy);
-			Assert.True(UICamera.Tap(Icon(materials, 1102).gameObject));
-			Assert.True(UICamera.Tap(Icon(materials, 1103).gameObject));
+			UIUnitEnhanceElement list = UnitSteps.WaitFor<UIUnitEnhanceElement>(l => l.gameObject.activeInHierarchy);
+			foreach (long m in materials) Assert.True(UICamera.Tap(Icon(list, m).gameObject));
 			Assert.True(Program.Tap(Object.FindObjectOfType<UIUnitEnhanceElement_Bottom>().gameObject, "menu_win_set01/btn_set00/btn_01"));
 			UnitSteps.WaitView<UIUnitEnhanceView>();
 			main = UnitSteps.WaitFor<UIUnitEnhanceMain>(m => m.gameObject.activeInHierarchy);
 			Assert.True(Program.Tap(main.gameObject, "status_win_set/btn_01"));
+		}
+
+		[Fact]
+		public void EnhancingWithTwoMaterialsRaisesExpAndRemovesThem()
+		{
+			// Unit 1101 (chara 4) is enhanced with 1102 and 1103 (chara 5, level 1).
+			TapEnhance(StartAtUnitTop(new[] { 4, 1 }, new[] { 5, 1 }, new[] { 5, 1 }), 1101, 1102, 1103);
 			Assert.True(StandIn.RunUntil(() => Server.Received.Any(r => r.Key == "StrengthenChara"), 600));
 
 			JsonObject sent = Server.Received.Last(r => r.Key == "StrengthenChara").Value;
@@ -141,6 +169,21 @@ namespace Game.Tests
 			Assert.Equal(new long[] { 1102, 1103 }, sent["material_list"].AsArray().Select(x => (long)x["user_chara_id"]).ToArray());
 			Assert.True(StandIn.RunUntil(() => bsSingleton<gdUserData>.Instance.Character.CharacterList.Any(c => c.id == 1101 && c.exp > 0), 300));
 			Assert.DoesNotContain(bsSingleton<gdUserData>.Instance.Character.CharacterList, c => c.id == 1102 || c.id == 1103);
+		}
+
+		[Fact]
+		public void EnhancingWithARareMaterialGoesOnFromTheConfirmation()
+		{
+			// Material 1102 is chara 2 (rarity 3, RARE): the enhance asks first and goes on from the confirmation's "yes".
+			TapEnhance(StartAtUnitTop(new[] { 4, 1 }, new[] { 2, 1 }), 1101, 1102);
+			Assert.Equal(Table.eDialogDataTable.ENHANCE_USERARE, UnitSteps.WaitFor<UIDialog>().DialogDataId);
+			Assert.DoesNotContain(Server.Received, r => r.Key == "StrengthenChara");
+			UnitSteps.Answer("btn_dialog_r");
+			Assert.True(StandIn.RunUntil(() => Server.Received.Any(r => r.Key == "StrengthenChara"), 600));
+
+			JsonObject sent = Server.Received.Last(r => r.Key == "StrengthenChara").Value;
+			Assert.Equal(new long[] { 1102 }, sent["material_list"].AsArray().Select(x => (long)x["user_chara_id"]).ToArray());
+			Assert.True(StandIn.RunUntil(() => bsSingleton<gdUserData>.Instance.Character.CharacterList.All(c => c.id != 1102), 300));
 		}
 
 		[Fact]
@@ -152,6 +195,7 @@ namespace Game.Tests
 			Assert.True(UICamera.Tap(Icon(UnitSteps.WaitFor<UIUnitEvolutionTarget>(l => l.gameObject.activeInHierarchy), 1101).gameObject));
 			UnitSteps.WaitView<UIUnitEvolutionView>();
 			int gold = gdUserData.Parameter.Property.Gold;
+			int atk = bsSingleton<gdUserData>.Instance.Character.GetCharacter(1101).atk;
 			Assert.True(Program.Tap(UnitSteps.WaitFor<UIUnitEvolutionMain>(m => m.gameObject.activeInHierarchy).gameObject, "status_win_set/btn_01"));
 			Assert.True(StandIn.RunUntil(() => Server.Received.Any(r => r.Key == "EvolveChara"), 600));
 
@@ -162,6 +206,16 @@ namespace Game.Tests
 			Assert.True(StandIn.RunUntil(() => bsSingleton<gdUserData>.Instance.Character.CharacterList.Any(c => c.id == 1101 && c.master_id == 3), 300));
 			Assert.Equal(gold - 1000, gdUserData.Parameter.Property.Gold);
 			Assert.Equal(1, (int)Server.State.Items.OfType<JsonObject>().First(i => (int)i["item_id"] == 4)["item_count"]);
+
+			// The animation goes on at a tap to the evolved unit's detail, which shows what the evolution added.
+			UnitSteps.WaitView<UIUnitEvolutionAnimView>();
+			Assert.True(UICamera.Tap(UnitSteps.WaitFor<UIUnitEvolutionAnim>().gameObject));
+			UnitSteps.WaitView<UIUnitDetailView>();
+			UIUnitDetailMain detail = UnitSteps.WaitFor<UIUnitDetailMain>(d => d.gameObject.activeInHierarchy);
+			Assert.Null(gdOutGame.Instance.Evolution.evolStatus);
+			int gain = bsSingleton<gdUserData>.Instance.Character.GetCharacter(1101).atk - atk;
+			Assert.True(gain > 0);
+			Assert.Equal("＋" + gain, detail.transform.Find("status_set/status_win00/HP_AT_DF_num/Label_AT_num01").GetComponent<UILabel>().text);
 		}
 
 		[Fact]
@@ -191,6 +245,61 @@ namespace Game.Tests
 			Assert.True(StandIn.RunUntil(() => read != null, 300));
 			Assert.Contains(read.deck_set, s => s.disk_no == 2 && s.user_chara_id == 1101);
 			Assert.Equal(1101, bsSingleton<gdUserData>.Instance.DeckDisk.GetDisk(0).slots.GetSlots().First(s => s.idx == 2).CharaId);
+		}
+
+		/// <summary>A new user with a second disk of the seed's kind (2002, holding no slots, as the server gives disks),
+		/// from deck 1's edit to its board select.</summary>
+		static UIDeckBoardSelect OpenBoardSelect()
+		{
+			HomeSteps.StartAtHome(atServer: () => Server.State.DeckDisks.Add(new JsonObject { ["user_deck_disk_id"] = 2002, ["deck_disk_id"] = 1, ["level"] = 1, ["exp"] = 0, ["hp"] = 100, ["skill_level1"] = 1, ["skill_level2"] = 1, ["skill_level3"] = 1, ["deck_set"] = new JsonArray() }));
+			HomeSteps.Footer("btn_02");
+			UnitSteps.WaitView<UIUnitTopView>();
+			Menu(UnitSteps.WaitFor<UIUnitTopList>(l => l.gameObject.activeInHierarchy), 4);
+			UnitSteps.WaitView<UIDeckEditView>();
+			// The deck edit's lesson popups, tapped away as a player does.
+			HomeSteps.Until(() => { QuestTests.TapPopups(); return cmnUIPopupManager.IsAlreadyDisplayed(Table.eTutorialPopupGroupTable.DECK_EDIT_LESSON_000) && Object.FindObjectOfType<UITextDialog>() == null; });
+			StandIn.RunUntil(() => { QuestTests.TapPopups(); return false; }, 30);
+			Assert.True(Program.Tap(UnitSteps.WaitFor<UIDeckEditBoard>(b => b.gameObject.activeInHierarchy).gameObject, "slot_base/btn_deck_select"));
+			UnitSteps.WaitView<UIDeckBoardSelectView>();
+			return UnitSteps.WaitFor<UIDeckBoardSelect>(m => m.gameObject.activeInHierarchy);
+		}
+
+		[Fact]
+		public void BoardSelectPutsTheSecondDiskUnderTheDeck()
+		{
+			UIDeckBoardSelect select = OpenBoardSelect();
+			// Both disks are listed with their 14 places; the player turns to the other board and applies it.
+			UIDeckEditBoard[] boards = select.GetComponentsInChildren<UIDeckEditBoard>();
+			Assert.Equal(new long[] { 2001, 2002 }, boards.Select(b => b.Disk.id).OrderBy(i => i));
+			Assert.All(boards, b => Assert.Equal(14, b.Slots.Count));
+			Assert.True(Program.Tap(select.gameObject, "deck_edit_cur/btn_cur_r"));
+			StandIn.RunUntil(() => false, 30);
+			Assert.True(Program.Tap(select.gameObject, "btn_set/deck_select_btn/btn_deck_select_01"));
+			int sends = Server.Received.Count(r => r.Key == "EditDeck");
+			UnitSteps.Answer("btn_dialog_r");
+			Assert.True(StandIn.RunUntil(() => Server.Received.Count(r => r.Key == "EditDeck") > sends, 300));
+
+			JsonObject sent = Server.Received.Last(r => r.Key == "EditDeck").Value;
+			Assert.Equal(2002, (long)sent["user_deck_disk_id"]);
+			Assert.Equal(1, (int)sent["deck_no"]);
+			UnitSteps.WaitView<UIDeckEditView>();
+			Assert.Equal(2002, bsSingleton<gdUserData>.Instance.DeckDisk.GetDisk(0).id);
+		}
+
+		[Fact]
+		public void SealedSlotOpensItsUnsealDialog()
+		{
+			// Slot 5 of the seed's disk 2001 stays sealed below rank 2 (the player's is 1); its unseal costs 500 gold.
+			UIDeckBoardSelect select = OpenBoardSelect();
+			UIDeckSlot slot = select.GetComponentsInChildren<UIDeckSlot>().First(s => s.Slot.idx == 5 && s.GetComponentInParent<UIDeckEditBoard>().Disk.id == 2001);
+			Assert.Equal(UIDeckSlot.SlotState.Sealed, slot.State);
+			Assert.True(Program.Tap(slot.gameObject, "sealed_icon"));
+
+			UISealReleaseDialog dialog = UnitSteps.WaitFor<UISealReleaseDialog>();
+			Assert.False(dialog.transform.Find("seal_release_dialog_00/group_00/check_box00").GetComponent<UIToggle>().value);
+			Assert.Equal("500", dialog.transform.Find("seal_release_dialog_00/group_02/infor_win/Label_txt01_num").GetComponent<UILabel>().text);
+			// The rank is not met, so the unseal cannot be asked for.
+			Assert.False(dialog.transform.Find("seal_release_dialog_00/btn_dialog_r").GetComponent<UIButtonEx>().isEnabled);
 		}
 
 		[Fact]
