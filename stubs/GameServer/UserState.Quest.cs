@@ -132,7 +132,7 @@ namespace GameServer
 			return QuestLists();
 		}
 
-		/// <summary>The event's points (event_points.json, raised by event battles); friend battles are open (0).</summary>
+		/// <summary>The event's points (event_points.json, raised by event battles); friend_battle_flg 1 when a friend is in a battle of this event (FriendBattleList's set).</summary>
 		JsonNode EventHome(JsonObject body, out string error)
 		{
 			error = null;
@@ -140,7 +140,7 @@ namespace GameServer
 			return new JsonObject
 			{
 				["event_point"] = new JsonObject { ["today_point"] = I(points, "today_point"), ["total_point"] = I(points, "total_point") },
-				["friend_battle_flg"] = 0,
+				["friend_battle_flg"] = ((JsonArray)FriendBattleList(body, out error)["friend_battle_list"]).Count > 0 ? 1 : 0,
 			};
 		}
 

@@ -6,14 +6,16 @@ using Server = GameServer.GameServer;
 
 namespace Game.Tests
 {
-	/// <summary>Job 6: an event's view from the quest list's event tab.</summary>
+	/// <summary>Job 6: an event's view from the quest list's event tab, its raids.</summary>
 	public class EventTests
 	{
-		[Fact]
-		public void EventViewShowsTheEventsPoints()
+		const string Event = "list_scroll/scrollview/event/";
+
+		/// <summary>From the home view: the quest list's event tab, the event's button; the event view with its points shown.</summary>
+		static void OpenEventView(System.Action beforeLogin)
 		{
 			Fresh.StartTitle(Fresh.NewDir());
-			Server.State.EventPoints["1"] = new JsonObject { ["today_point"] = 40, ["total_point"] = 250 };
+			beforeLogin();
 			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 			HomeSteps.Footer("btn_01");
 			HomeSteps.WaitView<UIQuestListView>();
@@ -31,11 +33,42 @@ namespace Game.Tests
 			UIQuestList_EventButton ev = Object.FindObjectsOfType<UIQuestList_EventButton>().First(b => b.gameObject.activeInHierarchy && b.data != null);
 			Assert.True(Program.Tap(ev.gameObject, "list02"));
 			HomeSteps.WaitView<UIQuestEventView>();
-			HomeSteps.Until(() => Fresh.Label<UIQuestEvent>("list_scroll/scrollview/event/infor_win00/Label_txt00_num").EndsWith("PT"));
+			HomeSteps.Until(() => Fresh.Label<UIQuestEvent>(Event + "infor_win00/Label_txt00_num").EndsWith("PT"));
+		}
+
+		[Fact]
+		public void EventViewShowsTheEventsPoints()
+		{
+			OpenEventView(() => Server.State.EventPoints["1"] = new JsonObject { ["today_point"] = 40, ["total_point"] = 250 });
 
 			Assert.Contains("EventHome", Server.Received.Select(r => r.Key));
-			Assert.Equal("250PT", Fresh.Label<UIQuestEvent>("list_scroll/scrollview/event/infor_win00/Label_txt00_num"));
-			Assert.Equal("40PT", Fresh.Label<UIQuestEvent>("list_scroll/scrollview/event/infor_win01/Label_txt00_num"));
+			Assert.Equal("250PT", Fresh.Label<UIQuestEvent>(Event + "infor_win00/Label_txt00_num"));
+			Assert.Equal("40PT", Fresh.Label<UIQuestEvent>(Event + "infor_win01/Label_txt00_num"));
+		}
+
+		[Fact]
+		public void FriendsEventBattleEnablesTheRaidButtonAndListsTheRoom()
+		{
+			// Player 2 is the user's friend and in a battle of event 1 (its event battle 1, room 7).
+			OpenEventView(() =>
+			{
+				JsonObject friend = Server.State.Players.OfType<JsonObject>().First(p => (int)p["friend_id"] == 2);
+				friend["friend_battle"] = new JsonObject { ["event_id"] = 1, ["event_battle_id"] = 1, ["room_id"] = 7, ["recruit_flg"] = 0 };
+				Server.State.Friends.Add(JsonNode.Parse(friend.ToJsonString()));
+			});
+			Assert.True(Object.FindObjectOfType<UIQuestEvent>().transform.Find(Event + "set_00/btn_01/add_btn_ic").gameObject.activeSelf);
+
+			// The friends' menu, then its raid button.
+			HomeSteps.Tap<UIQuestEvent>(Event + "set_00/btn_01");
+			StandIn.RunUntil(() => false, 60);
+			HomeSteps.Tap<UIQuestEvent>(Event + "set_01/btn_00");
+			HomeSteps.WaitView<UIQuestEventRaidView>();
+			HomeSteps.Until(() => Object.FindObjectsOfType<UIQuestEventRaid_Button>().Any(b => b.gameObject.activeInHierarchy && b.data != null));
+
+			UIQuestEventRaid_Button room = Object.FindObjectsOfType<UIQuestEventRaid_Button>().Single(b => b.gameObject.activeInHierarchy && b.data != null);
+			Assert.Equal(7, room.data.battle.room_id);
+			Assert.Equal(2L, room.data.friend._id);
+			Assert.True(room.data.isEnable);
 		}
 	}
 }
