@@ -6,7 +6,7 @@ using Server = GameServer.GameServer;
 
 namespace Game.Tests
 {
-	/// <summary>Job 6: an event's view from the quest list's event tab, its raids.</summary>
+	/// <summary>Job 6: an event's view from the quest list's event tab, its raids and its rewards.</summary>
 	public class EventTests
 	{
 		const string Event = "list_scroll/scrollview/event/";
@@ -69,6 +69,22 @@ namespace Game.Tests
 			Assert.Equal(7, room.data.battle.room_id);
 			Assert.Equal(2L, room.data.friend._id);
 			Assert.True(room.data.isEnable);
+		}
+
+		[Fact]
+		public void RewardListShowsItsRows()
+		{
+			// Event 1's total rewards (master EventPointRewardTable): 100 points for gold, 500 for an item.
+			OpenEventView(() => Server.State.EventPoints["1"] = new JsonObject { ["today_point"] = 40, ["total_point"] = 250 });
+			HomeSteps.Tap<UIQuestEvent>(Event + "infor_win00/btn_00");
+			HomeSteps.WaitView<UIQuestEventRewardView>();
+			StandIn.RunUntil(() => false, 30);
+
+			UIQuestEventReward_Button[] rows = Object.FindObjectsOfType<UIQuestEventReward_Button>().Where(b => b.gameObject.activeInHierarchy && b.data != null).OrderBy(b => b.data.need_point).ToArray();
+			Assert.Equal(new[] { 100, 500 }, rows.Select(b => b.data.need_point).ToArray());
+			// 250 total points: the first is earned, the second is 250 points away.
+			Assert.Equal("獲得済み", rows[0].transform.Find("status_win/Label_status_txt").GetComponent<UILabel>().text);
+			Assert.Equal("あと 250ポイント", rows[1].transform.Find("ep_win/Label_ep").GetComponent<UILabel>().text);
 		}
 	}
 }
