@@ -27,6 +27,7 @@ public class UIQuestMapView : UIView {
 		yield return Holder.StartCoroutine (base.Load ());
 
 		yield return Holder.StartCoroutine (new netSeqBattleList ((bsNetReqBattleList.Result result) => {
+			gdOutGame.Instance.WorldMap.WorldList.ListUpdate (result.data.normal_battle_info);
 			return success = true;
 		}));
 		if (!success)

@@ -264,7 +264,8 @@ namespace UnityEngine
 	/// <summary>A ScriptableObject from JSON whose keys are its serialized field names; "$type" may name the type.
 	/// A prefab's JSON is its blank placeholder with the values its scripts read from the art set:
 	/// { "child/path": { "ComponentType": { "field or property": value } } } ("" = the root); a child path
-	/// given null is one the art has not, so a lookup of it finds nothing.</summary>
+	/// given null is one the art has not, so a lookup of it finds nothing; a value { "ref": "child/path" }
+	/// refers to the prefab's own child.</summary>
 	internal static class AssetJson
 	{
 		internal static Object Prefab(string file, Type type, string name)
@@ -292,13 +293,22 @@ namespace UnityEngine
 					{
 						var f = ct.GetField(m.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 						var pr = f == null ? ct.GetProperty(m.Name, BindingFlags.Instance | BindingFlags.Public) : null;
-						if (f != null) f.SetValue(c, Value(m.Value, f.FieldType));
-						else if (pr != null) pr.SetValue(c, Value(m.Value, pr.PropertyType));
+						if (f != null) f.SetValue(c, Member(go, m.Value, f.FieldType));
+						else if (pr != null) pr.SetValue(c, Member(go, m.Value, pr.PropertyType));
 						else Debug.LogError("Resources: " + file + ": no member " + comp.Name + "." + m.Name);
 					}
 				}
 			}
 			return typeof(Component).IsAssignableFrom(type) ? go.GetComponent(type) : go;
+		}
+
+		/// <summary>A member's value; { "ref": "child/path" } is the prefab's own child there ("" = the root): its GameObject,
+		/// Transform or component of the member's type, as the art's reference between its parts.</summary>
+		static object Member(GameObject root, JsonElement v, Type type)
+		{
+			if (v.ValueKind != JsonValueKind.Object || !v.TryGetProperty("ref", out var path) || !typeof(Object).IsAssignableFrom(type)) return Value(v, type);
+			var t = path.GetString().Length == 0 ? root.transform : root.transform.Find(path.GetString());
+			return type == typeof(GameObject) ? t.gameObject : type == typeof(Transform) ? t : (object)t.GetComponent(type);
 		}
 
 		internal static Object Load(string file, Type type, string name)

@@ -48,15 +48,15 @@ namespace Game.Tests
 		}
 
 		/// <summary>Runs frames from the title, beginning behind the game's service-end check once the title is up
-		/// (see BehindServiceEnd) and agreeing to the terms while they are up, until the home view is up; returns
-		/// whether it came up within maxFrames.</summary>
-		public static bool RunToHome(int maxFrames)
+		/// (see BehindServiceEnd) and agreeing to the terms while they are up, until the home view is up (or, given
+		/// arrived, until that holds); returns whether it came up within maxFrames.</summary>
+		public static bool RunToHome(int maxFrames, Func<bool> arrived = null)
 		{
 			bool started = false;
 			int titleFrame = -1;
 			return StandIn.RunUntil(() =>
 			{
-				if (HomeView() != null) return true;
+				if (arrived != null ? arrived() : HomeView() != null) return true;
 				UITitleMain title = UnityEngine.Object.FindObjectOfType<UITitleMain>();
 				if (title != null && titleFrame < 0) titleFrame = Time.frameCount;
 				// As a player does: once the title has started (titleMain.Start resets the network) and faded in.

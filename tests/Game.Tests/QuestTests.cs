@@ -6,7 +6,7 @@ using Server = GameServer.GameServer;
 
 namespace Game.Tests
 {
-	/// <summary>Jobs 5, 7 and 18: the quest list, a quest's details and depart (friend, deck, battle start), a
+	/// <summary>Jobs 5, 7 and 18: the quest map at its tutorial step, the quest list, a quest's details and depart (friend, deck, battle start), a
 	/// battle's prologue story played in the scenario view, the quest list's tutorial popups.</summary>
 	public class QuestTests
 	{
@@ -129,6 +129,36 @@ namespace Game.Tests
 			Assert.NotNull(Server.State.User["tutorial_step"][lesson.ToString()]);
 			Assert.True(gdUserData.Common.TutorialStep.IsComplete(lesson));
 			Assert.True(cmnUIPopupManager.IsAlreadyDisplayed(Table.eTutorialPopupGroupTable.QUEST_LESSON_000));
+		}
+
+		[Fact]
+		public void QuestMapComesUpWithItsStagesAtItsTutorialStep()
+		{
+			// A device whose downloads are done (a first start) ...
+			string dir = Fresh.NewDir();
+			Fresh.StartTitle(dir);
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
+			// ... starts again as a user of the long tutorial (TUTORIAL_TYPE 1) at its quest map step: CONST_PROLOGUE4 and the
+			// final world map not done.
+			JsonObject steps = (JsonObject)Server.State.User["tutorial_step"];
+			steps.Remove(((int)gdTutorialStep.Step.CONST_PROLOGUE4).ToString());
+			steps.Remove(((int)gdTutorialStep.Step.CONST_FINAL_WORLDMAP).ToString());
+			Fresh.StartTitle(dir, true);
+			bsSingleton<gdTable>.Instance.ConstantProperty.Item(Table.eConstantPropertyTable.TUTORIAL_TYPE).data.value = 1;
+			Assert.True(Fresh.RunToHome(Program.FrameBudget, () => Object.FindObjectOfType<UIViewHolder>() != null && Object.FindObjectOfType<UIViewHolder>().Current is UIQuestMapView));
+			HomeSteps.WaitView<UIQuestMapView>();
+
+			// The tutorial's prompt, then the area its arrow points at: area 1 of world 1.
+			HomeSteps.Answer("btn_dialog_c");
+			UITutorialArrow arrow = Object.FindObjectOfType<UITutorialArrow>();
+			Assert.True(arrow != null && arrow.gameObject.activeInHierarchy);
+			Transform area = arrow.transform.parent;
+			Assert.Equal(cmnTableString.GetName(bsSingleton<gdTable>.Instance.Area.Item(1).name_id), area.GetComponent<UIButtonEx>().label.text);
+			Assert.True(UICamera.Tap(area.gameObject));
+
+			// The area's stage list: its open stages, in the area's order.
+			HomeSteps.Until(() => Object.FindObjectsOfType<UIQuestMap_StageList_Button>().Any());
+			Assert.Equal(new[] { 1, 2, 5 }, Object.FindObjectsOfType<UIQuestMap_StageList_Button>().Select(b => b.data.Master.selfId).ToArray());
 		}
 
 		/// <summary>Quest unlock rules (gdOutGameQuest.IsOpen, need_clear_quest_id): a cleared quest opens the one that
