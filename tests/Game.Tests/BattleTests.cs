@@ -85,6 +85,15 @@ namespace Game.Tests
 				return goldLabel.text.Length > 0;
 			}, 600));
 			Assert.Equal(((int)Server.State.User["property"]["cp"] - cpBefore) + "G", goldLabel.text);
+
+			// The next pages as the player taps on: the items the waves dropped, the friend request, and the end,
+			// where the result leaves for the quest list.
+			Assert.True(StandIn.RunUntil(() =>
+			{
+				if (Time.frameCount % 20 == 10 && next.activeInHierarchy) UICamera.Tap(next);
+				return HomeSteps.Holder().Current is UIQuestListView;
+			}, 900));
+			HomeSteps.WaitView<UIQuestListView>();
 		}
 
 		static string Hand(cCARD_CTRL ctrl)
