@@ -562,6 +562,10 @@ public partial class cCARD_CTRL {
 		if( handGrid == null ){
 			yield break;
 		}
+		// 復元前の配布演出が並べたカードは山札へ戻す（手札の枠は9枚）
+		foreach( UICard dealt in GetHandCards<UICard>( playerIdx ) ){
+			ReturnDecks( dealt );
+		}
 		for( sbyte i = 0 ; i < 54 ; i++ ){
 			cCARD card = m_cCard[ i ];
 			if( card.m_eOwner != (eOWNER)playerIdx ){

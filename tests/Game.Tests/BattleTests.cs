@@ -101,15 +101,26 @@ namespace Game.Tests
 			return string.Join(",", ctrl.GetHandCardUniqueIdList(cCARD_CTRL.eOWNER.OWNER_P1));
 		}
 
-		static bool AtPlayerSelect(battleMain btl)
+		/// <summary>The cards shown on the table (its last put), by their unique index.</summary>
+		static string Table()
 		{
-			return btl != null && btl.ProgStage != null && btl.ProgTurn.Proc == btlProgTurn.ePROC.PROC_SelectPutCard
-				&& btl.OpeHolder.GetOpeBase(btl.ProgTurn.TurnOwner).IsLocalPlayer();
+			return string.Join(",", Cam2d("PutField/PutGrid").GetComponentsInChildren<UICard>().Select(c => (int)c.Card.m_nIdx).OrderBy(i => i));
 		}
 
-		/// <summary>Job 22: a battle cut off at the player's turn after cards were put resumes from the title: the title's own
-		/// restore commits the saved battle's start again and, the player agreeing, the battle comes back at the same round
-		/// and turn with the same hand.</summary>
+		static bool AtSelect(battleMain btl)
+		{
+			return btl != null && btl.ProgStage != null && btl.ProgTurn.Proc == btlProgTurn.ePROC.PROC_SelectPutCard;
+		}
+
+		static bool AtPlayerSelect(battleMain btl)
+		{
+			return AtSelect(btl) && btl.OpeHolder.GetOpeBase(btl.ProgTurn.TurnOwner).IsLocalPlayer();
+		}
+
+		/// <summary>Job 22: a battle cut off in its second deal, at the enemy's turn after the player put cards, resumes from the
+		/// title: the title's own restore commits the saved battle's start again and, the player agreeing, the battle comes
+		/// back at the same round and turn with the same hand and table; the player's next put reaches the table and the
+		/// battle is played on to its result.</summary>
 		[Fact]
 		public void CutOffBattleResumesFromTheTitleAtTheSameTurn()
 		{
@@ -119,13 +130,12 @@ namespace Game.Tests
 			StartQuestBattle(1);
 			Assert.True(StandIn.RunUntil(() =>
 			{
-				GameObject field = GameObject.Find(cmnUIManager.HierarchyCam2d + "/PutField/PutGrid");
-				if (field != null && field.transform.childCount > 0 && AtPlayerSelect(battleMain.Instance)) return true;
+				if (AtSelect(battleMain.Instance) && !AtPlayerSelect(battleMain.Instance) && battleMain.Instance.ProgGame.DealNow >= 1 && Table().Length > 0) return true;
 				if (Time.frameCount % 5 == 0) PlayerTaps();
 				return false;
-			}, 2000));
+			}, 3000));
 			int round = battleMain.Instance.ProgRound.RoundNow, turn = battleMain.Instance.ProgTurn.TurnNow;
-			string hand = Hand(battleMain.Instance.GetCardCtrl());
+			string hand = Hand(battleMain.Instance.GetCardCtrl()), table = Table();
 			long token = gdUserData.Battle.BattleToken;
 
 			// The app is cut off here and started again against the same server.
@@ -136,13 +146,25 @@ namespace Game.Tests
 			{
 				UIDialog ask = Object.FindObjectOfType<UIDialog>();
 				if (ask != null && Time.frameCount % 10 == 0) Program.Tap(ask.gameObject, "dialog_00/btn_dialog_r");
-				return AtPlayerSelect(battleMain.Instance);
+				return AtSelect(battleMain.Instance);
 			}, 1500));
 			var commit = Server.Received.Skip(sent).Last(r => r.Key == "BattleStartCommit").Value;
 			Assert.Equal(token, (long)commit["battle_token"]);
 			Assert.Equal(round, battleMain.Instance.ProgRound.RoundNow);
 			Assert.Equal(turn, battleMain.Instance.ProgTurn.TurnNow);
 			Assert.Equal(hand, Hand(battleMain.Instance.GetCardCtrl()));
+			Assert.Equal(table, Table());
+
+			cCARD_CTRL ctrl = battleMain.Instance.GetCardCtrl();
+			int puts = ctrl.GetPutCardCount();
+			Assert.True(StandIn.RunUntil(() =>
+			{
+				if (Time.frameCount % 5 == 0) PlayerTaps();
+				var put = ctrl.GetLastPutCard();
+				return ctrl.GetPutCardCount() > puts && put.m_eOwner == cCARD_CTRL.eOWNER.OWNER_P1 && put.m_nPutCardNum > 0
+					&& Table() == string.Join(",", put.m_nPutCardIdx.Take(put.m_nPutCardNum).Select(i => (int)ctrl.GetCard(i).m_nIdx).OrderBy(i => i));
+			}, 1500));
+			Assert.True(StandIn.RunUntil(() => { if (Time.frameCount % 5 == 0) PlayerTaps(); return Object.FindObjectOfType<UIBattleResultMain>() != null; }, 4000));
 		}
 
 		/// <summary>Job 23: a GvE event battle begun from the quest list's event battle (EvBattleStartBegin: this player
