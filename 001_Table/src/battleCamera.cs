@@ -80,7 +80,7 @@ public class battleCamera
 		m_motion = null;
 		if (MotionCamera != null)
 		{
-			Object.Destroy(MotionCamera);
+			// The camera object stays with the scene: the characters' UI projects through it (cmnUIManager.Cam3d) until the scene ends.
 			MotionCamera = null;
 		}
 	}
