@@ -155,6 +155,7 @@ namespace Game.Tests
 			Assert.Equal(hand, Hand(battleMain.Instance.GetCardCtrl()));
 			Assert.Equal(table, Table());
 
+			// The player's next put leaves the hand for the table, and the battle is played on to its result.
 			cCARD_CTRL ctrl = battleMain.Instance.GetCardCtrl();
 			int puts = ctrl.GetPutCardCount();
 			Assert.True(StandIn.RunUntil(() =>
