@@ -59,9 +59,15 @@ namespace GameServer
 				return Copy(PreLogin);
 			case "Login":
 				{
-					// Login makes the user: a client without a key gets one; one with a key is this user.
+					// Login makes the user: a client without a key is a new account (a new key, no name, no
+					// tutorial step done); one with a key (the seed's, data/user.json) is this user.
 					string key = (string)body["user_key"];
-					if (string.IsNullOrEmpty(key)) key = Guid.NewGuid().ToString("N");
+					if (string.IsNullOrEmpty(key))
+					{
+						key = Guid.NewGuid().ToString("N");
+						User["user_name"] = string.Empty;
+						User["tutorial_step"] = new JsonObject();
+					}
 					User["user_key"] = key;
 					Created = true;
 					SessionId = Guid.NewGuid().ToString("N");

@@ -23,8 +23,10 @@ namespace Game.Tests
 		}
 
 		/// <summary>Starts at the title with the given persistent folder (a second start passes the first one's);
-		/// with sameServer, the client restarts against the server stand-in that is already up, as a new process of the app would.</summary>
-		public static void StartTitle(string persistentDir, bool sameServer = false)
+		/// with sameServer, the client restarts against the server stand-in that is already up, as a new process of the app would.
+		/// A folder with no saved user key is given the server user's key (the seed user logs in again), unless newAccount:
+		/// then the login sends no key and the server makes a new account with no tutorial step done.</summary>
+		public static void StartTitle(string persistentDir, bool sameServer = false, bool newAccount = false)
 		{
 			Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DIR", persistentDir);
 			StandIn.Reset();
@@ -43,6 +45,7 @@ namespace Game.Tests
 			typeof(gdOutGame).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 
 			if (!sameServer) Program.StartServer();
+			if (!newAccount && string.IsNullOrEmpty(bsUserKey.Key)) bsUserKey.Key = (string)GameServer.GameServer.State.User["user_key"];
 			Scenes.Register();
 			SceneManager.LoadScene("TITLEMAIN");
 		}

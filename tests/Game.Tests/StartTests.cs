@@ -12,7 +12,7 @@ namespace Game.Tests
 	public class StartTests
 	{
 		[Fact]
-		public void NewUserReachesTheHomeView()
+		public void ReturningUserReachesTheHomeView()
 		{
 			Fresh.StartTitle(Fresh.NewDir());
 			Assert.True(Fresh.RunToHome(Program.FrameBudget));
@@ -21,7 +21,7 @@ namespace Game.Tests
 			Assert.Contains("Login", apis);
 			Assert.Contains("MasterList", apis);
 			Assert.Contains("GetMasterData", apis);
-			Assert.Equal("", (string)Server.Received.First(r => r.Key == "Login").Value["user_key"]);
+			Assert.Equal("5eed0000000000000000000000000001", (string)Server.Received.First(r => r.Key == "Login").Value["user_key"]);
 			Assert.Equal(((int)Server.State.User["user_level"]).ToString(), Fresh.Label<UIHeaderRank>("label/Label_rank_num"));
 			Assert.Equal((int)Server.State.User["vitality"]["sp"] + "/" + (int)Server.State.User["vitality"]["max_sp"], Fresh.Label<UIHeaderLabels>("Label_stamina_num_00"));
 		}
