@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UnityEngine;
 
 /// <summary>
 /// チュートリアルデータ (the script of a tutorial battle: fixed seed and deck order, the cards the
@@ -82,9 +83,31 @@ public class btlTutorialData
 	private List<battleCommon.BattleDealRoundTurn> m_listDeckSkillForce = new List<battleCommon.BattleDealRoundTurn>();
 
 	/// <summary>
+	/// A row of the script file: the timing (TIMING's number; messages and damage ratios), the
+	/// battle, deal, round and turn it applies to, and its values (description ids, trump indexes,
+	/// or the one ratio).
+	/// </summary>
+	private class ScriptRow
+	{
+		public int timing;
+		public int[] bdrt;
+		public List<int> values;
+	}
+
+	/// <summary>
+	/// The script of one tutorial battle, Resources/Battle/Tutorial/&lt;battle id&gt;.json.
+	/// </summary>
+	private class Script
+	{
+		public List<ScriptRow> message = new List<ScriptRow>();
+		public List<ScriptRow> put_card = new List<ScriptRow>();
+		public List<ScriptRow> damage_ratio = new List<ScriptRow>();
+	}
+
+	/// <summary>
 	/// データ作成. The seed is fixed per tutorial battle so that its deals come out the same
-	/// every time. The first commit carries no further script rows (no table holds them), so the
-	/// lists stay empty and the rest of the battle plays normally.
+	/// every time; the messages, the cards the player is led to put and the damage corrections
+	/// come from the battle's script file. Whatever it leaves out plays normally.
 	/// </summary>
 	public void CreateData()
 	{
@@ -95,6 +118,35 @@ public class btlTutorialData
 		m_listPutCard.Clear();
 		m_listGaugeAdd.Clear();
 		m_listDeckSkillForce.Clear();
+
+		TextAsset text = Resources.Load<TextAsset>("Battle/Tutorial/" + gdUserData.Battle.BattleId);
+		if (text == null)
+		{
+			return;
+		}
+		Script script = bsJsonMapper.ToObject<Script>(text.text);
+		foreach (ScriptRow row in script.message)
+		{
+			m_listMessage.Add(new Message() { trigger = Trigger(row), listDescriptionId = row.values });
+		}
+		foreach (ScriptRow row in script.put_card)
+		{
+			m_listPutCard.Add(new TurnCard() { bdrt = Trigger(row).bdrt, listTrumpIdx = row.values });
+		}
+		foreach (ScriptRow row in script.damage_ratio)
+		{
+			m_listDamageRatio.Add(new DamageRatio() { trigger = Trigger(row), ratio = row.values[0] });
+		}
+	}
+
+	private static TriggerData Trigger(ScriptRow row)
+	{
+		battleCommon.BattleDealRoundTurn bdrt = new battleCommon.BattleDealRoundTurn();
+		bdrt.battle = row.bdrt[0];
+		bdrt.deal = row.bdrt[1];
+		bdrt.round = row.bdrt[2];
+		bdrt.turn = row.bdrt[3];
+		return new TriggerData((TIMING)row.timing, bdrt);
 	}
 
 	public int GetSeed()

@@ -72,7 +72,8 @@ public class gdUserBattle
 
 	//------------------------------------------------------------------
 	/**	バトル開始情報セット (depart: before any request). The local player is made from the
-		local deck so that a battle with no server reply (tutorial) has its deck too.
+		local deck and the waves from the battle's master rows, so that a battle with no server
+		reply (tutorial) has its deck and enemies too; a start reply replaces both.
 	*/
 	public void SetBtlStartData( MODE mode, int battleId, int deckNo, gdFriend friend )
 	{
@@ -85,6 +86,40 @@ public class gdUserBattle
 			FriendList.Add( friend );
 		}
 		SetLocalPlayer( CreateDeckInfo( bsSingleton<gdUserData>.Instance.DeckDisk.GetDisk( deckNo ) ), null );
+		WaveList = CreateWaveList( battleId );
+	}
+
+	/// <summary>
+	/// The battle's waves (BattleWaveTable rows) and, per position, its first EnemyTable row at
+	/// its lowest level, with no coin or drop.
+	/// </summary>
+	private static List<gdBtlWave> CreateWaveList( int battleId )
+	{
+		List<gdBtlWave> list = new List<gdBtlWave>();
+		List<Table.EnemyTable.Param> enemies = bsSingleton<gdTable>.Instance.Enemy.GetList();
+		foreach( Table.BattleWaveTable.Param row in bsSingleton<gdTable>.Instance.BattleWave.GetList() )
+		{
+			if( row.battle_id != battleId )
+			{
+				continue;
+			}
+			gdBtlWave wave = new gdBtlWave();
+			wave._wave = row.wave_no;
+			foreach( Table.EnemyTable.Param e in enemies )
+			{
+				if( e.battle_wave_id != row.selfId || wave._listEnemy.Exists( p => p._positionNo == e.position_no ) )
+				{
+					continue;
+				}
+				gdBtlEnemy enemy = new gdBtlEnemy();
+				enemy._positionNo = e.position_no;
+				enemy._enemyId = e.selfId;
+				enemy._level = e.min_level;
+				wave._listEnemy.Add( enemy );
+			}
+			list.Add( wave );
+		}
+		return list;
 	}
 
 	public void SetEvBtlStartData( Table.EventBattleTable.Param battleEv )
