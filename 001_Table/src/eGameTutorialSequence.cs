@@ -1,11 +1,13 @@
 /// <summary>
-/// Tutorial sequence numbers (gdTutorialStep.StepSequence) of the tutorial gacha. They sit above
-/// the ranges of gdTutorialStep.SeqNo (1-4, 11-13, 21-22, 31-38), so no two steps share a number.
+/// Tutorial sequence numbers (gdTutorialStep.StepSequence) of the tutorial gacha, in the numbering
+/// of gdTutorialStep.SeqNo: the gacha's step request resets the sequence (NONE), and the result's
+/// guide hands on to the deck edit step's first sequence (DeckEdit_1: the footer points at the
+/// deck edit button).
 /// </summary>
 public enum eGameTutorialSequence
 {
 	/// <summary>The draw's effect has ended and its result shows.</summary>
-	COMPLETE_GACHA_EFFECT = 41,
+	COMPLETE_GACHA_EFFECT = gdTutorialStep.SeqNo.NONE,
 	/// <summary>The result's dialog was closed: the guide goes on back from the gacha.</summary>
-	BACK_GACHA_GUIDE2 = 42,
+	BACK_GACHA_GUIDE2 = gdTutorialStep.SeqNo.DeckEdit_1,
 }
