@@ -200,7 +200,8 @@ namespace GameServer
 
 		/// <summary>
 		/// Marks the steps done. The gacha step (gdTutorialStep CONST_GACHA, 25) draws from the tutorial
-		/// gacha (TUTORIAL_GACHA_ID); the enhancement step (UNIT_ENHANCE, 11) hands out two material units.
+		/// gacha (TUTORIAL_GACHA_ID); the deck edit step (DECK_EDIT, 10), which the enhancement step follows,
+		/// hands out two material units for it.
 		/// </summary>
 		JsonNode TutorialStep(JsonObject body, out string error)
 		{
@@ -218,7 +219,7 @@ namespace GameServer
 				{
 					foreach (JsonObject c in Draw(Const("TUTORIAL_GACHA_ID", 1))) gacha.Add(c);
 				}
-				else if (id == 11)
+				else if (id == 10)
 				{
 					int charaId = Charas.OfType<JsonObject>().Select(c => I(c, "chara_id")).DefaultIfEmpty(1).First();
 					for (int i = 0; i < 2; i++) materials.Add(ChangeParam(NewChara(charaId, 1), true));
