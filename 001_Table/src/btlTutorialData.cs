@@ -83,14 +83,14 @@ public class btlTutorialData
 	private List<battleCommon.BattleDealRoundTurn> m_listDeckSkillForce = new List<battleCommon.BattleDealRoundTurn>();
 
 	/// <summary>
-	/// A row of the script file: the timing (TIMING's number; messages and damage ratios), the
-	/// battle, deal, round and turn it applies to, and its values (description ids, trump indexes,
-	/// or the one ratio).
+	/// A row of the script file: the battle, deal, round and turn it applies to (a deal's stacked
+	/// cards give the battle and deal only), its timing (TIMING's number; damage ratios), and its
+	/// values (trump indexes, or the one ratio).
 	/// </summary>
 	private class ScriptRow
 	{
-		public int timing;
 		public int[] bdrt;
+		public int timing;
 		public List<int> values;
 	}
 
@@ -99,14 +99,14 @@ public class btlTutorialData
 	/// </summary>
 	private class Script
 	{
-		public List<ScriptRow> message = new List<ScriptRow>();
+		public List<ScriptRow> stack_card = new List<ScriptRow>();
 		public List<ScriptRow> put_card = new List<ScriptRow>();
 		public List<ScriptRow> damage_ratio = new List<ScriptRow>();
 	}
 
 	/// <summary>
 	/// データ作成. The seed is fixed per tutorial battle so that its deals come out the same
-	/// every time; the messages, the cards the player is led to put and the damage corrections
+	/// every time; the stacked deals, the cards each side is led to put and the damage corrections
 	/// come from the battle's script file. Whatever it leaves out plays normally.
 	/// </summary>
 	public void CreateData()
@@ -125,9 +125,12 @@ public class btlTutorialData
 			return;
 		}
 		Script script = bsJsonMapper.ToObject<Script>(text.text);
-		foreach (ScriptRow row in script.message)
+		foreach (ScriptRow row in script.stack_card)
 		{
-			m_listMessage.Add(new Message() { trigger = Trigger(row), listDescriptionId = row.values });
+			battleCommon.BattleDeal bd = new battleCommon.BattleDeal();
+			bd.battle = row.bdrt[0];
+			bd.deal = row.bdrt[1];
+			m_listStackCard.Add(new DealCard() { bd = bd, listTrumpIdx = row.values });
 		}
 		foreach (ScriptRow row in script.put_card)
 		{
