@@ -495,7 +495,9 @@ public class UIDownLoadPage : UIBase {
             List<int> listUiSE = new List<int>();
             bsSingleton<bsAudioManager>.Instance.SE_GetDataList(listUiSE, Table.eSoundSETable_GroupID.RESIDENT);
             bsAudioRoot.LoadSeData(bsAudioMixerController.eMixierGroup.UiSE, listUiSE);
-            // Routing runs only when every download task succeeded.
+            // Routing runs only when every download task succeeded, once this page is shown: a
+            // view change asked for during its own fade-in (nothing to fetch) would be dropped.
+            while (ViewHolder.IsDisableChange) yield return null;
             yield return StartCoroutine(RestoreBattle());
         }
 
