@@ -367,6 +367,7 @@ public class UIDownLoadPage : UIBase {
                     if (tutorial.IsTutorial)
                     {
                         gdOutGame.Instance.StoryList.FromTitle(tutorial.PrologueIds[3], gdOutGameStoryList.Timing.End);
+                        ViewHolder.ChangeView(Table.eViewSettingsTable.UiScenarioView);
                     }
                 }
                 // Unlike UNIT_ENHANCE, this case returns without the second group download or the
