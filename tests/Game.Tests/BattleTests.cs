@@ -25,7 +25,7 @@ namespace Game.Tests
 
 		/// <summary>At the player's turn to select, as a player: a selected card goes with the enter button, else the
 		/// first card in hand that can be selected is tapped; with none, the enter button passes.</summary>
-		static void PlayerTaps()
+		internal static void PlayerTaps()
 		{
 			battleMain btl = battleMain.Instance;
 			if (btl == null || btl.ProgStage == null || btl.ProgTurn.Proc != btlProgTurn.ePROC.PROC_SelectPutCard

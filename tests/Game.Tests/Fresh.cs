@@ -52,14 +52,15 @@ namespace Game.Tests
 
 		/// <summary>Runs frames from the title, beginning behind the game's service-end check once the title is up
 		/// (see BehindServiceEnd) and agreeing to the terms while they are up, until the home view is up; returns
-		/// whether it came up within maxFrames.</summary>
-		public static bool RunToHome(int maxFrames)
+		/// whether it came up within maxFrames. A player given acts every frame on the way (a new account's tutorial).</summary>
+		public static bool RunToHome(int maxFrames, Action player = null)
 		{
 			bool started = false;
 			int titleFrame = -1;
 			return StandIn.RunUntil(() =>
 			{
 				if (HomeView() != null) return true;
+				if (player != null) player();
 				UITitleMain title = UnityEngine.Object.FindObjectOfType<UITitleMain>();
 				if (title != null && titleFrame < 0) titleFrame = Time.frameCount;
 				// As a player does: once the title has started (titleMain.Start resets the network) and faded in.

@@ -42,6 +42,56 @@ namespace Game.Tests
 			Assert.Equal(key, (string)Server.State.User["user_key"]);
 		}
 
+		/// <summary>A player answering what the tutorial puts up, every tenth frame: a dialog closed (yes, or its one
+		/// button), the arrowed control tapped (the view's before the footer's), the scenario tapped on, a name typed
+		/// once, the card a battle leads to put, the result's pages and level-up dialog, the gacha's opening skipped.</summary>
+		static void FollowTheTutorial()
+		{
+			if (Time.frameCount % 10 != 0) return;
+			UIDialog dialog = Object.FindObjectOfType<UIDialog>();
+			UIStatusUpdateDialog levelUp = Object.FindObjectOfType<UIStatusUpdateDialog>();
+			UITutorialArrow arrow = Object.FindObjectsOfType<UITutorialArrow>().Where(a => a.gameObject.activeInHierarchy).OrderBy(a => a.GetComponentInParent<UIFooter>() != null).FirstOrDefault();
+			UIBattleResultMain result = Object.FindObjectOfType<UIBattleResultMain>();
+			UIViewHolder holder = Object.FindObjectOfType<UIViewHolder>();
+			if (dialog != null) { if (!Program.Tap(dialog.gameObject, "dialog_00/btn_dialog_r")) Program.Tap(dialog.gameObject, "dialog_00/btn_dialog_c"); }
+			else if (levelUp != null) Program.Tap(levelUp.gameObject, "dialog_00/btn_dialog_c");
+			else if (arrow != null) UICamera.Tap(arrow.transform.parent.gameObject);
+			else if (Object.FindObjectOfType<UIScenarioMain>() != null) Program.Tap(Object.FindObjectOfType<UIScenarioMain>().gameObject, "bg_tex");
+			else if (holder != null && holder.Current is UINameChangeView && string.IsNullOrEmpty(gdUserData.General.UserName))
+			{
+				HomeSteps.Type<UINameChagne>("Input", "NEWCOMER");
+				HomeSteps.Tap<UINameChagne>("btn_dialog_c");
+			}
+			else if (result != null) Program.Tap(result.gameObject, "btn_battle_result");
+			else if (Object.FindObjectOfType<UIGachaAnimUI>() != null) Program.Tap(Object.FindObjectOfType<UIGachaAnimUI>().gameObject, "btn/btn_skip");
+			BattleTests.PlayerTaps();
+		}
+
+		/// <summary>Job 18: a new account meets the tutorial at the title and plays it as a player follows its prompts:
+		/// each step goes to the server as the game sends it, the gacha's unit (the step's answer) goes into the deck and is
+		/// enhanced with the step's materials, the tutorial battles are won, and the home view comes up with the tutorial done.</summary>
+		[Fact]
+		public void NewAccountPlaysTheTutorialToTheHomeView()
+		{
+			Fresh.StartTitle(Fresh.NewDir(), newAccount: true);
+			Assert.True(Fresh.RunToHome(Program.FrameBudget, FollowTheTutorial));
+			// Its last step from the home view: the footer's arrow to the quest list, whose dialog's close sends it.
+			HomeSteps.Until(() => { FollowTheTutorial(); return !gdUserData.Common.TutorialStep.IsTutorial; });
+			HomeSteps.WaitView<UIQuestListView>();
+			HomeSteps.Footer("btn_00");
+			HomeSteps.WaitView<UIHomeView>();
+
+			int[] steps = Server.Received.Where(r => r.Key == "TutorialStep").SelectMany(r => r.Value["tutorial_list"].AsArray()).Select(s => (int)s["tutorial_id"]).ToArray();
+			Assert.Equal(new[] { 20, 1, 2, 25, 10, 11, 15, 50, 49 }, steps);
+			Assert.All(steps, s => Assert.Equal(1, (int)Server.State.User["tutorial_step"][s.ToString()]["step"]));
+			Assert.Equal("NEWCOMER", (string)Server.State.User["user_name"]);
+			long unit = bsSingleton<gdUserData>.Instance.Character.TutorialGachaChara;
+			Assert.Equal(unit, (long)Server.State.Decks[0]["deck_set"].AsArray().Single(s => (int)s["disk_no"] == 0)["user_chara_id"]);
+			JsonObject enhance = Server.Received.Single(r => r.Key == "StrengthenChara").Value;
+			Assert.Equal(unit, (long)enhance["user_chara_id"]);
+			Assert.Equal(bsSingleton<gdUserData>.Instance.Character.TutorialMaterials.OrderBy(m => m), enhance["material_list"].AsArray().Select(m => (long)m["user_chara_id"]).OrderBy(m => m));
+		}
+
 		[Fact]
 		public void CacheClearDeletesMasterDataAndBattleSave()
 		{
