@@ -367,6 +367,7 @@ public class UIDownLoadPage : UIBase {
                     if (tutorial.IsTutorial)
                     {
                         gdOutGame.Instance.StoryList.FromTitle(tutorial.PrologueIds[3], gdOutGameStoryList.Timing.End);
+                        ViewHolder.ChangeView(Table.eViewSettingsTable.UiScenarioView);
                     }
                 }
                 // Unlike UNIT_ENHANCE, this case returns without the second group download or the
@@ -495,7 +496,9 @@ public class UIDownLoadPage : UIBase {
             List<int> listUiSE = new List<int>();
             bsSingleton<bsAudioManager>.Instance.SE_GetDataList(listUiSE, Table.eSoundSETable_GroupID.RESIDENT);
             bsAudioRoot.LoadSeData(bsAudioMixerController.eMixierGroup.UiSE, listUiSE);
-            // Routing runs only when every download task succeeded.
+            // Routing runs only when every download task succeeded, once this page is shown: a
+            // view change asked for during its own fade-in (nothing to fetch) would be dropped.
+            while (ViewHolder.IsDisableChange) yield return null;
             yield return StartCoroutine(RestoreBattle());
         }
 

@@ -23,8 +23,10 @@ namespace Game.Tests
 		}
 
 		/// <summary>Starts at the title with the given persistent folder (a second start passes the first one's);
-		/// with sameServer, the client restarts against the server stand-in that is already up, as a new process of the app would.</summary>
-		public static void StartTitle(string persistentDir, bool sameServer = false)
+		/// with sameServer, the client restarts against the server stand-in that is already up, as a new process of the app would.
+		/// A folder with no saved user key is given the server user's key (the seed user logs in again), unless newAccount:
+		/// then the login sends no key and the server makes a new account with no tutorial step done.</summary>
+		public static void StartTitle(string persistentDir, bool sameServer = false, bool newAccount = false)
 		{
 			Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DIR", persistentDir);
 			StandIn.Reset();
@@ -44,20 +46,23 @@ namespace Game.Tests
 			typeof(UIUnitListSubtitle).GetField("_filter", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 
 			if (!sameServer) Program.StartServer();
+			if (!newAccount && string.IsNullOrEmpty(bsUserKey.Key)) bsUserKey.Key = (string)GameServer.GameServer.State.User["user_key"];
 			Scenes.Register();
 			SceneManager.LoadScene("TITLEMAIN");
 		}
 
 		/// <summary>Runs frames from the title, beginning behind the game's service-end check once the title is up
 		/// (see BehindServiceEnd) and agreeing to the terms while they are up, until the home view is up (or, given
-		/// arrived, until that holds); returns whether it came up within maxFrames.</summary>
-		public static bool RunToHome(int maxFrames, Func<bool> arrived = null)
+		/// arrived, until that holds); returns whether it came up within maxFrames. A player given acts every frame
+		/// on the way (a new account's tutorial).</summary>
+		public static bool RunToHome(int maxFrames, Func<bool> arrived = null, Action player = null)
 		{
 			bool started = false;
 			int titleFrame = -1;
 			return StandIn.RunUntil(() =>
 			{
 				if (arrived != null ? arrived() : HomeView() != null) return true;
+				if (player != null) player();
 				UITitleMain title = UnityEngine.Object.FindObjectOfType<UITitleMain>();
 				if (title != null && titleFrame < 0) titleFrame = Time.frameCount;
 				// As a player does: once the title has started (titleMain.Start resets the network) and faded in.
