@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine: Animation with its states and clips, Animator, AnimationCurve with Keyframe,
 // AnimationEvent. Nothing moves: a state only keeps its time (in game time, times its speed) and ends after
-// its clip's length unless it loops. A clip asked for by name that the object lacks is blank (length 0).
+// its clip's length unless it loops. The clips are those the object's art holds (view data: m_Animations, as
+// Unity serializes them); a clip asked for by name that the object lacks is blank (length 0).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -64,6 +65,7 @@ namespace UnityEngine
 	public sealed class Animation : Behaviour, IEnumerable
 	{
 		readonly List<AnimationState> m_states = new List<AnimationState>();
+		[SerializeField] AnimationClip[] m_Animations;
 		public AnimationClip clip;
 		public bool playAutomatically = true;
 		public WrapMode wrapMode;
@@ -76,7 +78,8 @@ namespace UnityEngine
 			{
 				foreach (var s in m_states) if (s.name == name) return s;
 				if (name == null) return null;
-				var st = new AnimationState(name, new AnimationClip { name = name, wrapMode = wrapMode });
+				var art = m_Animations == null ? null : Array.Find(m_Animations, c => c != null && c.name == name);
+				var st = new AnimationState(name, art ?? new AnimationClip { name = name, wrapMode = wrapMode });
 				m_states.Add(st);
 				return st;
 			}

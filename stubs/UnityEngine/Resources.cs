@@ -140,6 +140,8 @@ namespace UnityEngine
 			return true;
 		}
 
+		static readonly JsonSerializerOptions s_fields = new JsonSerializerOptions { IncludeFields = true };
+
 		internal static Object Prefab(string file, Type type, string name)
 		{
 			var go = (GameObject)Asset(typeof(GameObject), name);
@@ -162,7 +164,7 @@ namespace UnityEngine
 							foreach (var v in entry.EnumerateObject())
 							{
 								var f = t.GetField(v.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-								if (f != null && v.Name != "type") f.SetValue(added, JsonSerializer.Deserialize(v.Value.GetRawText(), f.FieldType));
+								if (f != null && v.Name != "type") f.SetValue(added, JsonSerializer.Deserialize(v.Value.GetRawText(), f.FieldType, s_fields));
 							}
 						}
 			}
