@@ -56,7 +56,8 @@ namespace Game.Tests
 		}
 
 		/// <summary>Job 20/21: the player puts cards as tapped, the enemy's AI answers, rounds and turns go on until the
-		/// stage is cleared; the battle end request goes out with the beaten enemies and the result screen shows the gold they gave.</summary>
+		/// stage is cleared: one of battle 1's two enemies falls, the other attacks on, then falls too; the battle end request
+		/// goes out with the beaten enemies and the result screen shows the gold they gave.</summary>
 		[Fact]
 		public void QuestBattleWonShowsTheRewards()
 		{
@@ -65,11 +66,19 @@ namespace Game.Tests
 			int expBefore = (int)Server.State.User["user_exp"], cpBefore = (int)Server.State.User["property"]["cp"];
 			StartQuestBattle(1);
 
-			Assert.True(StandIn.RunUntil(() => { if (Time.frameCount % 5 == 0) PlayerTaps(); return Object.FindObjectOfType<UIBattleResultMain>() != null; }, 4000));
+			bool attackedAfterAFall = false;
+			Assert.True(StandIn.RunUntil(() =>
+			{
+				if (Time.frameCount % 5 == 0) PlayerTaps();
+				btlOpeEnemy enemy = battleMain.Instance != null && battleMain.Instance.OpeHolder != null ? battleMain.Instance.OpeHolder.OpeEnemy : null;
+				attackedAfterAFall |= enemy != null && enemy.GetCharaNumExist() == 1 && enemy.m_charaEnemy.Any(c => c.GetState() == battleCommon.eCHARA_STATE.CHARA_STATE_ATK_ANIM);
+				return Object.FindObjectOfType<UIBattleResultMain>() != null;
+			}, 4000));
+			Assert.True(attackedAfterAFall);
 			// The end request tells the enemies beaten in each wave; the server gave the battle's exp.
 			var end = Server.Received.Last(r => r.Key == "BattleEnd").Value;
 			Assert.Equal(1, end["battle_info"].AsArray().Count);
-			Assert.Equal(1, (int)end["battle_info"][0]["enemy"][0]["enemy_id"]);
+			Assert.Equal(new[] { 1, 11 }, end["battle_info"][0]["enemy"].AsArray().Select(e => (int)e["enemy_id"]).OrderBy(i => i));
 			Assert.True((int)Server.State.User["user_exp"] > expBefore);
 
 			// The result pages, as a player goes through them: the exp gauges (the deck disk's level-up dialog
