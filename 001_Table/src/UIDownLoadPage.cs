@@ -353,10 +353,11 @@ public class UIDownLoadPage : UIBase {
                 // BATTLE_14.5キャラ獲得演出
                 if (bsSingleton<gdUserData>.Instance.Character.LoadTutorialData())
                 {
-                    // Tutorial data found locally sets step sequence 31 and the default view to
-                    // the unit top view.
-                    gdUserData.Common.TutorialStep.StepSequence = 31;
+                    // Tutorial data found locally sets step sequence 2 (as the title's same case
+                    // does: the unit top's arrow leads to the deck edit) and opens the unit top view.
+                    gdUserData.Common.TutorialStep.StepSequence = 2;
                     UIViewHolder.defaultView = Table.eViewSettingsTable.UIUnitTopView;
+                    ViewHolder.ChangeView(Table.eViewSettingsTable.UIUnitTopView);
                 }
                 else
                 {

@@ -74,12 +74,20 @@ namespace Game.Tests
 
 		/// <summary>Job 18: a new account meets the tutorial at the title and plays it as a player follows its prompts:
 		/// each step goes to the server as the game sends it, the gacha's unit (the step's answer) goes into the deck and is
-		/// enhanced with the step's materials, the tutorial battles are won, and the home view comes up with the tutorial done.</summary>
+		/// enhanced with the step's materials, the tutorial battles are won, and the home view comes up with the tutorial done.
+		/// The app is cut off once at the deck edit step and the tutorial resumes from the title.</summary>
 		[Fact]
 		public void NewAccountPlaysTheTutorialToTheHomeView()
 		{
-			Fresh.StartTitle(Fresh.NewDir(), newAccount: true);
+			string dir = Fresh.NewDir();
+			Fresh.StartTitle(dir, newAccount: true);
+			Assert.True(Fresh.RunToHome(Program.FrameBudget, () => gdUserData.Common.TutorialStep.nowStep == gdTutorialStep.Step.DECK_EDIT && Object.FindObjectOfType<UIViewHolder>().Current is UIUnitTopView, FollowTheTutorial));
+			// Cut off on the unit top view; the app starts again with the same folder, which lacks the first group's bundle
+			// (as after a new version on the download server): the title resumes the tutorial through the download page.
+			Directory.Delete(bsAssetBundle.DownloadLocalPath + "first", true);
+			Fresh.StartTitle(dir, sameServer: true);
 			Assert.True(Fresh.RunToHome(Program.FrameBudget, player: FollowTheTutorial));
+			Assert.True(Directory.Exists(bsAssetBundle.DownloadLocalPath + "first"));
 			// Its last step from the home view: the footer's arrow to the quest list, whose dialog's close sends it.
 			HomeSteps.Until(() => { FollowTheTutorial(); return !gdUserData.Common.TutorialStep.IsTutorial; });
 			HomeSteps.WaitView<UIQuestListView>();
