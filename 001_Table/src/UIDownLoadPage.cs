@@ -371,8 +371,8 @@ public class UIDownLoadPage : UIBase {
                         ViewHolder.ChangeView(Table.eViewSettingsTable.UiScenarioView);
                     }
                 }
-                // Unlike UNIT_ENHANCE, this case returns without the second group download or the
-                // home change below.
+                // Unlike UNIT_ENHANCE without its data, this case returns without the second group
+                // download or the home change below.
                 yield break;
             case gdTutorialStep.Step.UNIT_ENHANCE:
                 // INIT_15  ダイアログ表示
@@ -389,6 +389,8 @@ public class UIDownLoadPage : UIBase {
                 {
                     gdUserData.Common.TutorialStep.StepSequence = 31;
                     UIViewHolder.defaultView = Table.eViewSettingsTable.UIUnitTopView;
+                    ViewHolder.ChangeView(Table.eViewSettingsTable.UIUnitTopView);
+                    yield break;
                 }
                 else
                 {
