@@ -424,6 +424,7 @@ public class UITitleMain : UIBase
 					// 本戦のチュートリアル戦へ遷移.
 					gdOutGame.Instance.QuestList.SetBattle_PvE(bsSingleton<gdTable>.Instance.Battle.Item(eBattleTable.TUTORIAL_01));
 					gdOutGame.Instance.GotoBattleScene(this, 0);
+					yield break;
 				}
 				else
 				{
