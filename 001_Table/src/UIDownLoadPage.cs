@@ -353,10 +353,11 @@ public class UIDownLoadPage : UIBase {
                 // BATTLE_14.5キャラ獲得演出
                 if (bsSingleton<gdUserData>.Instance.Character.LoadTutorialData())
                 {
-                    // Tutorial data found locally sets step sequence 31 and the default view to
-                    // the unit top view.
-                    gdUserData.Common.TutorialStep.StepSequence = 31;
+                    // Tutorial data found locally sets step sequence 2 (as the title's same case
+                    // does: the unit top's arrow leads to the deck edit) and opens the unit top view.
+                    gdUserData.Common.TutorialStep.StepSequence = 2;
                     UIViewHolder.defaultView = Table.eViewSettingsTable.UIUnitTopView;
+                    ViewHolder.ChangeView(Table.eViewSettingsTable.UIUnitTopView);
                 }
                 else
                 {
@@ -370,8 +371,8 @@ public class UIDownLoadPage : UIBase {
                         ViewHolder.ChangeView(Table.eViewSettingsTable.UiScenarioView);
                     }
                 }
-                // Unlike UNIT_ENHANCE, this case returns without the second group download or the
-                // home change below.
+                // Unlike UNIT_ENHANCE without its data, this case returns without the second group
+                // download or the home change below.
                 yield break;
             case gdTutorialStep.Step.UNIT_ENHANCE:
                 // INIT_15  ダイアログ表示
@@ -388,6 +389,8 @@ public class UIDownLoadPage : UIBase {
                 {
                     gdUserData.Common.TutorialStep.StepSequence = 31;
                     UIViewHolder.defaultView = Table.eViewSettingsTable.UIUnitTopView;
+                    ViewHolder.ChangeView(Table.eViewSettingsTable.UIUnitTopView);
+                    yield break;
                 }
                 else
                 {
