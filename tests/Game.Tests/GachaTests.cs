@@ -11,22 +11,22 @@ namespace Game.Tests
 		/// <summary>Home -> gacha top -> the first category's single draw -> "yes".</summary>
 		static void TapSingleDraw()
 		{
-			UnitSteps.HomeThenFooter(3);
-			UnitSteps.WaitView<UIGachaTopView>();
-			UIGachaButtonBase button = UnitSteps.WaitFor<UIGachaButtonBase>();
+			HomeSteps.HomeThenFooter(3);
+			HomeSteps.WaitView<UIGachaTopView>();
+			UIGachaButtonBase button = HomeSteps.WaitFor<UIGachaButtonBase>();
 			Assert.True(Program.Tap(button.gameObject, "btn_set/btn_00"));
-			UnitSteps.Answer("btn_dialog_r");
+			HomeSteps.Answer("btn_dialog_r");
 		}
 
 		[Fact]
 		public void DrawAddsTheDrawnUnitsAndSpendsTheCost()
 		{
 			TapSingleDraw();
-			UnitSteps.WaitView<UIGachaAnimSingleView>();
+			HomeSteps.WaitView<UIGachaAnimSingleView>();
 			// The player skips each opening until the result comes up.
-			UIGachaAnimUI anim = UnitSteps.WaitFor<UIGachaAnimUI>();
-			Assert.True(StandIn.RunUntil(() => { Program.Tap(anim.gameObject, "btn/btn_skip"); return UnitSteps.Holder.Current is UIGachaResultView; }, 600));
-			UnitSteps.WaitView<UIGachaResultView>();
+			UIGachaAnimUI anim = HomeSteps.WaitFor<UIGachaAnimUI>();
+			Assert.True(StandIn.RunUntil(() => { Program.Tap(anim.gameObject, "btn/btn_skip"); return HomeSteps.Holder().Current is UIGachaResultView; }, 600));
+			HomeSteps.WaitView<UIGachaResultView>();
 
 			Assert.Equal(1, Server.Received.Count(r => r.Key == "GachaPlay"));
 			long[] drawn = Object.FindObjectsOfType<UIUnitListIcon>().Select(i => i.CharaData.id).ToArray();
@@ -45,18 +45,18 @@ namespace Game.Tests
 			Server.State.User["property"]["free_currency"] = 3;
 			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 			Assert.True(Program.Tap(Object.FindObjectOfType<UIFooter>().gameObject, "footer_btn/btn_03"));
-			UnitSteps.WaitView<UIGachaTopView>();
-			Assert.True(Program.Tap(UnitSteps.WaitFor<UIGachaButtonBase>().gameObject, "btn_set/btn_00"));
-			UnitSteps.Answer("btn_dialog_r");
+			HomeSteps.WaitView<UIGachaTopView>();
+			Assert.True(Program.Tap(HomeSteps.WaitFor<UIGachaButtonBase>().gameObject, "btn_set/btn_00"));
+			HomeSteps.Answer("btn_dialog_r");
 
 			// gdOutGame.CurrencyCheck's shortage dialog: the player cancels; no draw is asked for.
-			UIDialog shortage = UnitSteps.WaitFor<UIDialog>();
+			UIDialog shortage = HomeSteps.WaitFor<UIDialog>();
 			Assert.Equal(Table.eDialogDataTable.SHOP_ITEM_SHORTAGE, shortage.DialogDataId);
 			Assert.True(Program.Tap(shortage.gameObject, "dialog_00/btn_dialog_l"));
 			StandIn.RunUntil(() => false, 60);
 			Assert.DoesNotContain(Server.Received, r => r.Key == "GachaPlay");
 			Assert.Equal(3, gdUserData.Parameter.Property.Currency);
-			Assert.IsType<UIGachaTopView>(UnitSteps.Holder.Current);
+			Assert.IsType<UIGachaTopView>(HomeSteps.Holder().Current);
 		}
 	}
 }

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	/// <summary>A player's steps from the home view: footer and menu buttons, views coming up, dialogs answered.</summary>
+	/// <summary>A player's steps from the home view: footer and menu buttons, views and parts coming up, dialogs answered.</summary>
 	static class HomeSteps
 	{
 		/// <summary>A new start up to the home view (with sameServer, a restart against the server that is up).</summary>
@@ -75,6 +75,30 @@ namespace Game.Tests
 			StandIn.RunUntil(() => false, 10);
 			Assert.True(Program.Tap(dialog.gameObject, "dialog_00/" + button));
 			StandIn.RunUntil(() => dialog == null, frames);
+		}
+
+		/// <summary>Starts a new user, reaches the home view and taps the footer button (footer_btn/btn_0N).</summary>
+		public static void HomeThenFooter(int button)
+		{
+			Fresh.StartTitle(Fresh.NewDir());
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
+			Footer("btn_0" + button);
+		}
+
+		/// <summary>Runs until a component T is live and has had its Start (a frame after it appeared), then returns it.</summary>
+		public static T WaitFor<T>(Func<T, bool> which = null, int frames = 600) where T : Component
+		{
+			T found = null;
+			int seen = -1;
+			Assert.True(StandIn.RunUntil(() =>
+			{
+				found = null;
+				foreach (T c in UnityEngine.Object.FindObjectsOfType<T>()) if (which == null || which(c)) { found = c; break; }
+				if (found == null) { seen = -1; return false; }
+				if (seen < 0) seen = Time.frameCount;
+				return Time.frameCount > seen + 1;
+			}, frames), typeof(T).Name + " did not come up");
+			return found;
 		}
 
 		/// <summary>Runs frames until cond holds.</summary>

@@ -15,7 +15,7 @@ namespace Game.Tests
 			Fresh.StartTitle(Fresh.NewDir());
 			Server.ForcedResult["UserInfo"] = "RequestFailed";
 			Assert.False(Fresh.RunToHome(300));
-			UnitSteps.Answer("btn_dialog_c");
+			HomeSteps.Answer("btn_dialog_c");
 			Assert.True(StandIn.RunUntil(() => Fresh.HomeView() != null, Program.FrameBudget));
 			Assert.True(Server.Received.Count(r => r.Key == "UserInfo") >= 2);	// failed, then sent again
 
@@ -23,7 +23,7 @@ namespace Game.Tests
 			Fresh.StartTitle(Fresh.NewDir());
 			Server.ForcedResult["UserInfo"] = "InternalError";
 			Assert.False(Fresh.RunToHome(300));
-			UnitSteps.Answer("btn_dialog_c");
+			HomeSteps.Answer("btn_dialog_c");
 			Assert.True(StandIn.RunUntil(() => bsSingleton<bsSceneManager>.Instance.Current == bsScene.ID.TITLEMAIN && Object.FindObjectOfType<UITitleMain>() != null, 600));
 			Assert.Null(Fresh.HomeView());
 			Assert.Equal(1, Server.Received.Count(r => r.Key == "UserInfo"));

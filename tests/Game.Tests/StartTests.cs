@@ -111,7 +111,7 @@ namespace Game.Tests
 			string dir = Fresh.NewDir();
 			HomeSteps.StartAtHome(dir);
 			// Day 1 of the NORMAL group: the dialog names its reward, which waits in the present box.
-			UnitSteps.WaitFor<UINormalLoginDialog>();
+			HomeSteps.WaitFor<UINormalLoginDialog>();
 			Table.LoginBonusTable.Param day1 = bsSingleton<gdTable>.Instance.LoginBonus.EnumerateNum().First(p => p.login_bonus_group_id == Table.eLoginBonusGroupTable.NORMAL && p.login_count == 1);
 			Assert.Equal(cmnTableString.GetName(bsSingleton<gdTable>.Instance.Item.Item(day1.object_id).name_id) + "\nを獲得！", Fresh.Label<UINormalLoginDialog>("get_bonus_info/Label_get_bonus_txt"));
 			Assert.Contains(Server.State.Presents.OfType<JsonObject>(), p => (int)p["item_kind"] == day1.type && (int)p["item_count"] == day1.count);

@@ -18,8 +18,8 @@ namespace Game.Tests
 				Server.State.Charas.Add(new JsonObject { ["user_chara_id"] = id++, ["chara_id"] = u[0], ["level"] = u[1], ["max_level"] = 40, ["exp"] = 0, ["hp"] = 100, ["attack"] = 50, ["defence"] = 50, ["luck"] = 10, ["ex_count"] = 0, ["skill_level"] = 1, ["favorite_flg"] = 0 });
 			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 			Assert.True(Program.Tap(Object.FindObjectOfType<UIFooter>().gameObject, "footer_btn/btn_02"));
-			UnitSteps.WaitView<UIUnitTopView>();
-			return UnitSteps.WaitFor<UIUnitTopList>(l => l.gameObject.activeInHierarchy);
+			HomeSteps.WaitView<UIUnitTopView>();
+			return HomeSteps.WaitFor<UIUnitTopList>(l => l.gameObject.activeInHierarchy);
 		}
 
 		/// <summary>Taps the unit top's menu button of the given ButtonMenu sort number (1 list, 2 enhance, 3 evolution, 4 deck edit).</summary>
@@ -32,8 +32,8 @@ namespace Game.Tests
 		static UIUnitListSubtitle OpenSortDialog(params int[][] extra)
 		{
 			Menu(StartAtUnitTop(extra), 1);
-			UnitSteps.WaitView<UIUnitListView>();
-			UIUnitListSubtitle subtitle = UnitSteps.WaitFor<UIUnitListSubtitle>(s => s.gameObject.activeInHierarchy && s.unitList != null);
+			HomeSteps.WaitView<UIUnitListView>();
+			UIUnitListSubtitle subtitle = HomeSteps.WaitFor<UIUnitListSubtitle>(s => s.gameObject.activeInHierarchy && s.unitList != null);
 			Assert.True(Program.Tap(subtitle.gameObject, "sub_title_win00/btn_00"));
 			return subtitle;
 		}
@@ -42,7 +42,7 @@ namespace Game.Tests
 		public void SortingTheUnitListByLevelOrdersIt()
 		{
 			UIUnitListSubtitle subtitle = OpenSortDialog(new[] { 4, 12 }, new[] { 5, 7 });
-			UIUnitListSortMenu sort = UnitSteps.WaitFor<UIUnitListSortMenu>();
+			UIUnitListSortMenu sort = HomeSteps.WaitFor<UIUnitListSortMenu>();
 			// Level is the eighth sort (UIUnitListSortMenu.Filter.Sort.Level); the order stays descending.
 			Assert.True(Program.Tap(sort.gameObject, "sort_dialog_00/group_sort/uigrid_sort_00/btn_07"));
 			Assert.True(Program.Tap(sort.gameObject, "sort_dialog_00/btn_dialog_r"));
@@ -58,7 +58,7 @@ namespace Game.Tests
 		{
 			// Attribute 1 (the filter's first): the seed's 1001 (chara 1) and the player's 1101 (chara 3); 1002 (chara 2) is attribute 2.
 			UIUnitListSubtitle subtitle = OpenSortDialog(new[] { 3, 1 });
-			UIUnitListSortMenu sort = UnitSteps.WaitFor<UIUnitListSortMenu>();
+			UIUnitListSortMenu sort = HomeSteps.WaitFor<UIUnitListSortMenu>();
 			Assert.True(Program.Tap(sort.gameObject, "sort_dialog_00/btn_sort_r"));
 			// "All" turns every attribute off, then the first one on.
 			Assert.True(Program.Tap(sort.gameObject, "sort_dialog_00/group_filter/uigrid_btn_filter_01/btn_00"));
@@ -81,8 +81,8 @@ namespace Game.Tests
 		static UIUnitListSale OpenUnitList(params int[][] extra)
 		{
 			Menu(StartAtUnitTop(extra), 1);
-			UnitSteps.WaitView<UIUnitListView>();
-			return UnitSteps.WaitFor<UIUnitListSale>(l => l.gameObject.activeInHierarchy);
+			HomeSteps.WaitView<UIUnitListView>();
+			return HomeSteps.WaitFor<UIUnitListSale>(l => l.gameObject.activeInHierarchy);
 		}
 
 		/// <summary>The bottom menu's sale button, then the given units, then "decide" and "yes".</summary>
@@ -103,7 +103,7 @@ namespace Game.Tests
 			UIUnitListSale list = OpenUnitList(new[] { 4, 1 }, new[] { 5, 3 });
 			int gold = gdUserData.Parameter.Property.Gold;
 			Sell(list, 1101, 1102);
-			UnitSteps.Answer("btn_dialog_r");
+			HomeSteps.Answer("btn_dialog_r");
 			Assert.True(StandIn.RunUntil(() => Server.Received.Any(r => r.Key == "CharaSell") && gdUserData.Parameter.Property.Gold != gold, 300));
 
 			JsonObject sell = Server.Received.Last(r => r.Key == "CharaSell").Value;
@@ -119,19 +119,19 @@ namespace Game.Tests
 			UIUnitListSale list = OpenUnitList(new[] { 4, 1 }, new[] { 5, 3 });
 			// The player opens unit 1101's detail, locks it and goes back: the lock is sent.
 			Assert.True(UICamera.Tap(Icon(list, 1101).gameObject));
-			UnitSteps.WaitView<UIUnitDetailView>();
-			UIUnitDetailMain detail = UnitSteps.WaitFor<UIUnitDetailMain>(d => d.gameObject.activeInHierarchy);
+			HomeSteps.WaitView<UIUnitDetailView>();
+			UIUnitDetailMain detail = HomeSteps.WaitFor<UIUnitDetailMain>(d => d.gameObject.activeInHierarchy);
 			Assert.True(Program.Tap(detail.gameObject, "status_set/btn_lock"));
 			Assert.True(Program.Tap(detail.gameObject, "btn_set/btn_back"));
-			UnitSteps.WaitView<UIUnitListView>();
+			HomeSteps.WaitView<UIUnitListView>();
 			JsonObject fav = Server.Received.Last(r => r.Key == "Favorite").Value;
 			Assert.Equal(1101, (long)fav["user_chara_id"]);
 			Assert.Equal(1, (int)Server.State.Charas.OfType<JsonObject>().First(c => (long)c["user_chara_id"] == 1101)["favorite_flg"]);
 
 			// In the sale the locked unit is not taken: only 1102 is sold.
-			list = UnitSteps.WaitFor<UIUnitListSale>(l => l.gameObject.activeInHierarchy);
+			list = HomeSteps.WaitFor<UIUnitListSale>(l => l.gameObject.activeInHierarchy);
 			Sell(list, 1101, 1102);
-			UnitSteps.Answer("btn_dialog_r");
+			HomeSteps.Answer("btn_dialog_r");
 			Assert.True(StandIn.RunUntil(() => Server.Received.Any(r => r.Key == "CharaSell"), 300));
 			JsonObject sell = Server.Received.Last(r => r.Key == "CharaSell").Value;
 			Assert.Equal(new long[] { 1102 }, sell["sell_list"].AsArray().Select(x => (long)x["user_chara_id"]).ToArray());
@@ -143,17 +143,17 @@ namespace Game.Tests
 		static void TapEnhance(UIUnitTopList top, long target, params long[] materials)
 		{
 			Menu(top, 2);
-			UnitSteps.WaitView<UIUnitEnhanceTargetView>();
-			Assert.True(UICamera.Tap(Icon(UnitSteps.WaitFor<UIUnitEnhanceTarget>(l => l.gameObject.activeInHierarchy), target).gameObject));
-			UnitSteps.WaitView<UIUnitEnhanceView>();
-			UIUnitEnhanceMain main = UnitSteps.WaitFor<UIUnitEnhanceMain>(m => m.gameObject.activeInHierarchy);
+			HomeSteps.WaitView<UIUnitEnhanceTargetView>();
+			Assert.True(UICamera.Tap(Icon(HomeSteps.WaitFor<UIUnitEnhanceTarget>(l => l.gameObject.activeInHierarchy), target).gameObject));
+			HomeSteps.WaitView<UIUnitEnhanceView>();
+			UIUnitEnhanceMain main = HomeSteps.WaitFor<UIUnitEnhanceMain>(m => m.gameObject.activeInHierarchy);
 			Assert.True(Program.Tap(main.gameObject, "status_win_set/enhance_mode/icon_slot/empty_slot00"));
-			UnitSteps.WaitView<UIUnitEnhanceElementView>();
-			UIUnitEnhanceElement list = UnitSteps.WaitFor<UIUnitEnhanceElement>(l => l.gameObject.activeInHierarchy);
+			HomeSteps.WaitView<UIUnitEnhanceElementView>();
+			UIUnitEnhanceElement list = HomeSteps.WaitFor<UIUnitEnhanceElement>(l => l.gameObject.activeInHierarchy);
 			foreach (long m in materials) Assert.True(UICamera.Tap(Icon(list, m).gameObject));
 			Assert.True(Program.Tap(Object.FindObjectOfType<UIUnitEnhanceElement_Bottom>().gameObject, "menu_win_set01/btn_set00/btn_01"));
-			UnitSteps.WaitView<UIUnitEnhanceView>();
-			main = UnitSteps.WaitFor<UIUnitEnhanceMain>(m => m.gameObject.activeInHierarchy);
+			HomeSteps.WaitView<UIUnitEnhanceView>();
+			main = HomeSteps.WaitFor<UIUnitEnhanceMain>(m => m.gameObject.activeInHierarchy);
 			Assert.True(Program.Tap(main.gameObject, "status_win_set/btn_01"));
 		}
 
@@ -176,9 +176,9 @@ namespace Game.Tests
 		{
 			// Material 1102 is chara 2 (rarity 3, RARE): the enhance asks first and goes on from the confirmation's "yes".
 			TapEnhance(StartAtUnitTop(new[] { 4, 1 }, new[] { 2, 1 }), 1101, 1102);
-			Assert.Equal(Table.eDialogDataTable.ENHANCE_USERARE, UnitSteps.WaitFor<UIDialog>().DialogDataId);
+			Assert.Equal(Table.eDialogDataTable.ENHANCE_USERARE, HomeSteps.WaitFor<UIDialog>().DialogDataId);
 			Assert.DoesNotContain(Server.Received, r => r.Key == "StrengthenChara");
-			UnitSteps.Answer("btn_dialog_r");
+			HomeSteps.Answer("btn_dialog_r");
 			Assert.True(StandIn.RunUntil(() => Server.Received.Any(r => r.Key == "StrengthenChara"), 600));
 
 			JsonObject sent = Server.Received.Last(r => r.Key == "StrengthenChara").Value;
@@ -191,12 +191,12 @@ namespace Game.Tests
 		{
 			// Unit 1101 (chara 1 at its level limit 40) evolves into chara 3 for 2 of item 4 (the seed has 3) and 1000 gold.
 			Menu(StartAtUnitTop(new[] { 1, 40 }), 3);
-			UnitSteps.WaitView<UIUnitEvolutionTargetView>();
-			Assert.True(UICamera.Tap(Icon(UnitSteps.WaitFor<UIUnitEvolutionTarget>(l => l.gameObject.activeInHierarchy), 1101).gameObject));
-			UnitSteps.WaitView<UIUnitEvolutionView>();
+			HomeSteps.WaitView<UIUnitEvolutionTargetView>();
+			Assert.True(UICamera.Tap(Icon(HomeSteps.WaitFor<UIUnitEvolutionTarget>(l => l.gameObject.activeInHierarchy), 1101).gameObject));
+			HomeSteps.WaitView<UIUnitEvolutionView>();
 			int gold = gdUserData.Parameter.Property.Gold;
 			int atk = bsSingleton<gdUserData>.Instance.Character.GetCharacter(1101).atk;
-			Assert.True(Program.Tap(UnitSteps.WaitFor<UIUnitEvolutionMain>(m => m.gameObject.activeInHierarchy).gameObject, "status_win_set/btn_01"));
+			Assert.True(Program.Tap(HomeSteps.WaitFor<UIUnitEvolutionMain>(m => m.gameObject.activeInHierarchy).gameObject, "status_win_set/btn_01"));
 			Assert.True(StandIn.RunUntil(() => Server.Received.Any(r => r.Key == "EvolveChara"), 600));
 
 			JsonObject sent = Server.Received.Last(r => r.Key == "EvolveChara").Value;
@@ -208,10 +208,10 @@ namespace Game.Tests
 			Assert.Equal(1, (int)Server.State.Items.OfType<JsonObject>().First(i => (int)i["item_id"] == 4)["item_count"]);
 
 			// The animation goes on at a tap to the evolved unit's detail, which shows what the evolution added.
-			UnitSteps.WaitView<UIUnitEvolutionAnimView>();
-			Assert.True(UICamera.Tap(UnitSteps.WaitFor<UIUnitEvolutionAnim>().gameObject));
-			UnitSteps.WaitView<UIUnitDetailView>();
-			UIUnitDetailMain detail = UnitSteps.WaitFor<UIUnitDetailMain>(d => d.gameObject.activeInHierarchy);
+			HomeSteps.WaitView<UIUnitEvolutionAnimView>();
+			Assert.True(UICamera.Tap(HomeSteps.WaitFor<UIUnitEvolutionAnim>().gameObject));
+			HomeSteps.WaitView<UIUnitDetailView>();
+			UIUnitDetailMain detail = HomeSteps.WaitFor<UIUnitDetailMain>(d => d.gameObject.activeInHierarchy);
 			Assert.Null(gdOutGame.Instance.Evolution.evolStatus);
 			int gain = bsSingleton<gdUserData>.Instance.Character.GetCharacter(1101).atk - atk;
 			Assert.True(gain > 0);
@@ -224,14 +224,14 @@ namespace Game.Tests
 			// The seed deck 1 holds units 1001 and 1002 in its slots 0 and 1; the player puts unit 1101 in the empty slot 2
 			// (the board's second place).
 			Menu(StartAtUnitTop(new[] { 4, 1 }), 4);
-			UnitSteps.WaitView<UIDeckEditView>();
-			UIDeckSlot slot = UnitSteps.WaitFor<UIDeckSlot>(s => s.gameObject.activeInHierarchy && s.Idx == 1 && s.State == UIDeckSlot.SlotState.Empty);
+			HomeSteps.WaitView<UIDeckEditView>();
+			UIDeckSlot slot = HomeSteps.WaitFor<UIDeckSlot>(s => s.gameObject.activeInHierarchy && s.Idx == 1 && s.State == UIDeckSlot.SlotState.Empty);
 			Assert.Equal(2, slot.Slot.idx);
 			Assert.True(UICamera.Tap(slot.gameObject));
-			UnitSteps.WaitView<UIDeckEditUnitListView>();
-			Assert.True(UICamera.Tap(Icon(UnitSteps.WaitFor<UIDeckEditUnitList>(l => l.gameObject.activeInHierarchy), 1101).gameObject));
-			UnitSteps.WaitView<UIDeckEditView>();
-			UIDeckEditMain main = UnitSteps.WaitFor<UIDeckEditMain>(m => m.gameObject.activeInHierarchy);
+			HomeSteps.WaitView<UIDeckEditUnitListView>();
+			Assert.True(UICamera.Tap(Icon(HomeSteps.WaitFor<UIDeckEditUnitList>(l => l.gameObject.activeInHierarchy), 1101).gameObject));
+			HomeSteps.WaitView<UIDeckEditView>();
+			UIDeckEditMain main = HomeSteps.WaitFor<UIDeckEditMain>(m => m.gameObject.activeInHierarchy);
 			int sent = Server.Received.Count(r => r.Key == "EditDeckChara");
 			Assert.True(Program.Tap(main.gameObject, "btn_set/deck_edit_btn/btn_deck_edit_02"));
 			Assert.True(StandIn.RunUntil(() => Server.Received.Count(r => r.Key == "EditDeckChara") > sent, 300));
@@ -253,15 +253,15 @@ namespace Game.Tests
 		{
 			HomeSteps.StartAtHome(atServer: () => Server.State.DeckDisks.Add(new JsonObject { ["user_deck_disk_id"] = 2002, ["deck_disk_id"] = 1, ["level"] = 1, ["exp"] = 0, ["hp"] = 100, ["skill_level1"] = 1, ["skill_level2"] = 1, ["skill_level3"] = 1, ["deck_set"] = new JsonArray() }));
 			HomeSteps.Footer("btn_02");
-			UnitSteps.WaitView<UIUnitTopView>();
-			Menu(UnitSteps.WaitFor<UIUnitTopList>(l => l.gameObject.activeInHierarchy), 4);
-			UnitSteps.WaitView<UIDeckEditView>();
+			HomeSteps.WaitView<UIUnitTopView>();
+			Menu(HomeSteps.WaitFor<UIUnitTopList>(l => l.gameObject.activeInHierarchy), 4);
+			HomeSteps.WaitView<UIDeckEditView>();
 			// The deck edit's lesson popups, tapped away as a player does.
 			HomeSteps.Until(() => { QuestTests.TapPopups(); return cmnUIPopupManager.IsAlreadyDisplayed(Table.eTutorialPopupGroupTable.DECK_EDIT_LESSON_000) && Object.FindObjectOfType<UITextDialog>() == null; });
 			StandIn.RunUntil(() => { QuestTests.TapPopups(); return false; }, 30);
-			Assert.True(Program.Tap(UnitSteps.WaitFor<UIDeckEditBoard>(b => b.gameObject.activeInHierarchy).gameObject, "slot_base/btn_deck_select"));
-			UnitSteps.WaitView<UIDeckBoardSelectView>();
-			return UnitSteps.WaitFor<UIDeckBoardSelect>(m => m.gameObject.activeInHierarchy);
+			Assert.True(Program.Tap(HomeSteps.WaitFor<UIDeckEditBoard>(b => b.gameObject.activeInHierarchy).gameObject, "slot_base/btn_deck_select"));
+			HomeSteps.WaitView<UIDeckBoardSelectView>();
+			return HomeSteps.WaitFor<UIDeckBoardSelect>(m => m.gameObject.activeInHierarchy);
 		}
 
 		[Fact]
@@ -276,13 +276,13 @@ namespace Game.Tests
 			StandIn.RunUntil(() => false, 30);
 			Assert.True(Program.Tap(select.gameObject, "btn_set/deck_select_btn/btn_deck_select_01"));
 			int sends = Server.Received.Count(r => r.Key == "EditDeck");
-			UnitSteps.Answer("btn_dialog_r");
+			HomeSteps.Answer("btn_dialog_r");
 			Assert.True(StandIn.RunUntil(() => Server.Received.Count(r => r.Key == "EditDeck") > sends, 300));
 
 			JsonObject sent = Server.Received.Last(r => r.Key == "EditDeck").Value;
 			Assert.Equal(2002, (long)sent["user_deck_disk_id"]);
 			Assert.Equal(1, (int)sent["deck_no"]);
-			UnitSteps.WaitView<UIDeckEditView>();
+			HomeSteps.WaitView<UIDeckEditView>();
 			Assert.Equal(2002, bsSingleton<gdUserData>.Instance.DeckDisk.GetDisk(0).id);
 		}
 
@@ -295,7 +295,7 @@ namespace Game.Tests
 			Assert.Equal(UIDeckSlot.SlotState.Sealed, slot.State);
 			Assert.True(Program.Tap(slot.gameObject, "sealed_icon"));
 
-			UISealReleaseDialog dialog = UnitSteps.WaitFor<UISealReleaseDialog>();
+			UISealReleaseDialog dialog = HomeSteps.WaitFor<UISealReleaseDialog>();
 			Assert.False(dialog.transform.Find("seal_release_dialog_00/group_00/check_box00").GetComponent<UIToggle>().value);
 			Assert.Equal("500", dialog.transform.Find("seal_release_dialog_00/group_02/infor_win/Label_txt01_num").GetComponent<UILabel>().text);
 			// The rank is not met, so the unseal cannot be asked for.
