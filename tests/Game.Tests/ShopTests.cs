@@ -25,19 +25,24 @@ namespace Game.Tests
 			Assert.Equal("20/20", Fresh.Label<UIHeaderLabels>("Label_stamina_num_00"));
 		}
 
-		[Fact]
-		public void APurchaseWithTheBillingUnpaidAddsNothing()
+		/// <summary>The shop's purchase list, from the footer: the age check (20 or over) comes up on every visit.</summary>
+		static void OpenPurchaseList()
 		{
-			HomeSteps.StartAtHome();
-			int currency = gdUserData.Parameter.Property.Currency;
 			HomeSteps.Footer("btn_04");
 			HomeSteps.WaitView<UIShopTopView>();
 			HomeSteps.MenuButton<UIShopTopList>(1);
-			// The age check: 20 or over.
 			HomeSteps.Until(() => Object.FindObjectOfType<UIAgeDialog>() != null);
 			StandIn.RunUntil(() => false, 10);
 			HomeSteps.Tap<UIAgeDialog>("age_dialog_00/btn_verify_age/btn_verify_age_02");
 			HomeSteps.WaitView<UIShopListView>();
+		}
+
+		[Fact]
+		public void APurchaseWithTheBillingUnpaidAddsNothingAndASecondVisitReachesTheListAgain()
+		{
+			HomeSteps.StartAtHome();
+			int currency = gdUserData.Parameter.Property.Currency;
+			OpenPurchaseList();
 
 			// The currency list's first pack, tapped: the billing stand-in answers unpaid.
 			HomeSteps.Until(() => Object.FindObjectOfType<UIShopListButton>() != null);
@@ -45,22 +50,9 @@ namespace Game.Tests
 			StandIn.RunUntil(() => false, 60);
 			Assert.DoesNotContain(Server.Received, r => r.Key == "CurrencyBuy");
 			Assert.Equal(currency, gdUserData.Parameter.Property.Currency);
-		}
 
-		[Fact]
-		public void ASecondVisitAsksTheAgeAgainAndReachesThePurchaseList()
-		{
-			HomeSteps.StartAtHome();
-			for (int visit = 0; visit < 2; ++visit)
-			{
-				HomeSteps.Footer("btn_04");
-				HomeSteps.WaitView<UIShopTopView>();
-				HomeSteps.MenuButton<UIShopTopList>(1);
-				HomeSteps.Until(() => Object.FindObjectOfType<UIAgeDialog>() != null);
-				StandIn.RunUntil(() => false, 10);
-				HomeSteps.Tap<UIAgeDialog>("age_dialog_00/btn_verify_age/btn_verify_age_02");
-				HomeSteps.WaitView<UIShopListView>();
-			}
+			// A second visit registers the age again and reaches the list.
+			OpenPurchaseList();
 			Assert.Equal(2, Server.Received.Count(r => r.Key == "RegistBirthday"));
 		}
 	}
