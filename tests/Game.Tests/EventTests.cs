@@ -11,7 +11,7 @@ namespace Game.Tests
 	{
 		const string Event = "list_scroll/scrollview/event/";
 
-		/// <summary>From the home view: the quest list's event tab, the event's button; the event view with its points shown.</summary>
+		/// <summary>From the home view: the quest list's event tab, the event's button with its banner; the event view with its points and image shown.</summary>
 		static void OpenEventView(System.Action beforeLogin)
 		{
 			Fresh.StartTitle(Fresh.NewDir());
@@ -31,9 +31,12 @@ namespace Game.Tests
 			HomeSteps.Tap<UIQuestList>("quest_list/list_chenge_btn/btn_01");
 			HomeSteps.Until(() => UIQuestList._nowTab == UIQuestList.TabType.Special);
 			UIQuestList_EventButton ev = Object.FindObjectsOfType<UIQuestList_EventButton>().First(b => b.gameObject.activeInHierarchy && b.data != null);
+			// The button's banner and the view's image come from the server in place of the loading texture.
+			HomeSteps.Until(() => ev.transform.Find("list02/list_event_tex").GetComponent<UITexture>().mainTexture is Texture t && t != bsWebTex.LoadingTex(Vector2.zero));
 			Assert.True(Program.Tap(ev.gameObject, "list02"));
 			HomeSteps.WaitView<UIQuestEventView>();
 			HomeSteps.Until(() => Fresh.Label<UIQuestEvent>(Event + "infor_win00/Label_txt00_num").EndsWith("PT"));
+			HomeSteps.Until(() => Object.FindObjectOfType<UIQuestEvent>().transform.Find(Event + "event_cg/event_cg_tex").GetComponent<UITexture>().mainTexture is Texture t && t != bsWebTex.LoadingTex(Vector2.zero));
 		}
 
 		[Fact]
