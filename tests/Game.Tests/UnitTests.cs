@@ -236,6 +236,14 @@ namespace Game.Tests
 			Assert.True(Program.Tap(main.gameObject, "btn_set/deck_edit_btn/btn_deck_edit_02"));
 			Assert.True(StandIn.RunUntil(() => Server.Received.Count(r => r.Key == "EditDeckChara") > sent, 300));
 
+			// The save's dialog (over the deck edit's lesson popups, still up) shows its caption and one button, OK, which the player taps.
+			UIDialog saved = HomeSteps.WaitFor<UIDialog>(d => d.DialogDataId == Table.eDialogDataTable.DECKEDIT_SAVE);
+			Assert.Equal("DECKEDIT_SAVE", saved.transform.Find("dialog_00/cap_header/Label_cap_title").GetComponent<UILabel>().text);
+			Assert.Equal(new[] { true, false, false }, new[] { "c", "l", "r" }.Select(b => saved.transform.Find("dialog_00/btn_dialog_" + b).gameObject.activeSelf));
+			Assert.Equal("OK", saved.transform.Find("dialog_00/btn_dialog_c/Label_btn_dialog_c").GetComponent<UILabel>().text);
+			Assert.True(Program.Tap(saved.gameObject, "dialog_00/btn_dialog_c"));
+			HomeSteps.Until(() => saved == null, 300);
+
 			JsonObject deck = Server.Received.Last(r => r.Key == "EditDeckChara").Value["set_deck_list"].AsArray().OfType<JsonObject>().First(d => (int)d["deck_no"] == 1);
 			Assert.Contains(deck["deck_set"].AsArray(), s => (int)s["disk_no"] == 2 && (long)s["user_chara_id"] == 1101);
 
