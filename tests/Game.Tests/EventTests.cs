@@ -46,10 +46,10 @@ namespace Game.Tests
 			Assert.Equal("40PT", Fresh.Label<UIQuestEvent>(Event + "infor_win01/Label_txt00_num"));
 		}
 
-		[Fact]
-		public void FriendsEventBattleEnablesTheRaidButtonAndListsTheRoom()
+		/// <summary>Player 2 is the user's friend and in a battle of event 1 (its event battle 1, room 7, which the server does not hold:
+		/// it has ended). The event view, the friends' menu, its raid button; the raid view's row of the friend's room.</summary>
+		static UIQuestEventRaid_Button OpenRaidView()
 		{
-			// Player 2 is the user's friend and in a battle of event 1 (its event battle 1, room 7).
 			OpenEventView(() =>
 			{
 				JsonObject friend = Server.State.Players.OfType<JsonObject>().First(p => (int)p["friend_id"] == 2);
@@ -58,17 +58,41 @@ namespace Game.Tests
 			});
 			Assert.True(Object.FindObjectOfType<UIQuestEvent>().transform.Find(Event + "set_00/btn_01/add_btn_ic").gameObject.activeSelf);
 
-			// The friends' menu, then its raid button.
+			// The event view's lesson popup tapped away; the friends' menu, then its raid button.
+			HomeSteps.Until(() => { QuestTests.TapPopups(); return cmnUIPopupManager.IsAlreadyDisplayed(Table.eTutorialPopupGroupTable.CHAT_WORD_LESSON_000) && Object.FindObjectOfType<UITextDialog>() == null; });
 			HomeSteps.Tap<UIQuestEvent>(Event + "set_00/btn_01");
 			StandIn.RunUntil(() => false, 60);
 			HomeSteps.Tap<UIQuestEvent>(Event + "set_01/btn_00");
 			HomeSteps.WaitView<UIQuestEventRaidView>();
 			HomeSteps.Until(() => Object.FindObjectsOfType<UIQuestEventRaid_Button>().Any(b => b.gameObject.activeInHierarchy && b.data != null));
 
-			UIQuestEventRaid_Button room = Object.FindObjectsOfType<UIQuestEventRaid_Button>().Single(b => b.gameObject.activeInHierarchy && b.data != null);
+			return Object.FindObjectsOfType<UIQuestEventRaid_Button>().Single(b => b.gameObject.activeInHierarchy && b.data != null);
+		}
+
+		[Fact]
+		public void FriendsEventBattleEnablesTheRaidButtonAndListsTheRoom()
+		{
+			UIQuestEventRaid_Button room = OpenRaidView();
 			Assert.Equal(7, room.data.battle.room_id);
 			Assert.Equal(2L, room.data.friend._id);
 			Assert.True(room.data.isEnable);
+		}
+
+		[Fact]
+		public void EndedRoomOfAFriendShowsRoomDisabledAndStaysInTheQuestScreens()
+		{
+			// The friend's row, deck select, depart: the server holds no room 7 and answers E1402.
+			Assert.True(UICamera.Tap(OpenRaidView().gameObject));
+			HomeSteps.WaitView<UIQuestDeckSelectView>();
+			HomeSteps.Tap<UIDeckEditMain>("btn_set/deck_quest_btn/btn_deck_quest_00");
+			Assert.Equal(Table.eDialogDataTable.EVENT_ROOM_INFO_DISABLED, HomeSteps.WaitFor<UIDialog>().DialogDataId);
+			Assert.Equal("7", Server.Received.Last(r => r.Key == "EvBattleStartEnter").Value["room_id"].ToString());
+
+			// Its OK leads back to the event view; no battle starts.
+			HomeSteps.Answer("btn_dialog_c");
+			HomeSteps.WaitView<UIQuestEventView>();
+			Assert.NotEqual(bsScene.ID.BATTLE, bsSingleton<bsSceneManager>.Instance.Current);
+			Assert.Null(Object.FindObjectOfType<UITitleMain>());
 		}
 
 		[Fact]

@@ -10,12 +10,13 @@ namespace Game.Tests
 	/// battle's prologue story played in the scenario view, the quest list's tutorial popups.</summary>
 	public class QuestTests
 	{
-		/// <summary>The player taps through the tutorial popups while they are up (a tap anywhere closes one).</summary>
+		/// <summary>The player taps through the tutorial popups while they are up (a tap anywhere closes one). Each popup
+		/// sequence leaves its cover behind, so the tap reaches every cover; an earlier sequence's closed popup ignores it.</summary>
 		internal static void TapPopups()
 		{
-			GameObject cover = GameObject.Find("transparent_collider");
-			if (cover != null && Object.FindObjectOfType<UITextDialog>() != null)
-				UICamera.Tap(cover.GetComponentInChildren<UIEventTrigger>().gameObject);
+			if (Object.FindObjectOfType<UITextDialog>() == null) return;
+			foreach (UIEventTrigger cover in Object.FindObjectsOfType<UIEventTrigger>())
+				if (cover.transform.root.name == "transparent_collider") UICamera.Tap(cover.gameObject);
 		}
 
 		/// <summary>From the home view: the footer's quest button, the tutorial popups tapped away; the quest list.</summary>
