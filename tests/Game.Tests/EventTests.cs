@@ -20,12 +20,7 @@ namespace Game.Tests
 			HomeSteps.Footer("btn_01");
 			HomeSteps.WaitView<UIQuestListView>();
 			// The quest list's lesson popups, tapped away as a player does.
-			StandIn.RunUntil(() =>
-			{
-				GameObject cover = GameObject.Find("transparent_collider");
-				if (cover != null && Object.FindObjectOfType<UITextDialog>() != null) UICamera.Tap(cover.GetComponentInChildren<UIEventTrigger>().gameObject);
-				return false;
-			}, 200);
+			StandIn.RunUntil(() => { QuestTests.TapPopups(); return false; }, 200);
 
 			// The tab button shown on the main list switches to the events.
 			HomeSteps.Tap<UIQuestList>("quest_list/list_chenge_btn/btn_01");
