@@ -67,8 +67,8 @@ public class AnimateLF : MonoBehaviour {
     this.brightness     = from;
     this.state          = State.Stop;
     
-    // Two keys only: fromColor at time 0 and toColor at time duration, so the gradient is sampled
-    // with elapsed seconds, not a 0..1 fraction.
+    // Two keys only: fromColor at time 0 and toColor at time 1, so the gradient is sampled
+    // with elapsed as a 0..1 fraction of duration.
     gradColorKeys     = new GradientColorKey[2]; 
     gradAlphaKeys     = new GradientAlphaKey[2]; 
 
@@ -115,12 +115,12 @@ public class AnimateLF : MonoBehaviour {
     gradColorKeys[0].color  = fromColor;
     gradColorKeys[0].time   = 0;
     gradColorKeys[1].color  = toColor;
-    gradColorKeys[1].time   = duration;
+    gradColorKeys[1].time   = 1.0f;
 
     gradAlphaKeys[0].alpha  = this.color.a;
     gradAlphaKeys[0].time   = 0;
     gradAlphaKeys[1].alpha  = toColor.a;
-    gradAlphaKeys[1].time   = duration;
+    gradAlphaKeys[1].time   = 1.0f;
     
     gradient.SetKeys( gradColorKeys, gradAlphaKeys);
   }
@@ -198,7 +198,7 @@ public class AnimateLF : MonoBehaviour {
     this.brightness = enableCurve? CurvedValue(): EasedValue();
 
     if( enableGradient) {
-      this.color    = gradient.Evaluate( elapsed);
+      this.color    = gradient.Evaluate( duration==0.0f? 0.0f: elapsed/duration);
     }
 
   }
@@ -214,9 +214,9 @@ public class AnimateLF : MonoBehaviour {
     this.lf.brightness = this.brightness;
     this.lf.fadeSpeed  = this.fadeSpeed;
 
-    // In play mode the gradient keys are rebuilt every frame, which also resets color to fromColor
-    // before the next UpdateAnimate.
-    if (Application.isPlaying) {
+    // In play mode the gradient keys are rebuilt every frame while animating, which also resets
+    // color to fromColor before the next UpdateAnimate.
+    if (Application.isPlaying && state == State.Animate) {
       InitGradient(); 
     }
   }
