@@ -99,6 +99,7 @@ public class AnimateSpriteFill : MonoBehaviour {
     }
     
     start           = Time.time;
+    elapsed         = 0.0f;
     state           = State.Animate;
     this.fillAmount = from;
     
