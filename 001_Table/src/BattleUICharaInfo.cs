@@ -155,7 +155,7 @@ public class BattleUICharaInfo : MonoBehaviour
 		}
 
 		Vector3 ofs = iOffset == null ? new Vector3(0, 0, 0) :new Vector3(iOffset.ofs_x, iOffset.ofs_y, iOffset.ofs_z);
-		Vector2 ratio = iOffset == null ? new Vector2(0, 0) :new Vector2(iOffset.ofs_w, iOffset.ofs_h);
+		Vector2 ratio = iOffset == null ? new Vector2(1000, 1000) :new Vector2(iOffset.ofs_w, iOffset.ofs_h);
 
 		// ofs_w and ofs_h are per-mille of the source texture size, so a 512-pixel-wide texture
 		// with ofs_w 500 is shown 256 wide.

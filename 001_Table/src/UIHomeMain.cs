@@ -368,10 +368,10 @@ public class UIHomeMain : UIBase
 			offset = search[0];
 		}
 		Vector3 posOffset = offset == null ? new Vector3(0.0f, 0.0f, 0.0f) : new Vector3(offset.ofs_x, offset.ofs_y, offset.ofs_z);
-		Vector2 sizeOffset = offset == null ? new Vector2(0.0f, 0.0f) : new Vector2(offset.ofs_w, offset.ofs_h);
+		Vector2 sizeOffset = offset == null ? new Vector2(1000.0f, 1000.0f) : new Vector2(offset.ofs_w, offset.ofs_h);
 
 		// Offset sizes are in thousandths of the texture size; e.g. a 1024-wide texture with ofs_w
-		// 500 gives width 512. With no offset row the size becomes 0.
+		// 500 gives width 512. With no offset row the texture keeps its own size.
 		leaderCharaTex.width = (int)(texture.width * (sizeOffset.x / 1000f));
 		leaderCharaTex.height = (int)(texture.height * (sizeOffset.y / 1000f));
 		leaderCharaTex.mainTexture = texture;
