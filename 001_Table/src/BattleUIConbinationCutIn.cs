@@ -145,6 +145,8 @@ internal class BattleUIConbinationCutIn : BattleUIEffect
 		// Order matters: SetSkillInfo and SetTex read the master and skill fields filled here, so
 		// this must run first.
 		InitCharaData(baseCharaMasterId, combiCharaMasterId);
+		if (_baseMaster == null || _combMaster == null)
+			return;
 		SetSkillInfo(baseSlv, combSlv);
 
 		SetTex(_baseMaster, CharaType.Base);
@@ -176,6 +178,7 @@ internal class BattleUIConbinationCutIn : BattleUIEffect
 		{
 			NativeLog.nPrintE("BattleUIConbinationCutIn::SetTex "
 				+ "[ERROR] Invalid combiCharaMasterId : " + combiCharaMasterId);
+			return;
 		}
 		_combSkill = bsSingleton<gdTable>.Instance.CardSkill.Item(_combMaster.skill_id);
 	}
@@ -211,7 +214,7 @@ internal class BattleUIConbinationCutIn : BattleUIEffect
 
 		// Without an offset row the art is placed at the origin.
 		Vector3 pos = param == null ? new Vector3(0, 0, 0) : new Vector3(param.ofs_x, param.ofs_y, param.ofs_z);
-		Vector3 scale = param == null ? new Vector3(1, 1, 1) : new Vector3(param.ofs_w, param.ofs_h, 1);
+		Vector3 scale = param == null ? new Vector3(1000, 1000, 1) : new Vector3(param.ofs_w, param.ofs_h, 1);
 
 		// 結合キャラの場合はキャラ２のテクスチャを使用する.
 		var textures = type == CharaType.Base ? charaTexture : chara2Texture;
