@@ -64,7 +64,7 @@ internal class BattleUICutIn : BattleUIEffect
 	/// <param name="charaMasterId"></param>
 	private void InitCharaData(int charaMasterId)
 	{
-		// On an invalid ID the earlier master stays in place, and SetTex below still reads it.
+		// On an invalid ID master becomes null, and SetTex below skips the image.
 		master = bsSingleton<gdTable>.Instance.Chara.Item(charaMasterId);
 		if (master == null)
 		{
@@ -79,6 +79,9 @@ internal class BattleUICutIn : BattleUIEffect
 	/// </summary>
 	private void SetTex()
 	{
+		if (master == null)
+			return;
+
 		// キャラクター画像取得
 		Texture texture = UIEffectPlayer.TexPool.GetTex(UITexturePool.Type.Chara, master.chara_resouce_set_id);
 		if (texture == null) {
@@ -97,7 +100,7 @@ internal class BattleUICutIn : BattleUIEffect
 			param = item[0];
 
 		Vector3 pos = param == null ? new Vector3(0, 0, 0) : new Vector3(param.ofs_x, param.ofs_y, param.ofs_z);
-		Vector3 scale = param == null ? new Vector3(1, 1, 1) : new Vector3(param.ofs_w, param.ofs_h, 1);
+		Vector3 scale = param == null ? new Vector3(1000, 1000, 1) : new Vector3(param.ofs_w, param.ofs_h, 1);
 
 		foreach (var tex in charaTexture)
 		{

@@ -63,8 +63,12 @@ internal class BattleUICutInEnemy : BattleUIEffect
 
 	private void SetTex()
 	{
-		// If the master lookup failed, master is null here and this line throws; InitEnemyData
+		// If the master lookup failed, master is null here and the image is skipped; InitEnemyData
 		// only logs that case.
+		if (master == null)
+		{
+			return;
+		}
 		Texture tex = UIEffectPlayer.TexPool.GetTex(UITexturePool.Type.Chara, master.chara_resouce_set_id);
 		if (!((UnityEngine.Object)tex == (UnityEngine.Object)null))
 		{
