@@ -52,15 +52,17 @@ public class BattleUIPvEInfo : MonoBehaviour
 
 	public void WindowIn()
 	{
-		// isVisible is never set here, so WindowIn always forwards and WindowOut always returns
-		// early.
+		// isVisible tracks whether the drop window is shown, so repeated WindowIn or WindowOut
+		// calls are skipped.
 		if (isVisible) return;
 		drop.WindowIn();
+		isVisible = true;
 	}
 
 	public void WindowOut()
 	{
 		if (!isVisible) return;
 		drop.WindowOut();
+		isVisible = false;
 	}
 }
