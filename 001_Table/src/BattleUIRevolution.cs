@@ -80,7 +80,7 @@ class BattleUIRevolution : BattleUIEffect
 		var master = bsSingleton<gdTable>.Instance.Chara.Item(charaMasterId);
 		var t = UIEffectPlayer.TexPool.GetTex(UITexturePool.Type.Chara, master.chara_resouce_set_id);
 		// Only the first BATTLE_REVOLUTION offset row for the resource set is used; with none, the
-		// position is zero and scale 1.
+		// position is zero and the texture keeps its own size.
 		var list = bsSingleton<gdTable>.Instance.ImageOffset.EnumerateNum().Where(p =>
 			p.resource_set_id == master.chara_resouce_set_id
 			&& p.type == Table.eImageOffsetTable_OffsetType.BATTLE_REVOLUTION).ToList();
@@ -92,13 +92,12 @@ class BattleUIRevolution : BattleUIEffect
 		}
 
 		Vector3 pos = param == null ? new Vector3(0, 0, 0) : new Vector3(param.ofs_x, param.ofs_y, param.ofs_z);
-		Vector3 sca = param == null ? new Vector3(1, 1, 1) : new Vector3(param.ofs_w, param.ofs_h, 1);
+		Vector3 sca = param == null ? new Vector3(1000, 1000, 1) : new Vector3(param.ofs_w, param.ofs_h, 1);
 
 		foreach (var c in charaTexture)
 		{
 			// Offset width and height are in thousandths: ofs_w 1000 keeps the texture width, 500
-			// halves it. With no offset row the scale is 1, giving 1/1000 size and truncation to
-			// 0.
+			// halves it. With no offset row the texture keeps its own size.
 			c.width = (int)(t.width * ((float)sca.x / 1000));
 			c.height = (int)(t.height * ((float)sca.y / 1000));
 			c.mainTexture = t;
