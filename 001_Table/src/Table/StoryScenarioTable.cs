@@ -829,7 +829,7 @@ namespace Table
 			public string strA3 { get; set; }
 			public string strA4 { get; set; }
 			public override sbyte delete_flg { get; set; }
-			public virtual int selfId { get; set; }
+			public override int selfId { get; set; }
 			// REF:SCRIPT[DATAMEMBER_FUNC_END]
 		}
 
