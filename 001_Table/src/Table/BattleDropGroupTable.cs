@@ -280,7 +280,7 @@ namespace Table
 			/// Overrides the base flag so it becomes plain get/set storage on this row.
 			/// </summary>
 			public override sbyte delete_flg { get; set; }
-			public virtual int selfId { get; set; }
+			public override int selfId { get; set; }
 		}
 
 		public class Param

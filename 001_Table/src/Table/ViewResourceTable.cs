@@ -42,9 +42,9 @@ public sealed class ViewResourceTable : ScriptableObject
 		public virtual sbyte			defaultEnabled			{ get; set; }
 		public override sbyte			delete_flg			{ get; set; }
 		/// <summary>
-		/// This is virtual here, while the same member overrides ParamBase in the other tables.
+		/// This overrides ParamBase, as the same member does in the other tables.
 		/// </summary>
-		public virtual int			selfId			{ get; set; }
+		public override int			selfId			{ get; set; }
 
 		public Data(){}
 		public Data(Param p){
