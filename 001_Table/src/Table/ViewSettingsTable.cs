@@ -53,7 +53,7 @@ public sealed class ViewSettingsTable : ScriptableObject
 		public virtual sbyte			fade_mode			{ get; set; }
 		public virtual int			bgm			{ get; set; }
 		public override sbyte			delete_flg			{ get; set; }
-		public virtual int			selfId			{ get; set; }
+		public override int			selfId			{ get; set; }
 
 		public Data(){}
 		public Data(Param p){
