@@ -210,7 +210,10 @@ public partial class UIAchievement : UIBase
             if (v._clearFlg != 2)
             {
                 var param = array.Find(c => c.achievement_id == v._id && c.level == v._level);
-                achieveList.Add(new KeyValuePair<gdAchievement, Table.AchievementConditionTable.Param>(v, param));
+                if (param != null)
+                {
+                    achieveList.Add(new KeyValuePair<gdAchievement, Table.AchievementConditionTable.Param>(v, param));
+                }
             }
         }
 
@@ -246,7 +249,10 @@ public partial class UIAchievement : UIBase
             if (v._clearFlg == 0)
             {
                 var param = array.Find(c => c.achievement_id == v._id && c.level == v._level);
-                achieveList.Add(new KeyValuePair<gdAchievement, Table.AchievementConditionTable.Param>(v, param));
+                if (param != null)
+                {
+                    achieveList.Add(new KeyValuePair<gdAchievement, Table.AchievementConditionTable.Param>(v, param));
+                }
             }
         }
 
@@ -268,7 +274,10 @@ public partial class UIAchievement : UIBase
             {
                 var param = array.Find(c => c.achievement_id == v._id && c.level == v._level);
                 KeyValuePair<gdAchievement, Table.AchievementConditionTable.Param> set = new KeyValuePair<gdAchievement, Table.AchievementConditionTable.Param>(v, param);
-                achieveList.Add(set);
+                if (param != null)
+                {
+                    achieveList.Add(set);
+                }
             }
         }
 
