@@ -229,7 +229,15 @@ public class UIAtlasManager : MonoBehaviour
 		UIAtlas atlas = null;
 		if( atlasStorage.TryGetValue (name, out atlas) == true ) {
 			atlasStorage.Remove (name);
-			// The UIAtlas component is destroyed along with its registration.
+			// The UIAtlas component is destroyed along with its registration. An atlas made by
+			// Create also releases the material and packed texture it owns.
+			if (atlas != null && atlas.gameObject == _goStorage && atlas.spriteMaterial != null) {
+				var material = atlas.spriteMaterial;
+				if (material.mainTexture != null) {
+					UnityEngine.Object.Destroy(material.mainTexture);
+				}
+				UnityEngine.Object.Destroy(material);
+			}
 			UnityEngine.Object.Destroy(atlas);
 		}
 	}
