@@ -303,7 +303,10 @@ internal class UIBattleGuideText : MonoBehaviour
         nextRound.onStateChange = SyncMenuButton;
         battle.onStateChange = SyncMenuButton;
         term.onStateChange = SyncMenuButton;
-        battle.onStateChange = SyncMenuButton;
+        finalBattle.onStateChange = SyncMenuButton;
+        deal.onStateChange = SyncMenuButton;
+        rise.onStateChange = SyncMenuButton;
+        plural.onStateChange = SyncMenuButton;
         noEffect.onStateChange = SyncMenuButton;
         chaseAttack.onStateChange = SyncMenuButton;
         firstAttack.onStateChange = SyncMenuButton;
