@@ -167,6 +167,7 @@ public class UIBattleResult_GetItem : UIBattleResultParts
 
                 // Each further page only starts after the next button (or a forced skip) sets
                 // isSkip.
+                m_NextBtn.gameObject.SetActive(true);
                 while (!isSkip)
                     yield return null;
 
