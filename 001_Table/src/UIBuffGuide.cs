@@ -128,6 +128,7 @@ public class UIBuffGuide : UIBase
         // icDownSpr is turned back on only by the completion set in SetCompletion.
         icDownSpr.enabled = false;
 
+        SetCompletion((int)UIBuffGuide.Anim.StatusDown);
         tm.Play((int)UIBuffGuide.Anim.StatusDown, UITweenManager.Dir.Forward, 0.0f);
         playing = true;
     }
