@@ -233,6 +233,7 @@ public class UIDamageNumber : MonoBehaviour
 		_damageType     = type;
 		_startTime      = Time.realtimeSinceStartup;
 		_isCounting     = true;
+		bClear          = false;
 
 		// サイズ設定
 		SetScale(type);
