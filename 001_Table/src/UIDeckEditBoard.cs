@@ -244,7 +244,7 @@ public class UIDeckEditBoard : UIBase {
 			if ( slot.gameObject.activeInHierarchy )
 			{
 				slot.RemoveCharaIcon();
-				slot.Slot	= GetSlot( slot.Idx );
+				slot.Slot	= ( slot.Idx == 14 && UIDeckEditMain.Instance.viewMode == UIDeckEditMain.Mode.PvE ) ? gdOutGame.Instance.QuestList.friend.convertSlot( GetSlot( 14 ) ) : GetSlot( slot.Idx );
 			}
 		}
 
