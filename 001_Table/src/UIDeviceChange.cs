@@ -101,7 +101,7 @@ public class UIDeviceChange : UIBase {
 		// ラベルにサーバーから受けたパスとIDを登録する
 		changeCode.text =  codeLabel + "\n" + result.data.player_id + "-" + result.data.password;
 		string fullDate = dt.Year + "年" + dt.Month + "月" + dt.Day + "日  " + dt.Hour.ToString("00") + ":" + dt.Minute.ToString("00");
-		timeLimit.text = string.Empty;
+		timeLimit.text = limitLabel + fullDate;
 	}
 
 	/// <summary>
