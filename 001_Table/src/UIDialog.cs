@@ -151,8 +151,9 @@ public class UIDialog : UIModalBase
 		SetButtonLabel (data.center_label, data.left_label, data.right_label);
 		SetButtonColor (data.center_col, data.left_col, data.right_col);
 		// Format and replace parameters act on the label's current text when they are added. This
-		// call resets the text, so only parameters added after Start take effect.
+		// call resets the text, so the stored parameters are applied again after it.
 		SetText (cmnTableString.GetDescription (data.description_id));
+		UpdateText ();
 
 		tm.Play ((int)Anim.InOut, UITweenManager.Dir.Forward, UITweenManager.ResetType.BeforePlay);
 		bsSingleton<bsAudioManager>.Instance.SE_Play (Table.eSoundSETable.SE_085);
