@@ -303,7 +303,7 @@ public class UIDialogHolder : MonoBehaviour
 	{
 		foreach (KeyValuePair<int, UIDialog> dialog in Instance.dialogList)
 		{
-			UnityEngine.Object.Destroy(dialog.Value);
+			UnityEngine.Object.Destroy(dialog.Value.gameObject);
 		}
 		Instance.dialogList.Clear();
 	}
