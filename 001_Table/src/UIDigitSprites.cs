@@ -89,6 +89,7 @@ public class UIDigitSprites {
                                 // The minus sign goes in the sprite just before the first shown
                                 // digit.
                                 _sprites[d - 1].spriteName = _nameTop + _minus;
+                                _sprites[d - 1].cachedGameObject.SetActive(true);
                             }
                         }
                     }
@@ -112,7 +113,7 @@ public class UIDigitSprites {
                     
                     // Blanks stay in place only with IsNullActive; otherwise the digits move to
                     // the left.
-                    nullSprite = (val == 0 && pos == 0) || pos > keta;
+                    nullSprite = (val == 0 && pos == 0) || DigitNum - i > keta;
 
                     if (nullSprite) {
                         sprite = NullSprite;
