@@ -29,6 +29,7 @@ public class UIEnemyCard : UICard
 	private UISprite sprite;
 	private UITweenManager tm = null;//カードオブジェクトのアニメーション
 	private UITweenManager animTm = null;//カード上のアニメーション
+	private EventDelegate atlasChangeDelegate = null;
 	
 	
 	private readonly string disabledPath = "card_tex/card_disabled";
@@ -89,6 +90,11 @@ public class UIEnemyCard : UICard
 	////////////////////////////////////////////////////////////////////
 	void OnDestroy()
 	{
+		if (atlasChangeDelegate != null && cCARD_CTRL.texPool != null)
+		{
+			cCARD_CTRL.texPool.onAtlasChange.Remove(atlasChangeDelegate);
+			atlasChangeDelegate = null;
+		}
 	}
 
 	////////////////////////////////////////////////////////////////////
@@ -137,9 +143,10 @@ public class UIEnemyCard : UICard
 		
 		// Reapplies the atlases whenever the texture pool switches atlas, so the card never keeps
 		// sprites from a replaced atlas.
-		cCARD_CTRL.texPool.onAtlasChange.Add(new EventDelegate( () => {
+		atlasChangeDelegate = new EventDelegate( () => {
 			UpdateAtlas();
-		} ));
+		} );
+		cCARD_CTRL.texPool.onAtlasChange.Add(atlasChangeDelegate);
 	}
 	
 	////////////////////////////////////////////////////////////////////
