@@ -61,8 +61,8 @@ public abstract class UIFriendButtonBase : UICommonListParts01 {
             return false;
         }
 
-        // chara must be set before LoadTexture, because IconResId reads it. A null result fails at
-        // the rarity check.
+        // chara must be set before LoadTexture, because IconResId reads it. A null result leaves
+        // the entry without an icon.
         chara = friend.getCharaMaster();
 
         gameObject.SetActive(true);
@@ -73,7 +73,7 @@ public abstract class UIFriendButtonBase : UICommonListParts01 {
         bool isSendLimit = friend._friendFlg;
         // The friend icon is shown only when _friendFlg is set.
         _friendIcon.gameObject.SetActive(isSendLimit);
-        _ssrEff.gameObject.SetActive(chara.rarity_id >= eRarityTable.SSR);
+        _ssrEff.gameObject.SetActive(chara != null && chara.rarity_id >= eRarityTable.SSR);
         SetStatus(disp);
 
         LoadTexture();
