@@ -57,8 +57,7 @@ public class UINoticeButton : UICommonButton
 
 	protected override void OnUpdate()
 	{
-		// Calls base.OnStart, not base.OnUpdate, so start logic repeats every frame.
-		base.OnStart();
+		base.OnUpdate();
 	}
 
 	private void OnDestroy()
