@@ -39,8 +39,8 @@ public class UINoticeLabelButton : UINoticeButton
 
 	protected override void OnUpdate()
 	{
-		// Calls base.OnStart each frame rather than base.OnUpdate.
-		base.OnStart();
+		// Calls base.OnUpdate each frame.
+		base.OnUpdate();
 	}
 
 	private void OnDestroy()
