@@ -24,6 +24,7 @@ public class UIAllyCard : UICard
 
     private Table.CharaTable.Param _master = null;
     private cDECK.cSLOT _slot = null;
+    private EventDelegate atlasChangeDelegate = null;
 
     GameObject animParent = null;
 
@@ -86,6 +87,11 @@ public class UIAllyCard : UICard
 
     void OnDestroy()
     {
+        if (atlasChangeDelegate != null && cCARD_CTRL.texPool != null)
+        {
+            cCARD_CTRL.texPool.onAtlasChange.Remove(atlasChangeDelegate);
+            atlasChangeDelegate = null;
+        }
     }
 
     // Use this for initialization
@@ -129,10 +135,11 @@ public class UIAllyCard : UICard
 
         // Reassigns the atlases whenever the shared texture pool swaps them, so the card keeps
         // pointing at the current card atlas.
-        cCARD_CTRL.texPool.onAtlasChange.Add(new EventDelegate(() =>
+        atlasChangeDelegate = new EventDelegate(() =>
         {
             UpdateAtlas();
-        }));
+        });
+        cCARD_CTRL.texPool.onAtlasChange.Add(atlasChangeDelegate);
     }
 
     public override void SetCard(int index, cCARD_CTRL.cCARD _card)

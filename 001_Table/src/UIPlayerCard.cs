@@ -58,6 +58,7 @@ public class UIPlayerCard : UICard
 	private Table.CharaTable.Param _master;
 	private Table.CardSkillTable.Param _skill;
 	private bool isSetOrigin = false;
+	private EventDelegate atlasChangeDelegate;
 
 	/// <summary>
 	/// Disabling first drops the focus effect and any popup. Re-enabling also clears the unable
@@ -120,7 +121,11 @@ public class UIPlayerCard : UICard
 
 	void OnDestroy()
 	{
-
+		if(atlasChangeDelegate != null && cCARD_CTRL.texPool != null)
+		{
+			cCARD_CTRL.texPool.onAtlasChange.Remove(atlasChangeDelegate);
+			atlasChangeDelegate = null;
+		}
 	}
 
 	void Start()
@@ -169,9 +174,10 @@ public class UIPlayerCard : UICard
 		}
 
 		// Re-applies atlases whenever the shared texture pool swaps them.
-		cCARD_CTRL.texPool.onAtlasChange.Add(new EventDelegate(()=>{
+		atlasChangeDelegate = new EventDelegate(()=>{
 			UpdateAtlas();
-		}));
+		});
+		cCARD_CTRL.texPool.onAtlasChange.Add(atlasChangeDelegate);
 		
 	}
 
