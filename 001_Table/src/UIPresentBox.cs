@@ -89,7 +89,7 @@ public class UIPresentBox : UIBase
         // Jewel cost of one storage extension, compared with jewel to choose between the extension
         // and shortage dialogs.
         extensionNum = bsSingleton<gdTable>.Instance.
-                                ConstantProperty.Item(eConstantPropertyTable.UNIT_EXTENSION_NUM).value;
+                                ConstantProperty.Item(eConstantPropertyTable.CHARA_SPACE_BUY_COST).value;
     }
 
     protected override void OnStart()
@@ -487,14 +487,14 @@ public class UIPresentBox : UIBase
     }
 
     /// <summary>
-    /// Gifts the server returned are kept out of the removal list, so they stay in the box when the
+    /// Gifts the server skipped are kept out of the removal list, so they stay in the box when the
     /// view is rebuilt.
     /// </summary>
     void SkipDilaog(bsNetReqGetPresent.Result result)
     {
         var l = result.data.present_list;
         l.ForEach(c =>{
-            if(getPresentList.Contains(c.present_id))
+            if(c.skipped == (int)bsNetPresentReceive.SKIPPED_TYPE.SKIPPED && getPresentList.Contains(c.present_id))
             {
                 getPresentList.Remove(c.present_id);
             }
