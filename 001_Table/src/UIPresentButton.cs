@@ -186,8 +186,13 @@ public class UIPresentButton : UIBase
             yield break;
         }
 
+        int loadID = texID;
         var texAsync = cmnUtilities.CreateResourceAsync<Texture>(texID, false);
         yield return StartCoroutine( cmnUtilities.WaitResourceAsync(texAsync, (texture)=>{
+            if (texID != loadID)
+            {
+                return;
+            }
             tex.mainTexture = texture as Texture;
 
             //iPhone4s用 いちどOFFにして描画し直ししないとテクスチャが描画されないデータがある
