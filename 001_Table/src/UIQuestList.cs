@@ -39,6 +39,8 @@ public class UIQuestList : UIBase
 	private UIQuestList_ScrollGrid_Quest _scrollQuest;
 	/// <summary>クエスト表示タブ</summary>
 	public static TabType _nowTab = TabType.Normal;
+	/// <summary>最後に読み込みが完了したタブ</summary>
+	private static TabType _lastTab = TabType.Normal;
 	/// <summary>表示中リストアイテム</summary>
 	private Transform _nowScroll = null;
 	/// <summary>リスト表示位置</summary>
@@ -274,6 +276,10 @@ public class UIQuestList : UIBase
 	{
 		base.OnStart();
 
+		if (_nowTab == TabType.Moving)
+		{
+			_nowTab = _lastTab;
+		}
 		LoadList(_nowTab, Anim.Skip);
 
 		RemoveLimitOver();
@@ -475,6 +481,7 @@ public class UIQuestList : UIBase
 
 		// 読み込み完了
 		_nowTab = nextTab;
+		_lastTab = nextTab;
 		// The time a tab was last opened is indexed by its enum value, so only Normal (0) and
 		// Special (1) are ever written.
 		gdUserData.Quest.LatestView[(int)_nowTab] = bsNetworkManager.ServerTimeNow;
