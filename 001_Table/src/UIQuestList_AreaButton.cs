@@ -55,9 +55,10 @@ public class UIQuestList_AreaButton : UIQuestList_QuestButtonBase<gdOutGameArea>
 	public override void SetData(gdOutGameArea data)
 	{
 		this.data = data;
-		// A null area is stored but leaves the labels and button as they were.
+		// A null area is stored and hides the button.
 		if (data == null)
 		{
+			_btn.gameObject.SetActive(false);
 			return;
 		}
 
