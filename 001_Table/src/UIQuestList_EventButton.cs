@@ -42,6 +42,7 @@ public class UIQuestList_EventButton : UIQuestList_QuestButtonBase<gdOutGameEven
 			_periodWin.gameObject.SetActive(false);
 		}else{
 			_eventLimit.text = cmnUtilities.DateToString( data.Master.end_date )+ "まで";
+			_periodWin.gameObject.SetActive(true);
 		}
 		// A loading texture is shown until the web image arrives.
 		_eventTex.mainTexture = bsWebTex.LoadingTex( new Vector2( _eventTex.width , _eventTex.height ) );
