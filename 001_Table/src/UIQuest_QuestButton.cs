@@ -99,7 +99,7 @@ public class UIQuest_QuestButton : UIBase {
                 // The load finishes later. The this check skips a destroyed button, and comparing
                 // iconId drops a late result after the button was reused for a quest with a
                 // different icon.
-                if (this && iconId == data.Type.icon_tex)
+                if (this && data != null && iconId == data.Type.icon_tex)
                 {
                     _icon.mainTexture = tex;
                     _icon.enabled = false;
