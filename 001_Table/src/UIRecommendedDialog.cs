@@ -241,7 +241,7 @@ public class UIRecommendedDialog : UIModalBase
 		}		
 		
 		// setOrderに沿ったそれぞれのデッキ配置（どこが空いたか判定しに使う
-		List<int> set = new List<int>(Enumerable.Range(0, 14));
+		List<int> set = new List<int>(SetOrder.Select(v => (int)v));
 		foreach (var slot in deckSlots.GetSlots())
 		{
 			if (slot.locked)
@@ -271,7 +271,7 @@ public class UIRecommendedDialog : UIModalBase
 		charaList = charaList2;
 		
 		//リーダースキルを持つキャラを一番前に持ってくる
-		var target2 = charaList.FirstOrDefault(v => v.Master.leader_skill_id >= eLeaderSkillTable.NULL);
+		var target2 = charaList.FirstOrDefault(v => v.Master.leader_skill_id != eLeaderSkillTable.NULL);
 		if(target2 != null)
 		{
 			charaList.Remove(target2);
