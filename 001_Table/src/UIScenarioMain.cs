@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using Table;
 using UniLinq;
 
@@ -243,7 +244,7 @@ public class UIScenarioMain : UIBase
             int commentIdx = -1;
             while ((commentIdx = src.IndexOf("\n//")) != -1){
                 int commentEnd = src.IndexOf("\n", commentIdx + 1);
-                src = src.Substring(0, commentIdx) + src.Substring(commentEnd);
+                src = src.Substring(0, commentIdx) + (commentEnd == -1 ? string.Empty : src.Substring(commentEnd));
             }
 
             Dictionary<string, string> tmpDic = null;
@@ -490,7 +491,11 @@ public class UIScenarioMain : UIBase
                             {
                                 // An inline tag inside the text, from '[' to the next ']', is
                                 // revealed as one step, so the label never shows half a tag.
-                                charLength = ((text.IndexOf(']', textIndex) + 1) - textIndex);
+                                int closeIdx = text.IndexOf(']', textIndex);
+                                if (closeIdx != -1)
+                                {
+                                    charLength = ((closeIdx + 1) - textIndex);
+                                }
                             }
                             textIndex += charLength;
 
@@ -752,7 +757,7 @@ public class UIScenarioMain : UIBase
                         bool waitflg = true;
                         IsTap = false;
                         // Whichever comes first, the timer or a tap, ends the wait.
-                        main.StartCoroutine(cmnUtilities.WaitTime(float.Parse(data.values[0]), () =>
+                        main.StartCoroutine(cmnUtilities.WaitTime(float.Parse(data.values[0], CultureInfo.InvariantCulture), () =>
                             {
                                 waitflg = false;
                             }
@@ -778,7 +783,7 @@ public class UIScenarioMain : UIBase
                         nowLabel.text = textData.dispText;
                         break;
                     case ScenarioTag.SPEED:  // [SPEED],[TIME]       // Execute immediately.
-                        settings.speed =  float.Parse(data.values[0]);
+                        settings.speed =  float.Parse(data.values[0], CultureInfo.InvariantCulture);
                         break;
                 }
 
@@ -788,8 +793,8 @@ public class UIScenarioMain : UIBase
                         // Converts script coordinates (top-left origin, y down, 540×960) to local
                         // ones centred with y up. Example: (50, 100) becomes (-220, 380) and (270,
                         // 200) becomes (0, 280).
-                        settings.position.x = float.Parse(data.values[0]) - (540f / 2);
-                        settings.position.y = (960f / 2) - float.Parse(data.values[1]);
+                        settings.position.x = float.Parse(data.values[0], CultureInfo.InvariantCulture) - (540f / 2);
+                        settings.position.y = (960f / 2) - float.Parse(data.values[1], CultureInfo.InvariantCulture);
                         // The following text goes into a new label with these settings. Labels
                         // already shown stay until CLEAR or PAUSECLEAR.
                         nowLabel = null;
