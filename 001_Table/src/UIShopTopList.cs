@@ -306,12 +306,12 @@ public class UIShopTopList : UIBase
             () => 
             { 
                 selAge = 2;
-                StartCoroutine(this.RegistBirthday());
+                this.UnderNineteenConfirm();
             },
             () => 
             { 
                 selAge = 3;
-                StartCoroutine(this.RegistBirthday());
+                this.UpperTwentyConfrim();
             },
             () => 
             { 

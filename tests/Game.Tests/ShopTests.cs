@@ -25,7 +25,7 @@ namespace Game.Tests
 			Assert.Equal("20/20", Fresh.Label<UIHeaderLabels>("Label_stamina_num_00"));
 		}
 
-		/// <summary>The shop's purchase list, from the footer: the age check (20 or over) comes up on every visit.</summary>
+		/// <summary>The shop's purchase list, from the footer: the age check (20 or over, then its confirmation) comes up on every visit.</summary>
 		static void OpenPurchaseList()
 		{
 			HomeSteps.Footer("btn_04");
@@ -34,6 +34,7 @@ namespace Game.Tests
 			HomeSteps.Until(() => Object.FindObjectOfType<UIAgeDialog>() != null);
 			StandIn.RunUntil(() => false, 10);
 			HomeSteps.Tap<UIAgeDialog>("age_dialog_00/btn_verify_age/btn_verify_age_02");
+			HomeSteps.Answer("btn_dialog_r");
 			HomeSteps.WaitView<UIShopListView>();
 		}
 
