@@ -274,6 +274,8 @@ public class UITitleMain : UIBase
 				yield return base.StartCoroutine(new netSeqChatWord(callback: (result) => { success = true; return true; }, wordNo: (i + 1), word: cmnTableString.GetDescription(eDescriptionTable.DEFAULT_CHATWORD_000 + i)));
 				if (success == false)
 				{
+					LoginFailed = true;
+					_isStartRoutine = false;
 					yield break;
 				}
 			}
