@@ -170,10 +170,10 @@ public class UIUnitDetailMain : UIBase
 			imageOffset = imageOffsetList[0];
 		}
 		_chrTex.transform.localPosition += imageOffset == null ? new Vector3(0, 0, 0) : new Vector3(imageOffset.ofs_x, imageOffset.ofs_y, imageOffset.ofs_z);
-		var scale = imageOffset == null ? new Vector3(1f, 1f, 1f) : new Vector3(imageOffset.ofs_w, imageOffset.ofs_h, 1f);
+		var scale = imageOffset == null ? new Vector3(1000f, 1000f, 1f) : new Vector3(imageOffset.ofs_w, imageOffset.ofs_h, 1f);
 		// ofs_w and ofs_h are thousandths of the base size, so 1000 keeps the size. For example, a
-		// width of 512 with ofs_w 1500 becomes 768. Without an offset row the scale is 1, which
-		// shrinks the size to a thousandth.
+		// width of 512 with ofs_w 1500 becomes 768. Without an offset row the scale is 1000, which
+		// keeps the size.
 		_chrTex.width = (int)(_chrTex.width * (scale.x / 1000f));
 		_chrTex.height = (int)(_chrTex.height * (scale.y / 1000f));
 
