@@ -350,7 +350,9 @@ public class UIUnitEnhanceMain : UIBase
 				
 				// 上昇量 = 素材ごとのスキルアップ確率の合計
 				var addPer = enhance.material_ids.Sum(v => { 
-					var character = bsSingleton<gdUserData>.Instance.Character.GetCharacter(v).Master;
+					var chara = bsSingleton<gdUserData>.Instance.Character.GetCharacter(v);
+					if (chara == null) return 0;
+					var character = chara.Master;
 					return target.data.SkillUpPercentage(target.skill_level, character);
 				});
 				// {0, 3} right-aligns to three characters, so "↑ 50%" and "↑100%" line up.
@@ -396,7 +398,7 @@ public class UIUnitEnhanceMain : UIBase
 			int idx = i;
 			
 			// 素材キャラが足らない
-			if (elements.Count <= idx) {
+			if (elements.Count <= idx || elements[idx] == null) {
 				EventDelegate.Set(slot_empty[idx].onClick, delegate() { 
 					ViewHolder.ChangeView(eViewSettingsTable.UIUnitEnhanceElementView);
 				});

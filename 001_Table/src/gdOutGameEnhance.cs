@@ -227,6 +227,7 @@ public class gdOutGameEnhance
 		return material_ids.Select(v =>
 		{
 			var material = bsSingleton<gdUserData>.Instance.Character.GetCharacter(v);
+			if (material == null) return 0;
 			// Example: union_exp 100, union_ex_exp 10 and level 3 give 120; one 10% attribute
 			// match makes it 1.1 × 120 = 132.
 			var grow_value = material.Master.union_exp + material.Master.union_ex_exp * (material.level - 1);
@@ -250,7 +251,7 @@ public class gdOutGameEnhance
 		var target = bsSingleton<gdUserData>.Instance.Character.GetCharacter(target_id);
 		return material_ids
 			.Select(v => bsSingleton<gdUserData>.Instance.Character.GetCharacter(v))
-			.Count(material => target.ExtendCheck(material));
+			.Count(material => material != null && target.ExtendCheck(material));
 	}
 
 	public int UseGoldValue()
