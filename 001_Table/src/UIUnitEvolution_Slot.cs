@@ -45,6 +45,7 @@ public class UIUnitEvolution_Slot : UIBase
 		}
 
 		_shortage.gameObject.SetActive (data.isEnoughMaterial);
+		_tex.gameObject.SetActive (true);
 		cmnUIUtility.SetFractionString (_num, data.Count, data.useCnt);
 
 
