@@ -344,6 +344,7 @@ public class UIUnitListIcon : UITexButton
 			if( type != StatusDispType.Lv && type != StatusDispType.None ) StartBlink();
 			else StopBlink();
 		}
+		else StopBlink();
 	}
 	public void SetStatus( StatusDispType type, string text )
 	{
