@@ -345,7 +345,7 @@ public abstract partial class UIView
 	/// </summary>
 	void InitTitleWindow()
 	{
-		bool bTitleActive = viewSetting.title_visible == Table.eViewSettingsTable_State.ENABLE ? true : false;
+		bool bTitleActive = viewSetting != null && viewSetting.title_visible == Table.eViewSettingsTable_State.ENABLE ? true : false;
 		GameObject go = null;
 
         if (Holder.Resident == null)
@@ -364,7 +364,7 @@ public abstract partial class UIView
 	
 	void InitBG()
 	{
-		bool bTitleActive = viewSetting.bg_visible == Table.eViewSettingsTable_State.ENABLE ? true : false;
+		bool bTitleActive = viewSetting != null && viewSetting.bg_visible == Table.eViewSettingsTable_State.ENABLE ? true : false;
 		GameObject go = null;
 
         if (Holder.Resident == null)
