@@ -129,7 +129,7 @@ private void OnApplicationBack()
 	if( Application.platform == RuntimePlatform.Android )
 	{
 		// Only Android reads the back key; on other platforms result stays false.
-		result = Input.GetKey( KeyCode.Escape );
+		result = Input.GetKeyDown( KeyCode.Escape );
 	}
 	if(result == true )
 	{

@@ -27,6 +27,7 @@ namespace UnityEngine
 		public static Touch[] touches { get { return new Touch[0]; } }
 		public static int touchCount { get { return 0; } }
 		public static bool GetKey(KeyCode key) { return false; }
+		public static bool GetKeyDown(KeyCode key) { return false; }
 		public static bool GetMouseButton(int button) { return false; }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && Time.frameCount == StandIn.TapFrame; }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && Time.frameCount == StandIn.TapFrame; }
