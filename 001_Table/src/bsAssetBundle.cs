@@ -176,6 +176,7 @@ public sealed class bsAssetBundle : bsSingleton<bsAssetBundle>
 					yield return null;
 				}
 
+				gzstream.Close();
 				this.Bytes = ostream.ToArray();
 			}
 		}
@@ -436,8 +437,9 @@ public sealed class bsAssetBundle : bsSingleton<bsAssetBundle>
 				yield break;
 			}
 
+            string tempPath = localPath + ".tmp";
             using (MemoryStream istream = new MemoryStream(tx[0].bytes))
-			using (FileStream ostream = new FileStream(localPath, FileMode.Create))
+			using (FileStream ostream = new FileStream(tempPath, FileMode.Create))
 			{
 				int size = 0;
 				byte[] buff = new byte[TEMPORARY_BUFF_SIZE];
@@ -458,11 +460,17 @@ public sealed class bsAssetBundle : bsSingleton<bsAssetBundle>
 					yield return null;
 				}
 			}
+			if (File.Exists(localPath))
+			{
+				File.Delete(localPath);
+			}
+			File.Move(tempPath, localPath);
 		}
 		private IEnumerator Write(string localPath, byte[] srcBytes)
 		{
+			string tempPath = localPath + ".tmp";
 			using (MemoryStream istream = new MemoryStream(srcBytes))
-			using (FileStream ostream = new FileStream(localPath, FileMode.Create))
+			using (FileStream ostream = new FileStream(tempPath, FileMode.Create))
 			{
 				int size = 0;
 				byte[] buff = new byte[TEMPORARY_BUFF_SIZE];
@@ -483,6 +491,11 @@ public sealed class bsAssetBundle : bsSingleton<bsAssetBundle>
 					yield return null;
 				}
 			}
+			if (File.Exists(localPath))
+			{
+				File.Delete(localPath);
+			}
+			File.Move(tempPath, localPath);
 		}
 	}
 
@@ -799,6 +812,10 @@ public sealed class bsAssetBundle : bsSingleton<bsAssetBundle>
                     yield return null;
                 }
                 assetBundle = m_taskCreate.AssetBundle;
+                if (assetBundle == null)
+                {
+                    Error = ERROR_CODE.LOCAL_FILE_READ.ToString();
+                }
                 m_taskCreate.DestroyWithAssetBundleUnload = false;
                 m_taskCreate.Destroy();
                 m_taskCreate = null;
@@ -893,7 +910,7 @@ public sealed class bsAssetBundle : bsSingleton<bsAssetBundle>
             string localPath = bsSingleton<bsAssetBundle>.Instance.GetAssetBundleLocalPath(groupIdx ,assetBundleName.ToLower());
 
             // Both branches end in LoadRawAsset. The file is loaded synchronously with
-            // AssetBundle.LoadFromFile.
+            // AssetBundle.LoadFromFile, unless the bundle is already loaded.
             if (!IsRawFile(assetBundleName))
 			{
                 LoadCompressedAsset(localPath, type);
@@ -934,7 +951,15 @@ public sealed class bsAssetBundle : bsSingleton<bsAssetBundle>
 		{
 			NativeLog.nPrintW("LoadRawAsset LoadFromFile:" + localPath);
 
-            AssetBundleHolder = AssetBundle.LoadFromFile(localPath);
+            LoadedAssetBundle loaded;
+            if (bsSingleton<bsAssetBundle>.Instance.m_loadedAssetBundles.TryGetValue(_assetBundleName.ToLower(), out loaded) && loaded.AssetBundle != null)
+            {
+                AssetBundleHolder = loaded.AssetBundle;
+            }
+            else
+            {
+                AssetBundleHolder = AssetBundle.LoadFromFile(localPath);
+            }
 
 			NativeLog.nPrintW("LoadRawAsset assetName:" + _assetName);
             // The asset name is lowercased here, but not on the already-loaded path above.
@@ -1505,11 +1530,11 @@ public sealed class bsAssetBundle : bsSingleton<bsAssetBundle>
 			dependencies[i] = this.RemapVariantName(groupIdx ,dependencies[i]);
 		}
 		// Dependencies are recorded only for sequences that load into memory. GetLoadedAssetBundle
-		// and UnloadDependencies rely on this list. Dictionary.Add throws if the name already has
-		// an entry.
+		// and UnloadDependencies rely on this list. An existing entry for the name is
+		// replaced.
 		if ( this.IsTaskSeqTypeToMemory(seqType) )
 		{
-			m_dependencies.Add(assetBundleName, dependencies);
+			m_dependencies[assetBundleName] = dependencies;
 		}
         for (int i = 0; i < dependencies.Length; ++i)
 		{
