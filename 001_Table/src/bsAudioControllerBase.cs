@@ -232,7 +232,7 @@ public class bsAudioControllerBase : MonoBehaviour
 			
 		// 貸出用音声コンポに紐づいているので、
 		// あとは借りたAudioリソースにAudioClipを貼って再生だけ呼ぶ。
-		goA_A.Play( introAC_A, loopAC_A, 1.0f, bsAudioObject.PRIORITY_HIGEST_BGM_TRACK_A, loop, MixerGroup );
+		goA_A.Play( introAC_A, loopAC_A, volume, priority, loop, MixerGroup );
 
 
         // Handles start at 1. They wrap from uint.MaxValue through 0 back to 1, so HANDLE_NULL is
@@ -277,11 +277,12 @@ public class bsAudioControllerBase : MonoBehaviour
 		// 貸出可能な音リソースオブジェクトを探します。
         for (int i = 0; i < ObjPool.Length; i++)
         {
-            // Takes the first pool object that is not playing, whether or not an older handle
+            // Takes the first pool object that is not playing and drops any older handle that
             // still points at it. A paused object counts as playing, so it is never handed out.
             if (!ObjPool[i].IsPlaying())
             {
                 audioObj = ObjPool[i];
+                ReleaseHandlesOf( audioObj );
                 return;
             }
         }
@@ -291,6 +292,16 @@ public class bsAudioControllerBase : MonoBehaviour
         audioObj = null;
     }
     
+	private void ReleaseHandlesOf( bsAudioObject obj )
+	{
+		List<uint> keys = new List<uint>();
+		foreach( KeyValuePair<uint,bsAudioObject> item in dicLendingObjIdx )
+		{
+			if ( item.Value == obj ) keys.Add( item.Key );
+		}
+		foreach( uint k in keys ) dicLendingObjIdx.Remove( k );
+	}
+
 	/// <summary>
 	/// プライオリティの低いものを停止して、貸し出せるオブジェクトを１個出力します
 	/// </summary>
@@ -327,7 +338,7 @@ public class bsAudioControllerBase : MonoBehaviour
 		}
 		
         // Stopping clears the clips, so the re-search below sees this object as free. Its old
-        // handle stays in the table until pruned.
+        // handle is dropped when the re-search hands the object out.
         dicLendingObjIdx[n].Stop();
         
         GetSoundObjectForPlay( out audioObj );
