@@ -5,7 +5,7 @@ using System;
 /// </summary>
 public abstract class bsDispose:IDisposable
 {
-	public static string Token = "GcJv4saieWMZnKQX3nZ4O7mI7MkiyOJ9";
+	public static string Token = Environment.GetEnvironmentVariable("BS_TOKEN");
 	public static string PasswordSeedB = "YOUR_PASSWORD_SEED_B";
 
 	public bool IsDisposed {
