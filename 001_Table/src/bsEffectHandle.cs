@@ -103,6 +103,7 @@ public sealed class bsEffectHandle : MonoBehaviour
 	
 	bool m_isColor = false;
 	Color m_Color;
+	ParticleSystem.Particle[] m_Particles;
 	public void SetColor(Color col) {
 		m_Color = col;
 		m_isColor = true;
@@ -118,7 +119,10 @@ public sealed class bsEffectHandle : MonoBehaviour
 				ps.startColor = m_Color;
 
 				// 再生中のパーティクルも同じカラーにする
-				ParticleSystem.Particle[] prts = new ParticleSystem.Particle[10];
+				if (m_Particles == null || m_Particles.Length < ps.particleCount) {
+					m_Particles = new ParticleSystem.Particle[ps.particleCount];
+				}
+				ParticleSystem.Particle[] prts = m_Particles;
 				int n = ps.GetParticles(prts);
 				for (int i = 0; i < n; i++) {
 					prts[i].color = m_Color;

@@ -205,6 +205,7 @@ namespace UnityEngine
 		public void Clear() { Clear(true); }
 		public void Clear(bool withChildren) { }
 		/// <summary>No particle is alive: nothing is simulated.</summary>
+		public int particleCount { get { return 0; } }
 		public int GetParticles(Particle[] particles) { return 0; }
 		public void SetParticles(Particle[] particles, int size) { }
 		IEnumerable<ParticleSystem> Children()
