@@ -69,7 +69,7 @@ public class bsEffectUiManager : bsSingleton<bsEffectUiManager>
 			if( gdResource.Exist( rid ) ) {
 				aryEffect[id] = gdResource.LoadDownload<GameObject>( rid, gdResource.SCOPE.SCENE ).GetAsset<GameObject>();
 				if (aryEffect[id] == null) {
-					aryEffect[id] = null;
+					aryEffect.Remove(id);
 					return;
 				}
 			} else {
