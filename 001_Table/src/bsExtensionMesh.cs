@@ -24,6 +24,7 @@ public static class bsExtensionMesh {
 		mesh.subMeshCount= src.subMeshCount;
 		mesh.tangents= src.tangents.Clone() as Vector4[];
 		mesh.triangles= src.triangles.Clone() as int[];
+		mesh.subMeshCount= src.subMeshCount;
 		mesh.uv= src.uv.Clone() as Vector2[];
 		mesh.uv2= src.uv2.Clone() as Vector2[];
 		mesh.uv2= src.uv2.Clone() as Vector2[];
