@@ -580,9 +580,9 @@ public class btlAICondition {
 			if(opeEnemy != null)
 			{
                 int nCharaIdx = charaIdxWeightChange.Key;
-                // Slot 0 is skipped, as are slots out of range, so only enemy characters from
-                // index 1 onward contribute.
-                if(nCharaIdx <= 0 || nCharaIdx >= opeEnemy.m_charaEnemy.Length)
+                // Slots out of range are skipped, so every enemy character from index 0 onward
+                // contributes.
+                if(nCharaIdx < 0 || nCharaIdx >= opeEnemy.m_charaEnemy.Length)
                 {
                     continue;
                 }
