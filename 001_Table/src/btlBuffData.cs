@@ -624,6 +624,7 @@ public class btlBuffData
 		m_listData.RemoveAll( item => ( item.group == buffProc.group ) );
 
 		Data data = new Data( buff, skillRatio0, skillRatio1, buff.erase_count, buff.continue_count, var0_shield, var0_iron, var0_reflection );
+		data.SetLockCardUniqueIdList( listLockCardUniqueId );
 
 		m_listData.Add( data );
 
