@@ -68,8 +68,8 @@ public class btlBuffInvokeRound
         IsEnd = true;
     }
     /// <summary>
-    /// Only existing enemy units carrying a slip-damage buff are collected; all damage is computed
-    /// before any is shown.
+    /// Only existing units (enemies, or a player's summons) carrying a slip-damage buff are
+    /// collected; all damage is computed before any is shown.
     /// </summary>
     private IEnumerator InvokeBuffChara(btlOpeBase opeBase)
     {
@@ -81,7 +81,7 @@ public class btlBuffInvokeRound
         int charaNum = opeBase.GetCharaNumMax();
         for (int i = 0; i < charaNum; ++i)
         {
-            btlCharaEnemy charaEnemy = opeBase.GetCharaBase(i) as btlCharaEnemy;
+            btlCharaBase charaEnemy = opeBase.GetCharaBase(i);
             if (charaEnemy == null)
             {
                 continue;
