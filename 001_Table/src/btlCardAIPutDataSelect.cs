@@ -571,7 +571,7 @@ public class btlCardAIPutDataSelect
 			// 8が無条件であがれる場合 階段以外
 			if (card.no == 8 && cardCtrl.IsWinType8Enable && putData.ePutType != cCARD_CTRL.ePUT_TYPE.PUT_TYPE_STAIRS)
 			{
-				continue;
+				return true;
 			}
 			// スペード3が無条件にあがれる場合（1枚出しのみ）
 			if (card.eSuit == cCARD_CTRL.eSUIT.SUIT_SPADE && card.no == 3 && cardCtrl.IsWinTypeSpade3Enable && putData.ePutType == cCARD_CTRL.ePUT_TYPE.PUT_TYPE_ONE)
