@@ -194,7 +194,7 @@ public class btlCardAIPutPattern {
 						// ジョーカーを追加できない
 						break;
 					}
-					break;
+					continue;
 				} else {
 					listStairs.Add (listHandCardSuit [indexCard]);
 					indexCard++;
