@@ -57,7 +57,7 @@ public class btlCharaSummon : btlCharaBase
     //------------------------------------------------------
     public void Init() {
         // Resets the pooled instance to the same values a fresh summon starts from.
-        // SkillCombiRatio is not reset here and keeps whatever it was last set to.
+        // SkillCombiRatio is reset to 1.0 here as well.
         m_eState      = battleCommon.eCHARA_STATE.CHARA_STATE_NONE;
 
         m_nNo         = -1;
@@ -67,6 +67,7 @@ public class btlCharaSummon : btlCharaBase
         m_iAtk        = 0;
         m_iDef        = 0;
 
+        SkillCombiRatio = 1.0f;
         LSSkillRatio = 1.0f;
 
         DefDamage       = 0;
