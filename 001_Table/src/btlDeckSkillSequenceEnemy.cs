@@ -735,8 +735,9 @@ public class btlDeckSkillSequenceEnemy : btlDeckSkillSequenceBase
 			targetEnemy.PlayAnimation("Unit_damage", 1f, false);
 			targetEnemy.PlayCharacterAnimation("freeze", targetEnemy.GetCharaSize(), 0);
 			targetEnemy.EffOnce.Create(effId, targetEnemy.GetCharaSize(), false);
-			// GetBattleUICharacter is checked for null above but not here.
-			targetEnemy.GetBattleUICharacter().PlayBuffEffectAnim(m_deckSkillData.skillProcIdForEff, false);
+			// GetBattleUICharacter is checked for null here as above.
+			if (uiChara != null)
+				uiChara.PlayBuffEffectAnim(m_deckSkillData.skillProcIdForEff, false);
 
 			isPlaySE = true;
 		}
