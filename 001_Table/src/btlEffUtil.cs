@@ -215,7 +215,7 @@ public static class btlEffUtil
 		{
 			// 一定時間立つと削除.
 			CT01_DeadTime_IgnoreTimeScale	deadTime	= goCharEff.GetComponent<CT01_DeadTime_IgnoreTimeScale>();
-			if( deadTime == null )
+			if( ( deadTime == null )&&( ptsParent != null ) )
 			{
 				battleMain	btlMan	= battleMain.GetInstance();
 				btlMan.DestroyGO( goParent, ptsParent.duration );
