@@ -306,7 +306,7 @@ public class btlProgRound
                 // Win.
                 this.Proc = ePROC.PROC_WinAnim;
                 // Tap-to-skip is subscribed here and removed when WinAnim ends. OnTapSkip sets
-                // StageEnd without unsubscribing, so the removal must stay in the WinAnim branch.
+                // StageEnd and removes the handler itself, since the WinAnim branch is then skipped.
                 bsSingleton<bsInputTouch>.Instance.OnTap += this.OnTapSkip;
 
                 // カメラモーション
@@ -2527,6 +2527,7 @@ public class btlProgRound
     {
         // Jumps straight to stage end, which exits the win or loss animation states.
         Proc = ePROC.PROC_StageEnd;
+        bsSingleton<bsInputTouch>.Instance.OnTap -= this.OnTapSkip;
         if (_cCardCtrl != null)
         {
             _cCardCtrl.StopUIEffect();
