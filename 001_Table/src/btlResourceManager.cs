@@ -120,6 +120,11 @@ public class btlResourceManager{
 	/// </summary>
 	public UnityEngine.GameObject GetMapPrefab( btlResourceManager.MAP_RES eRes )
     {
+		if( m_handleMap[ (int)eRes ] == null )
+		{
+			return null;
+		}
+
 		return m_handleMap[ (int)eRes ].GetAsset<UnityEngine.GameObject>();
 	}
 
