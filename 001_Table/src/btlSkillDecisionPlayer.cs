@@ -9,6 +9,7 @@ public class btlSkillDecisionPlayer
 
 	//global variable
 	battleMain					m_btl;
+	btlRand						m_rand;
 	public List<SkillData>		ListSkillInvoke				{ get; private set; }
 
 	//! 同じ属性スロット同士の配列データ.
@@ -32,6 +33,7 @@ public class btlSkillDecisionPlayer
 		// The seeded btlRand keeps the choices reproducible for a given seed.
 		int nSeed = m_btl.GetSeedForPlayerSkillDecision();
 		btlRand rand = new btlRand( nSeed );
+		m_rand = rand;
 
 		List<btlCharaSummon>	listNormalAbsolute = new List<btlCharaSummon>();   //通常スキル絶対優先
 		List<btlCharaSummon>	listNormalNormal   = new List<btlCharaSummon>();    //通常スキル通常
@@ -295,9 +297,8 @@ public class btlSkillDecisionPlayer
 					continue;
 				}
 
-				// This draws from UnityEngine.Random, not the seeded btlRand, so this pick does
-				// not follow the decision seed.
-				int index = UnityEngine.Random.Range( 0, listCombiNormalEnable.Count );
+				// This draws from the seeded btlRand, so this pick follows the decision seed.
+				int index = m_rand.Range( 0, listCombiNormalEnable.Count );
 				skill.charaCombiSkill = listCombiNormalEnable[index];
 				break;
 			}
