@@ -996,13 +996,15 @@ public class btlSocketManager
 
     /// <summary>
     /// Held messages are passed back through ProcessRecvMsgOneData in their original order. If the
-    /// user is still marked for exit, a message can be added back to the reserve list while the
-    /// foreach is iterating it.
+    /// user is still marked for exit, a message is added back to the reserve list, which is no
+    /// longer being iterated.
     /// </summary>
     public void RestoreRecvDataExitReserve(long userId)
     {
         int restoreCount = 0;
-        foreach(btlSktDataBase dataBase in m_listRecvDataExitReserve)
+        List<btlSktDataBase> listRestore = new List<btlSktDataBase>(m_listRecvDataExitReserve);
+        RemoveRecvDataExitReserve(userId);
+        foreach(btlSktDataBase dataBase in listRestore)
         {
             if (dataBase.SendUserId != userId)
             {
@@ -1014,8 +1016,6 @@ public class btlSocketManager
         }
 
         NativeLog.nPrintD("RestoreRecvDataExitReserve userId=" + userId + ", count=" + restoreCount);
-
-        RemoveRecvDataExitReserve(userId);
     }
 
     private void TrySendHeartBeat()
