@@ -273,9 +273,10 @@ public class btlSktSeqJoinWait
 		while (true)
 		{
             // The loop ends only when the received room key is at or past the current battle and
-            // deal and it matches the battle key.
-            if (bd.battle <= sktRoom.KeyRoom.bdrt.battle
-             && bd.deal <= sktRoom.KeyRoom.bdrt.deal
+            // deal (a later battle, or the same battle at or past the deal) and it matches the
+            // battle key.
+            if ((bd.battle < sktRoom.KeyRoom.bdrt.battle
+              || (bd.battle == sktRoom.KeyRoom.bdrt.battle && bd.deal <= sktRoom.KeyRoom.bdrt.deal))
              && sktRoom.KeyRoom.IsEqual(sktBattle.KeyBattle))
             {
                 // 部屋情報と、プレイヤー情報が一致したら終了

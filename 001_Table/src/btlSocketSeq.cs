@@ -559,9 +559,11 @@ public class btlSktSeqSyncBattle
 		bool isSuccess = false;
 		while (true)
 		{
-			// A sync is accepted only if both battle and deal are at or ahead of the local values.
+			// A sync is accepted only if its battle is ahead of the local one, or the battle matches and its deal is at or ahead.
 			// For example, local battle 2 / deal 3 accepts 2/3 or 3/1, but not 2/2.
-			if (sktBattle.SyncBtl != null && bd.battle <= sktBattle.SyncBtl.Battle && bd.deal <= sktBattle.SyncBtl.Deal)
+			if (sktBattle.SyncBtl != null &&
+				(bd.battle < sktBattle.SyncBtl.Battle ||
+				 (bd.battle == sktBattle.SyncBtl.Battle && bd.deal <= sktBattle.SyncBtl.Deal)))
 			{
 				if (sktBattle.IsBattleJoined)
 				{
