@@ -486,6 +486,10 @@ public partial class cCARD_CTRL
 				for (sbyte owner = 0; owner < battleMain.Instance.GetOperatorMax(); owner++)
 				{
 					var player = GetHandGridGO(owner);
+					if (player == null)
+					{
+						continue;
+					}
 					var grid = player.GetComponent<UIGridEx>();
 					grid.onRepositionEnd = OnCardMoveEnd;
 					grid.repositionNow = true;
