@@ -150,6 +150,7 @@ public partial class cCARD_CTRL
 					break;
 				}
 				int num2 = jokerCnt;
+				List<sbyte> prev = item;
 				list.Add(new List<sbyte>(item));
 				foreach (List<sbyte> item2 in Enumerable.Skip(split, num + 1))
 				{
@@ -158,7 +159,7 @@ public partial class cCARD_CTRL
 					{
 						break;
 					}
-					int num3 = Mathf.Max(Enumerable.Min(item2) - Enumerable.Max(item) - 1, 0);
+					int num3 = Mathf.Max(Enumerable.Min(item2) - Enumerable.Max(prev) - 1, 0);
 					if (num2 >= num3)
 					{
 						list[num].AddRange(item2);
@@ -167,6 +168,7 @@ public partial class cCARD_CTRL
 							list[num].Add(-1);
 						}
 						num2 -= num3;
+						prev = item2;
 					}
 					else
 					{
