@@ -399,6 +399,8 @@ public partial class cCARD_CTRL
 	    foreach( eSUIT suit in System.Enum.GetValues( typeof( eSUIT ) ) ) {		//スートごとに探索
 			if( suit == eSUIT.SUIT_NONE || suit == eSUIT.SUIT_JOKER ) { continue; }
 			sbyte tmp_lackNum = 0;
+			if( seqCardList.ContainsKey( stair ) ) { stair++; }
+			jokerNum = !fieldList.ContainsKey( (sbyte)0 ) ? (sbyte)0 : (sbyte)fieldList[ (sbyte)0 ].Count;
 			// The walk starts just above the field's strength. Stopping below 13 keeps the joker
 			// slot out of runs.
 			for( sbyte roundIdx = (sbyte)(roundStren+1); roundIdx < 13; ++roundIdx ) {			//場の強さよりも大きいカードを探索する
@@ -432,13 +434,13 @@ public partial class cCARD_CTRL
 				//歯抜けが見つかったらジョーカーを埋め込む
 				if( !isFind ) {
 					tmp_lackNum++;
-					// A gap takes a joker while the gaps since the last found card do not exceed
-					// the jokers left. Because tmp_lackNum stays at or below jokerNum, which never
-					// exceeds the joker count, the index stays inside the joker list. Otherwise a
+					// A gap takes a joker while any joker is left. Jokers are taken in list order,
+					// and jokerNum never exceeds the joker count, so the index stays inside the
+					// joker list. Otherwise a
 					// new stair starts, with the gap count and joker count reset.
-					if( tmp_lackNum <= jokerNum ) {
+					if( 0 < jokerNum ) {
 						//ジョーカーは何枚出しても同じなので、スートは問わない。
-						UICard uiCard = fieldList[ (sbyte)0 ][ tmp_lackNum - 1 ];
+						UICard uiCard = fieldList[ (sbyte)0 ][ fieldList[ (sbyte)0 ].Count - jokerNum ];
 						if( seqCardList[ stair ].ContainsKey( rndNum ) ) {
 							seqCardList[ stair ][ rndNum ].Add( uiCard );
 						}
@@ -470,7 +472,7 @@ public partial class cCARD_CTRL
 
 			foreach( var pair2 in pair.Value ) {
 				foreach( var uiCard in pair2.Value ) {
-					uiCard.isEnabled = bCardNumFilled;
+					uiCard.isEnabled = bCardNumFilled || fieldList.Values.Any( l => l.Contains( uiCard ) );
 
 					if( bCardNumFilled ) {
 						if( fieldList.ContainsKey( pair2.Key ) ) {
