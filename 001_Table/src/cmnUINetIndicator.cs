@@ -130,6 +130,11 @@ public class cmnUINetIndicator : UIBase {
     {
         _doClose = false;
         _startClose = 0;
+        if (_openCoroutine != null)
+        {
+            bsCoroutine.StopCoroutine(_openCoroutine);
+            _openCoroutine = null;
+        }
         gameObject.SetActive(false);
     }
 
