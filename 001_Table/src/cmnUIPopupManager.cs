@@ -77,6 +77,7 @@ public class cmnUIPopupManager
             bsCoroutine.StartCoroutine(new netSeqTutorialStep((res) => { return true; }, new List<int> { popup.tutorial_id }));
         }
 
+        Object.Destroy(collider);
         if (onSeqEnd != null) onSeqEnd(true);
         yield break;
     }
@@ -96,8 +97,8 @@ public class cmnUIPopupManager
             ExecPopupReflection(onAwake, () => {
                 isAwakeEnd = true;
             });
-            // The dialog waits until the on_awake reflection coroutine has finished; if it never
-            // runs, the callback never fires and this loop never ends.
+            // The dialog waits until the on_awake reflection coroutine has finished; if the
+            // callback never fires, this loop never ends.
             while(!isAwakeEnd) { yield return null; }
         }
 
@@ -141,17 +142,16 @@ public class cmnUIPopupManager
     }
 
     private static void ExecPopupReflection(Table.TutorialPopupReflectionTable.Param reflection, System.Action onFinished = null) { 
-        // With no row, object or component, onFinished is never called, and a caller waiting on it
-        // waits forever.
-        if(reflection == null) { return; }
+        // With no row, object or component, onFinished is called at once and nothing else runs.
+        if(reflection == null) { if(onFinished != null) { onFinished(); } return; }
         GameObject obj = GameObject.Find(reflection.object_path);
-        if(obj == null){ return; }
+        if(obj == null){ if(onFinished != null) { onFinished(); } return; }
 
         // The class name must be resolvable by Type.GetType; the method must be public, take no
         // parameters and return an IEnumerator.
         System.Type type = System.Type.GetType(reflection.class_name);
         object component = obj.GetComponent(type); 
-        if(component == null){ return; }
+        if(component == null){ if(onFinished != null) { onFinished(); } return; }
 
         MethodInfo methodInfo = type.GetMethod(reflection.method_name);
 

@@ -11,7 +11,7 @@ namespace Game.Tests
 	public class QuestTests
 	{
 		/// <summary>The player taps through the tutorial popups while they are up (a tap anywhere closes one). Each popup
-		/// sequence leaves its cover behind, so the tap reaches every cover; an earlier sequence's closed popup ignores it.</summary>
+		/// sequence keeps its cover until the sequence ends, so the tap reaches every cover that is up.</summary>
 		internal static void TapPopups()
 		{
 			if (Object.FindObjectOfType<UITextDialog>() == null) return;
