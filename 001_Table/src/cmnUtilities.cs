@@ -129,12 +129,13 @@ public static class cmnUtilities
 	{
 		T resource = null;
 
-		// On an invalid id this yields null once but does not stop, so a caller that keeps calling
-		// MoveNext continues into the table lookup below.
+		// On an invalid id this yields null once and then stops, so the table lookup below is
+		// never reached.
 		if( Table.eResourceTable.NULL >= res_id
 		||  Table.eResourceTable.MAX <= res_id ) {
 			NativeLog.nPrintE( "Invalid ResourceId.  res_id: " + res_id );
 			yield return resource;
+			yield break;
 		}
 
 		// キャッシュセーブに対応
@@ -559,10 +560,10 @@ public static class cmnUtilities
 
 		for (int level = 0; level < max_level; ++level)
 		{
-			// Entry 0 is always 0 and entry 49 is exactly max_exp, because level*50/49 reaches 1.0
+			// Entry 0 is always 0 and entry 49 is exactly max_exp, because level/49 reaches 1.0
 			// only at level 49. Example: at level 49 the factor is 1^2.5 = 1, so the value is
 			// max_exp; levels beyond 49 exceed max_exp.
-			table[level] = (long)Math.Round((double)param.max_exp * Math.Pow((double)level * 50.0 / 49.0, 2.5));
+			table[level] = (long)Math.Round((double)param.max_exp * Math.Pow((double)level / 49.0, 2.5));
 		}
 
 		return table;

@@ -189,11 +189,11 @@ namespace GameServer
 
 		// ---- units ----
 
-		/// <summary>The client's level table: entry n is round(max_exp * (n*50/49)^2.5).</summary>
+		/// <summary>The client's level table: entry n is round(max_exp * (n/49)^2.5).</summary>
 		static long[] LevelTable(long maxExp, int maxLevel)
 		{
 			long[] t = new long[Math.Max(1, maxLevel)];
-			for (int level = 0; level < t.Length; ++level) t[level] = (long)Math.Round(maxExp * Math.Pow(level * 50.0 / 49.0, 2.5));
+			for (int level = 0; level < t.Length; ++level) t[level] = (long)Math.Round(maxExp * Math.Pow(level / 49.0, 2.5));
 			return t;
 		}
 
