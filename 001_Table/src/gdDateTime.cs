@@ -13,16 +13,15 @@ public class gdDateTime
     public bool ParseExact( string str )
     {
         DateTime result = default(DateTime);
-        // TryParse only checks the string is a date; the exact format is applied afterwards.
-        this.Enable = DateTime.TryParse(str, out result);
+        // TryParseExact checks the string is a date in the exact format.
+        this.Enable = DateTime.TryParseExact(str, "yyyy-MM-dd HH:mm:ss", null, System.Globalization.DateTimeStyles.None, out result);
         if (!this.Enable)
         {
             this.DT = result;
         }
         else
         {
-            // ParseExact throws when the string is a valid date in another layout, such as one
-            // without seconds.
+            // The string has already matched the exact format here.
             this.DT = DateTime.ParseExact (str, "yyyy-MM-dd HH:mm:ss", null, System.Globalization.DateTimeStyles.None);
         }
 
