@@ -24,7 +24,7 @@ public class gdDeckFormation
     public bsReqEditDeckChara RequestData()
     {
         bsReqEditDeckChara ret = new bsReqEditDeckChara();
-        ret.deck_no = _idx;
+        ret.deck_no = _idx + 1;
         ret.deck_set = _disk.RequestData();
 
         return ret;
