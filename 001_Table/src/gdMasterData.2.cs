@@ -229,8 +229,8 @@ public class gdMasterData
 		if(list == null)
 			return null;
 
-		// An entry that is not a _T_PARAM becomes null in the result.
-		return (from value in list select (object)value.Value as _T_PARAM).ToList();
+		// An entry that is not a gdMasterParam<_T_PARAM> becomes null in the result.
+		return (from value in list select (value.Value is gdMasterParam<_T_PARAM> ? ((gdMasterParam<_T_PARAM>)value.Value)._param : null)).ToList();
 	}
 
     public static _T_PARAM Item<_T_PARAM>(int id) where _T_PARAM : ParamBase, new()
@@ -243,7 +243,7 @@ public class gdMasterData
 			return null;
 
 		if(list.ContainsKey(id))
-			return (list[id] as _T_PARAM);
+			return (list[id] is gdMasterParam<_T_PARAM>) ? ((gdMasterParam<_T_PARAM>)list[id])._param : null;
 
 		// An id missing from the table but inside [0, VirtualCount) gets a new placeholder with
 		// delete_flg 1 on each call. The placeholder is not stored. Ids outside that range give
