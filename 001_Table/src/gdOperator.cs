@@ -7,10 +7,10 @@ public class gdOperator {
 		if( operation == Table.eOperatorTable.OPERATOR_MUL ) return (ushort)(v0 * v1);
 		// A zero v1 throws DivideByZeroException.
 		if( operation == Table.eOperatorTable.OPERATOR_DIV ) return (ushort)(v0 / v1);
-		if( operation == Table.eOperatorTable.OPERATOR_LT ) return (ushort)(v0 <= v1 ? 0 : 1);
-		if( operation == Table.eOperatorTable.OPERATOR_GT ) return (ushort)(v0 >= v1 ? 0 : 1);
-		if( operation == Table.eOperatorTable.OPERATOR_LE ) return (ushort)(v0 <  v1 ? 0 : 1);
-		if( operation == Table.eOperatorTable.OPERATOR_GE ) return (ushort)(v0 >  v1 ? 0 : 1);
+		if( operation == Table.eOperatorTable.OPERATOR_LT ) return (ushort)(v0 >= v1 ? 0 : 1);
+		if( operation == Table.eOperatorTable.OPERATOR_GT ) return (ushort)(v0 <= v1 ? 0 : 1);
+		if( operation == Table.eOperatorTable.OPERATOR_LE ) return (ushort)(v0 >  v1 ? 0 : 1);
+		if( operation == Table.eOperatorTable.OPERATOR_GE ) return (ushort)(v0 <  v1 ? 0 : 1);
 		if( operation == Table.eOperatorTable.OPERATOR_EQ ) return (ushort)(v0 != v1 ? 0 : 1);
 
 		// Only the low 5 bits of v1 count: 1 << 16 truncates to 0, but 1 << 32 gives 1.
