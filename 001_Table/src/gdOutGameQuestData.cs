@@ -133,7 +133,7 @@ public class gdOutGameQuestData : gdOutGameQuestBase {
 	}
 	public bool isLimitOver {
 		get {
-			return cmnUtilities.IsHoldingPeriodDate( DateTime.MinValue, order._expireDate );
+			return cmnUtilities.IsHoldingPeriodDate( DateTime.MinValue, order._expireDate ) == false;
 		}
 	}
 
