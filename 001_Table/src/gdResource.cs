@@ -42,7 +42,7 @@ public sealed class gdResource
         string path2 = System.IO.Path.GetFileNameWithoutExtension(path);
         string path3 = System.IO.Path.GetDirectoryName(path);
 
-        return new LoadResourcesHandler(path3 + "/" + path2, typeof(T_));
+        return new LoadResourcesHandler(string.IsNullOrEmpty(path3) ? path2 : path3 + "/" + path2, typeof(T_));
     }
 
     //=============================
@@ -60,7 +60,7 @@ public sealed class gdResource
         string path2 = System.IO.Path.GetFileNameWithoutExtension(path);
         string path3 = System.IO.Path.GetDirectoryName(path);
 
-        return new LoadResourcesAsyncHandler(path3 + "/" + path2, typeof(T_));
+        return new LoadResourcesAsyncHandler(string.IsNullOrEmpty(path3) ? path2 : path3 + "/" + path2, typeof(T_));
     }
 
     //=============================
