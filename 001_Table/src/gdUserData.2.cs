@@ -49,8 +49,11 @@ public class gdUserVitality {
 		set
 		{
 			this._stamina = Mathf.Clamp (value, 0, this._staminaMax );
-			// An explicit set discards pending recovery, and the clock is not reset, so the next
-			// read counts ticks from the last server recovery time again.
+			// An explicit set discards pending recovery, and the clock advances by the whole ticks
+			// elapsed, so the next read counts only ticks after this set.
+			var span = bsNetworkManager.ServerTimeNow - this._staminaLastRecoverTime;
+			this._staminaLastRecoverTime = this._staminaLastRecoverTime.AddSeconds(
+				((int)span.TotalSeconds / StaminaRecoverTime) * StaminaRecoverTime );
 			this._recovered = 0;
 		}
 	}
