@@ -285,9 +285,12 @@ public sealed class gdUserData : bsSingleton<gdUserData> {
 			return dt;
 		}
 
-       	// Strings that TryParse accepts in any other layout make ParseExact throw a
-       	// FormatException.
-       	return new DTWrap(true, DateTime.ParseExact(str, "yyyy-MM-dd HH:mm:ss", null));
+       	// Strings that TryParse accepts in any other layout return with enable false.
+       	DateTime exact;
+       	if (DateTime.TryParseExact(str, "yyyy-MM-dd HH:mm:ss", null, System.Globalization.DateTimeStyles.None, out exact) == false) {
+       		return dt;
+       	}
+       	return new DTWrap(true, exact);
     }
 
     /// <summary>
