@@ -122,10 +122,10 @@ public class gdPresentList : gdCommonList<gdPresent>
 		present._objectId = item.item_id;
 		present._level = item.item_level;
 		present._count = item.item_count;
-		// Unlike the constructors, this copies the comment type and string without the 1 and
+		// Like the constructors, this copies the comment type and string with the 1 and
 		// empty-string fallbacks.
-		present._commentType = item.comment_type;
-		present._commentReplaceString = (string)item.comment_replace_str;
+		present._commentType = item.comment_type > 0 ? item.comment_type : 1;
+		present._commentReplaceString = (string)item.comment_replace_str ?? string.Empty;
 		present._remainDays = item.remain_days;
 	}
 
