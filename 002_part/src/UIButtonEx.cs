@@ -336,6 +336,7 @@ public class UIButtonEx : UIButton
     public void SetPreset(int presetIdx)
     {
         preset = presetIdx;
+        ApplyPreset();
         OnColorChange();
     }
 
