@@ -24,15 +24,16 @@ public class UITweenDelay : MonoBehaviour {
 
 	public void OnChangedUpdate()
 	{
-		UpdateDelayList ();
-
 		// Children are included only when isRecursive is set.
 		var twList = (isRecursive) ? gameObject.GetComponentsInChildren<UITweener>() : gameObject.GetComponents<UITweener>();
 		foreach (UITweener tw in twList) {
 			var objectId = tw.GetInstanceID ();
+			if (!delayList.ContainsKey (objectId)) {
+				delayList.Add (objectId, tw.delay);
+			}
 			if (delayList.ContainsKey (objectId)) {
-				// The recorded value was read just before, so each call stacks delay on the
-				// current one: 0.5 becomes 1.5 with delay 1.0.
+				// The initial value is recorded once, so delay is offset from it:
+				// 0.5 becomes 1.5 with delay 1.0.
 				tw.delay = delayList[objectId] + delay;
 			}
 		}
