@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text.Json.Nodes;
 using UnityEngine;
 using Xunit;
 using Server = GameServer.GameServer;
@@ -30,6 +31,22 @@ namespace Game.Tests
 			StandIn.RunUntil(() => false, 30);
 			Assert.Null(Object.FindObjectOfType<UIDialog>());
 			Assert.Single(Server.Received, r => r.Key == "AchievementReward");
+		}
+
+		/// <summary>A cleared achievement that the condition table has no row for is left out: the list and its achieved
+		/// tab still come up with the cleared achievement (1) at their head.</summary>
+		[Fact]
+		public void AnAchievementWithNoConditionRowIsLeftOutOfTheList()
+		{
+			HomeSteps.StartAtHome(null, () => Server.State.Achievements.Add(new JsonObject { ["achievement_id"] = 3, ["achievement_level"] = 1, ["achievement_clear_flg"] = 1, ["mission_progress_value"] = 1 }));
+			HomeSteps.Tap<UIHomeMain>("home_top/ic_home_01");
+			HomeSteps.WaitView<UIAchievementView>();
+			Assert.Equal(1, HomeSteps.WaitFor<UIAchievementButton>(b => b.name == "present_item00").ListIdx);
+
+			HomeSteps.Tap<UIAchievementSubtitle>("sub_title_win04/uigrid/btn_02");
+			StandIn.RunUntil(() => false, 10);
+			Assert.Equal(UIAchievement.State.ACHIEVED, Object.FindObjectOfType<UIAchievement>().TabState);
+			Assert.Equal(1, HomeSteps.WaitFor<UIAchievementButton>(b => b.name == "present_item00").ListIdx);
 		}
 	}
 }
