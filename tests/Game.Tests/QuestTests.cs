@@ -162,6 +162,24 @@ namespace Game.Tests
 			Assert.Equal(new[] { 1, 2, 5 }, Object.FindObjectsOfType<UIQuestMap_StageList_Button>().Select(b => b.data.Master.selfId).ToArray());
 		}
 
+		[Fact]
+		public void LeavingDuringATabChangeLeavesTheListWorkingOnReturn()
+		{
+			// The tab is tapped, and the item button at once, while the tabs still move.
+			UIQuestList list = OpenQuestList();
+			HomeSteps.Until(() => !HomeSteps.Holder().IsDisableChange);
+			Assert.True(Program.Tap(list.gameObject, "quest_list/list_chenge_btn/btn_01"));
+			Assert.True(Program.Tap(list.gameObject, "quest_list/ic_quest_00"));
+			HomeSteps.WaitView<UIQuestItemListView>();
+
+			// Back at the quest list, its area opens its quests.
+			HomeSteps.Footer("btn_01");
+			HomeSteps.WaitView<UIQuestListView>();
+			UIQuestList_AreaButton area = Object.FindObjectsOfType<UIQuestList_AreaButton>().First(b => b.gameObject.activeInHierarchy);
+			Assert.True(Program.Tap(area.gameObject, "list00"));
+			HomeSteps.Until(() => ListedQuests().Length > 0);
+		}
+
 		/// <summary>Quest unlock rules (gdOutGameQuest.IsOpen, need_clear_quest_id): a cleared quest opens the one that
 		/// needs it and no further; a quest already cleared once shows as cleared; a received quest shows as received.</summary>
 		[Fact]
