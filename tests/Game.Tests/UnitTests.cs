@@ -255,6 +255,29 @@ namespace Game.Tests
 			Assert.Equal(1101, bsSingleton<gdUserData>.Instance.DeckDisk.GetDisk(0).slots.GetSlots().First(s => s.idx == 2).CharaId);
 		}
 
+		[Fact]
+		public void TheRecommendedDeckByAttackPutsAUnitWithALeaderSkillFirst()
+		{
+			// Unit 1101 (chara 4, no leader skill) has the most attack; the seed's 1002 (chara 2, attack 60) is the strongest with one.
+			HomeSteps.StartAtHome(atServer: () => Server.State.Charas.Add(new JsonObject { ["user_chara_id"] = 1101, ["chara_id"] = 4, ["level"] = 1, ["max_level"] = 40, ["exp"] = 0, ["hp"] = 100, ["attack"] = 100, ["defence"] = 50, ["luck"] = 10, ["ex_count"] = 0, ["skill_level"] = 1, ["favorite_flg"] = 0 }));
+			HomeSteps.Footer("btn_02");
+			HomeSteps.WaitView<UIUnitTopView>();
+			Menu(HomeSteps.WaitFor<UIUnitTopList>(l => l.gameObject.activeInHierarchy), 4);
+			HomeSteps.WaitView<UIDeckEditView>();
+			HomeSteps.Until(() => { QuestTests.TapPopups(); return cmnUIPopupManager.IsAlreadyDisplayed(Table.eTutorialPopupGroupTable.DECK_EDIT_LESSON_000) && Object.FindObjectOfType<UITextDialog>() == null; });
+			StandIn.RunUntil(() => { QuestTests.TapPopups(); return false; }, 30);
+
+			// The deck edit's recommended button, then its attack ranking.
+			HomeSteps.Tap<UIDeckEditMain>("btn_set/deck_edit_btn/btn_deck_edit_00");
+			UIRecommendedDialog dialog = HomeSteps.WaitFor<UIRecommendedDialog>();
+			HomeSteps.Tap<UIRecommendedDialog>("deck_edit_dialog_00/btn_set/btn_00");
+			HomeSteps.Until(() => dialog == null, 300);
+
+			gdDeckSlots slots = HomeSteps.WaitFor<UIDeckEditBoard>(b => b.gameObject.activeInHierarchy).Formation._disk.slots;
+			Assert.Equal(1002, slots.GetSlots().First(s => s.idx == 0).CharaId);
+			Assert.Contains(slots.GetSlots(), s => s.CharaId == 1101);
+		}
+
 		/// <summary>A new user with a second disk of the seed's kind (2002, holding no slots, as the server gives disks),
 		/// from deck 1's edit to its board select.</summary>
 		static UIDeckBoardSelect OpenBoardSelect()
