@@ -157,5 +157,25 @@ namespace Game.Tests
 			dealt(1);
 			Assert.Equal(foes[0].GetAttack() * 120 / 100, foes[0].GetAttackNow());
 		}
+
+		[Fact]
+		public void ParalysisSetAgainKeepsTheLockedCards()
+		{
+			battleMain btl = InBattle();
+			// paralysis on the player (an operator's debuff), its ratio 100 locking all but one play, as master rows
+			gdMasterData.Update(new List<BuffProcessTable.Data> {
+				new BuffProcessTable.Data { selfId = 1, type = eBuffProcessTable_Type.DEBUFF, kind = eBuffProcessTable_Kind.PARALYSIS, group = 1, target_flag = 2 },
+			});
+			gdMasterData.Update(new List<BuffTable.Data> { new BuffTable.Data { selfId = 1, buff_process_id = 1 } });
+			btlOpePlayer player = (btlOpePlayer)btl.OpeHolder.GetOpeBase(CC.eOWNER.OWNER_P1);
+			Assert.True(player.BuffData.SetBuff(1, 100, 0));
+			player.BuffData.DrawLockCard();	// as the turn start draws them
+			List<int> locked = player.BuffData.GetLockCardUniqueIdList();
+			Assert.NotEmpty(locked);
+
+			// the same paralysis set again over it: the cards stay locked
+			Assert.True(player.BuffData.SetBuff(1, 100, 0));
+			Assert.Equal(locked, player.BuffData.GetLockCardUniqueIdList());
+		}
 	}
 }
