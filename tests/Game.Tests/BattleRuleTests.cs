@@ -11,11 +11,13 @@ namespace Game.Tests
 	/// round's put type over plays, the enemy AI's choice, and damage with a buff.</summary>
 	public class BattleRuleTests
 	{
-		/// <summary>A quest battle from the home view, stopped at the first turn's card select.</summary>
-		static battleMain InBattle()
+		/// <summary>A quest battle from the home view, stopped at the first turn's card select; battle 1's master row
+		/// carries the special rules given as SPECIAL_RULES bits.</summary>
+		static battleMain InBattle(int specialRules = 0)
 		{
 			Fresh.StartTitle(Fresh.NewDir());
 			Assert.True(Fresh.RunToHome(Program.FrameBudget));
+			bsSingleton<gdTable>.Instance.Battle.Item(1).data.special_rules = specialRules;
 			BattleTests.StartQuestBattle(1);
 			Assert.True(StandIn.RunUntil(() => battleMain.Instance != null && battleMain.Instance.ProgStage != null
 				&& battleMain.Instance.ProgTurn.Proc == btlProgTurn.ePROC.PROC_SelectPutCard, 1500));
@@ -128,6 +130,30 @@ namespace Game.Tests
 			Put(c, round, 1, CC.eOWNER.OWNER_P1, E, CC.ePUT_TYPE.PUT_TYPE_ONE, (2, CC.eSUIT.SUIT_SPADE));
 			enemy.CardAI.Update();
 			Assert.Equal(0, enemy.CardAI.PutAI(put, ref type, ref stren));
+		}
+
+		[Fact]
+		public void EnemyRunGoesOnPastTheGapItsJokerFills()
+		{
+			battleMain btl = InBattle(1 << 0);	// PUT_TYPE_STAIRS
+			CC c = btl.GetCardCtrl();
+			btlOpeEnemy enemy = btl.GetOpeEnemy();
+			CC.eOWNER E = enemy.CardCtrlOwner;
+			const CC.eSUIT H = CC.eSUIT.SUIT_HEART;
+			// the enemy's hand: 4, 5, 7 and 8 of hearts and a joker
+			sbyte[] hand = { Idx(c, 4, H), Idx(c, 5, H), Idx(c, 7, H), Idx(c, 8, H), Idx(c, 0, CC.eSUIT.SUIT_JOKER) };
+			for (sbyte i = 0; i < 54; i++) if (c.GetCard(i).m_eOwner == E && c.GetCard(i).m_ePlace == CC.ePLACE.PLACE_HAND) c.GetCard(i).m_ePlace = CC.ePLACE.PLACE_OUT;
+			foreach (sbyte i in hand) { c.GetCard(i).m_eOwner = E; c.GetCard(i).m_ePlace = CC.ePLACE.PLACE_HAND; }
+
+			// a new round the enemy leads: its run takes the joker for the 6 and goes on past it to the 8
+			c.TurnStartInit(0, CC.eWIN_TYPE.WIN_TYPE_NONE, E);
+			var put = new sbyte[9];
+			var type = CC.ePUT_TYPE.PUT_TYPE_PASS;
+			sbyte stren = -1;
+			enemy.CardAI.Update();
+			Assert.Equal(4, enemy.CardAI.PutAI(put, ref type, ref stren));
+			Assert.Equal(CC.ePUT_TYPE.PUT_TYPE_STAIRS, type);
+			Assert.Equal(new[] { hand[1], hand[2], hand[3], hand[4] }.OrderBy(i => i), put.Take(4).OrderBy(i => i));	// 5, joker, 7, 8
 		}
 
 		[Fact]
