@@ -133,6 +133,17 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void QuestListLessonTakesItsFullScreenCoverAwayWhenDone()
+		{
+			// The lesson's cover catches every tap on the screen while its popups are up; once the last is tapped away it goes.
+			OpenQuestList();
+			int popups = bsSingleton<gdTable>.Instance.TutorialPopup.EnumerateNum().Count(p => p.group_id == Table.eTutorialPopupGroupTable.QUEST_LESSON_000);
+			HomeSteps.Until(() => { TapPopups(); return Server.Received.Count(r => r.Key == "TutorialStep") == popups && Object.FindObjectOfType<UITextDialog>() == null; });
+			StandIn.RunUntil(() => false, 5);
+			Assert.Null(GameObject.Find("transparent_collider"));
+		}
+
+		[Fact]
 		public void QuestMapComesUpWithItsStagesAtItsTutorialStep()
 		{
 			// A device whose downloads are done (a first start) ...
