@@ -6,7 +6,7 @@ using Server = GameServer.GameServer;
 
 namespace Game.Tests
 {
-	/// <summary>Job 16: achievements, from the home view's achievement button.</summary>
+	/// <summary>Achievements, from the home view's achievement button.</summary>
 	public class AchievementTests
 	{
 		[Fact]

@@ -5,7 +5,7 @@ using Server = GameServer.GameServer;
 
 namespace Game.Tests
 {
-	/// <summary>Job 20: a quest battle from the home view, its cards put as a player taps them.</summary>
+	/// <summary>A quest battle from the home view, its cards put as a player taps them.</summary>
 	public class BattleTests
 	{
 		/// <summary>From the home view, the depart handler's own battle start (gdOutGame.GotoBattleScene) for the
@@ -55,7 +55,7 @@ namespace Game.Tests
 			Assert.Equal(cCARD_CTRL.eOWNER.OWNER_P1, Cam2d("PutField/PutGrid").GetChild(0).GetComponent<UICard>().Card.m_eOwner);
 		}
 
-		/// <summary>Job 20/21: the player puts cards as tapped, the enemy's AI answers, rounds and turns go on until the
+		/// <summary>The player puts cards as tapped, the enemy's AI answers, rounds and turns go on until the
 		/// stage is cleared: one of battle 1's two enemies falls, the other attacks on, then falls too; the battle end request
 		/// goes out with the beaten enemies and the result screen shows the gold they gave.</summary>
 		[Fact]
@@ -126,7 +126,7 @@ namespace Game.Tests
 			return AtSelect(btl) && btl.OpeHolder.GetOpeBase(btl.ProgTurn.TurnOwner).IsLocalPlayer();
 		}
 
-		/// <summary>Job 22: a battle cut off in its second deal, at the enemy's turn after the player put cards, resumes from the
+		/// <summary>A battle cut off in its second deal, at the enemy's turn after the player put cards, resumes from the
 		/// title: the title's own restore commits the saved battle's start again and, the player agreeing, the battle comes
 		/// back at the same round and turn with the same hand and table; the player's next put reaches the table and the
 		/// battle is played on to its result.</summary>
@@ -177,7 +177,7 @@ namespace Game.Tests
 			Assert.True(StandIn.RunUntil(() => { if (Time.frameCount % 5 == 0) PlayerTaps(); return Object.FindObjectOfType<UIBattleResultMain>() != null; }, 4000));
 		}
 
-		/// <summary>Job 23: a GvE event battle begun from the quest list's event battle (EvBattleStartBegin: this player
+		/// <summary>A GvE event battle begun from the quest list's event battle (EvBattleStartBegin: this player
 		/// hosts the room). The battle's socket enters the room, the host starts the battle and its syncs go out, a chat
 		/// phrase tapped is relayed to the room; the room fallen, the retired battle's socket leaves the room.</summary>
 		[Fact]
@@ -221,7 +221,7 @@ namespace Game.Tests
 			return GameServer.BattleSocket.Relayed.ToArray().Any(r => (int)r.Value["Type"] == type && (long)r.Value["SendUserId"] == gdUserData.General.UserId);
 		}
 
-		/// <summary>Job 20: a lost battle (battle 5's first wave hits hard) offers continue and retire. The player
+		/// <summary>A lost battle (battle 5's first wave hits hard) offers continue and retire. The player
 		/// continues for currency (BattleContinue; the HP comes back full), loses again and retires (BattleRetire).</summary>
 		[Fact]
 		public void LostBattleOffersContinueAndRetire()

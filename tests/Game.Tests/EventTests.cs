@@ -6,7 +6,7 @@ using Server = GameServer.GameServer;
 
 namespace Game.Tests
 {
-	/// <summary>Job 6: an event's view from the quest list's event tab, its raids and its rewards.</summary>
+	/// <summary>An event's view from the quest list's event tab, its raids and its rewards.</summary>
 	public class EventTests
 	{
 		const string Event = "list_scroll/scrollview/event/";

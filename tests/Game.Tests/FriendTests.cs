@@ -5,7 +5,7 @@ using Server = GameServer.GameServer;
 
 namespace Game.Tests
 {
-	/// <summary>Job 13: friends, from the home view through the menu.</summary>
+	/// <summary>Friends, from the home view through the menu.</summary>
 	public class FriendTests
 	{
 		static void OpenFriendMenu()

@@ -5,7 +5,7 @@ using Server = GameServer.GameServer;
 
 namespace Game.Tests
 {
-	/// <summary>Job 8: the gacha, from the home view's footer.</summary>
+	/// <summary>The gacha, from the home view's footer.</summary>
 	public class GachaTests
 	{
 		/// <summary>Home -> gacha top -> the first category's single draw -> "yes".</summary>

@@ -5,7 +5,7 @@ using Server = GameServer.GameServer;
 
 namespace Game.Tests
 {
-	/// <summary>Job 17: the menu (footer btn_05): player info and name change, game settings.</summary>
+	/// <summary>The menu (footer btn_05): player info and name change, game settings.</summary>
 	public class MenuTests
 	{
 		static void OpenMenu()

@@ -5,7 +5,7 @@ using Server = GameServer.GameServer;
 
 namespace Game.Tests
 {
-	/// <summary>Job 2's error paths: a result code takes netSequence's path that its ResponseCodeTable row names.</summary>
+	/// <summary>The start's net error paths: a result code takes netSequence's path that its ResponseCodeTable row names.</summary>
 	public class NetworkErrorTests
 	{
 		[Fact]

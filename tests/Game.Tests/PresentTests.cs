@@ -6,7 +6,7 @@ using Server = GameServer.GameServer;
 
 namespace Game.Tests
 {
-	/// <summary>Job 15: the present box, from the home view's gift button.</summary>
+	/// <summary>The present box, from the home view's gift button.</summary>
 	public class PresentTests
 	{
 		[Fact]

@@ -6,7 +6,7 @@ using Server = GameServer.GameServer;
 
 namespace Game.Tests
 {
-	/// <summary>Jobs 5, 7 and 18: the quest map at its tutorial step, the quest list, a quest's details and depart (friend, deck, battle start), a
+	/// <summary>The quest map at its tutorial step, the quest list, a quest's details and depart (friend, deck, battle start), a
 	/// battle's prologue story played in the scenario view, the quest list's tutorial popups.</summary>
 	public class QuestTests
 	{

@@ -8,7 +8,7 @@ using Server = GameServer.GameServer;
 
 namespace Game.Tests
 {
-	/// <summary>Jobs 24-26: the services the jobs rest on (sound, asset bundles, local notification).</summary>
+	/// <summary>The services the jobs rest on (sound, asset bundles, local notification).</summary>
 	public class ServiceTests
 	{
 		static UIViewHolder Holder() { return GameObject.Find("/" + bs.exe).GetComponent<UIViewHolder>(); }

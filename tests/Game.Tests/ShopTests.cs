@@ -6,7 +6,7 @@ using Server = GameServer.GameServer;
 
 namespace Game.Tests
 {
-	/// <summary>Job 14: the shop (footer btn_04).</summary>
+	/// <summary>The shop (footer btn_04).</summary>
 	public class ShopTests
 	{
 		[Fact]

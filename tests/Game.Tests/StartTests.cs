@@ -8,7 +8,7 @@ using Server = GameServer.GameServer;
 
 namespace Game.Tests
 {
-	/// <summary>Jobs 1-4: the start from the title to the home view (its daily login bonus), and the title's corner buttons.</summary>
+	/// <summary>The start from the title to the home view (its daily login bonus), and the title's corner buttons.</summary>
 	public class StartTests
 	{
 		[Fact]
@@ -72,7 +72,7 @@ namespace Game.Tests
 			BattleTests.PlayerTaps();
 		}
 
-		/// <summary>Job 18: a new account meets the tutorial at the title and plays it as a player follows its prompts:
+		/// <summary>A new account meets the tutorial at the title and plays it as a player follows its prompts:
 		/// each step goes to the server as the game sends it, the gacha's unit (the step's answer) goes into the deck and is
 		/// enhanced with the step's materials, the tutorial battles are won, and the home view comes up with the tutorial done.
 		/// The app is cut off once at the deck edit step and the tutorial resumes from the title.</summary>

@@ -6,7 +6,7 @@ using Server = GameServer.GameServer;
 
 namespace Game.Tests
 {
-	/// <summary>Jobs 9-12: the unit list, enhancement, evolution, sale, favourites and deck edit, from the home view's footer.</summary>
+	/// <summary>The unit list, enhancement, evolution, sale, favourites and deck edit, from the home view's footer.</summary>
 	public class UnitTests
 	{
 		/// <summary>A new user whose units are the server's seed plus the given ones (chara_id, level), at the unit top.</summary>
