@@ -18,12 +18,12 @@ public class UIUnitTopView : UIView
 		bsSingleton<gdUserData>.Instance.DeckDisk.RevertEditBuffer(); //これがないと無問題な隊列登録が可能になる
 		// After clearing, only a Home entry remains behind this screen, so one Back press reaches
 		// Home.
-		Holder.ClearViewHistory(); //[BugFix] 200114-134943   コネクト前ルートボタンからコネクト中ルートボタンに戻ると、戻るボタンが一つ分多く操作を受け付ける
+		Holder.ClearViewHistory(); // コネクト前ルートボタンからコネクト中ルートボタンに戻ると、戻るボタンが一つ分多く操作を受け付けるのを防ぐ
 		
 		UIUnitTopList list = loadedStore[Table.eResourceTable.unit_deck_menu].GetComponent<UIUnitTopList>();
 		list.gameObject.SetActive(true);
 		
-		list.ViewId=ViewId; // [BugFix] 200121-153407 キャラ付け替え、排出完了後に素材キャラタップすると強化編成に変更されてしまう
+		list.ViewId=ViewId; // キャラ付け替え、排出完了後に素材キャラタップすると強化編成に変更されてしまうのを防ぐ
 	}
 
 	protected override void OnUpdate()

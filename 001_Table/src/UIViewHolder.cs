@@ -175,7 +175,7 @@ public partial class UIViewHolder : MonoBehaviour
 		
 		if(CurrentView != null)
 		{
-			if (CurrentView.ViewId == id) return; //[BugFix] [200101-202837] 戻るボタンを等速ボタン押下と同時に押すとエラーが発生するのを防ぐ
+			if (CurrentView.ViewId == id) return; //戻るボタンを等速ボタン押下と同時に押すとエラーが発生するのを防ぐ
 			if (CurrentView.isRefuseViewChange) return;
 			CurrentView.ChangeViewPreProcess(id, false, changeViewProcess);
 		}

@@ -1028,11 +1028,11 @@ public class btlProgTurn
 
 				if(setNum>0)
 				{
-					player.EventEvaluate.AddTotalDrawCount(setNum); 		//#30884 デクスターの場の流し回数
+					player.EventEvaluate.AddTotalDrawCount(setNum); 		//デクスターの場の流し回数
 					// The chain rate grows with the square of the card count and with the turn:
 					// two cards on turn 0 add 4, on turn 2 add 12.
 					int n = setNum * setNum * (TurnNow+1);
-					player.EventEvaluate.AddChainRate(n);	//#30908 連鎖
+					player.EventEvaluate.AddChainRate(n);	//連鎖
 				}
 			}
 		}
