@@ -1,7 +1,7 @@
 namespace Table {
 	public sealed partial class eDescriptionTable {
 		/// <summary>
-		/// The outgame tutorial texts. The first commit lacks the rows between DescriptionTable425
+		/// The outgame tutorial texts. The rest of this class names no row between DescriptionTable425
 		/// (row 426) and DescriptionTable1241 (row 1262): 835 rows, which are DescriptionTable426 to
 		/// DescriptionTable1240 (815 names) and 20 named rows, as the offset of 21 in the next block
 		/// shows. The tutorial texts are taken to be those 20 named rows, first in that gap:
