@@ -28,9 +28,9 @@ internal class BattleUICutInEnemy : BattleUIEffect
 		base.Awake();
 		// All three portrait layers must exist under these paths; a missing one makes Find return
 		// null and this throws.
-		charaTexture[0] = ((Component)base.transform.Find(charaTexture1Path)).gameObject.GetComponent<UITexture>();
-		charaTexture[1] = ((Component)base.transform.Find(charaTexture2Path)).gameObject.GetComponent<UITexture>();
-		charaTexture[2] = ((Component)base.transform.Find(charaTexture3Path)).gameObject.GetComponent<UITexture>();
+		charaTexture[0] = base.transform.Find(charaTexture1Path).gameObject.GetComponent<UITexture>();
+		charaTexture[1] = base.transform.Find(charaTexture2Path).gameObject.GetComponent<UITexture>();
+		charaTexture[2] = base.transform.Find(charaTexture3Path).gameObject.GetComponent<UITexture>();
 	}
 
 	/// <summary>
@@ -70,12 +70,12 @@ internal class BattleUICutInEnemy : BattleUIEffect
 			return;
 		}
 		Texture tex = UIEffectPlayer.TexPool.GetTex(UITexturePool.Type.Chara, master.chara_resouce_set_id);
-		if (!((UnityEngine.Object)tex == (UnityEngine.Object)null))
+		if (!(tex == null))
 		{
 			List<Table.ImageOffsetTable.Param> list = bsSingleton<gdTable>.Instance.ImageOffset.GetList();
 			// Only the first row matching both the resource set and the BATTLE_CUT_IN type is
 			// used; without a match the portrait keeps the native texture size at the origin.
-			List<Table.ImageOffsetTable.Param> list2 = Enumerable.ToList<Table.ImageOffsetTable.Param>(Enumerable.Where<Table.ImageOffsetTable.Param>((IEnumerable<Table.ImageOffsetTable.Param>)list, (Func<Table.ImageOffsetTable.Param, bool>)((Table.ImageOffsetTable.Param p) => p.resource_set_id == master.chara_resouce_set_id && p.type == Table.eImageOffsetTable_OffsetType.BATTLE_CUT_IN)));
+			List<Table.ImageOffsetTable.Param> list2 = Enumerable.ToList<Table.ImageOffsetTable.Param>(Enumerable.Where<Table.ImageOffsetTable.Param>(list, (Table.ImageOffsetTable.Param p) => p.resource_set_id == master.chara_resouce_set_id && p.type == Table.eImageOffsetTable_OffsetType.BATTLE_CUT_IN));
 			Table.ImageOffsetTable.Param param = null;
 			if (list2.Count > 0)
 			{
@@ -86,10 +86,10 @@ internal class BattleUICutInEnemy : BattleUIEffect
 			UITexture[] array = charaTexture;
 			foreach (UITexture uITexture in array)
 			{
-				((UIWidget)uITexture).width = (int)((float)(int)tex.width * ((float)vector2.x / 1000f));
-				((UIWidget)uITexture).height = (int)((float)(int)tex.height * ((float)vector2.y / 1000f));
+				uITexture.width = (int)(tex.width * (vector2.x / 1000f));
+				uITexture.height = (int)(tex.height * (vector2.y / 1000f));
 				uITexture.mainTexture = tex;
-				((Component)uITexture).transform.localPosition = vector;
+				uITexture.transform.localPosition = vector;
 			}
 		}
 	}

@@ -26,7 +26,7 @@ public class UIModalBackground
 	{
 		get
 		{
-			if ((Object)_bg != (Object)null)
+			if (_bg != null)
 			{
 				return _bg.Depth;
 			}
@@ -35,7 +35,7 @@ public class UIModalBackground
 		set
 		{
 			_depth = value;
-			if ((Object)_bg != (Object)null)
+			if (_bg != null)
 			{
 				_bg.Depth = value;
 			}
@@ -45,7 +45,7 @@ public class UIModalBackground
 	public void Init()
 	{
 		_bk = cmnUIUtility.CreatePrefab(Table.eResourceTable.dialog_bk, false, gdResource.SCOPE.SCENE);
-		if ((Object)_bk == (Object)null)
+		if (_bk == null)
 		{
 			NativeLog.nPrintE("モーダル背景生成失敗");
 		}
@@ -55,7 +55,7 @@ public class UIModalBackground
 
 	public void Open()
 	{
-		if ((Object)_bk == (Object)null)
+		if (_bk == null)
 		{
 			Init();
 		}
@@ -71,7 +71,7 @@ public class UIModalBackground
 
 	public void Clear()
 	{
-		if ((Object)_bk == (Object)null)
+		if (_bk == null)
 		{
 			Init();
 		}
@@ -79,7 +79,7 @@ public class UIModalBackground
 
 	public void Close()
 	{
-		if ((Object)_bk == (Object)null)
+		if (_bk == null)
 		{
 			Init();
 		}
@@ -89,7 +89,7 @@ public class UIModalBackground
 
 	public void SetCallback(System.Action onTap)
 	{
-		if ((Object)_bk == (Object)null)
+		if (_bk == null)
 		{
 			Init();
 		}
@@ -101,7 +101,7 @@ public class UIModalBackground
 	/// </summary>
 	public IEnumerator CheckClose()
 	{
-		if ((Object)_bk == (Object)null)
+		if (_bk == null)
 		{
 			Init();
 		}
