@@ -94,9 +94,9 @@ public class BattleUICharaInfo : MonoBehaviour
 		// Five sprites per value, matching ATK_DIGIT and DEF_DIGIT. The {0:D2} format yields child
 		// names AT_num_00 to AT_num_04.
 		this.atkSpr = new UIDigitSprites("num_font03_", 
-			Enumerable.Range(0, 5).Select(v=>transform.Find(string.Format(this.atkSprPath, v)).GetComponent<UISprite>()).ToArray());
+			Enumerable.Range(0, ATK_DIGIT).Select(v=>transform.Find(string.Format(this.atkSprPath, v)).GetComponent<UISprite>()).ToArray());
 		this.defSpr = new UIDigitSprites("num_font03_", 
-			Enumerable.Range(0, 5).Select(v=>transform.Find(string.Format(this.defSprPath, v)).GetComponent<UISprite>()).ToArray());
+			Enumerable.Range(0, DEF_DIGIT).Select(v=>transform.Find(string.Format(this.defSprPath, v)).GetComponent<UISprite>()).ToArray());
 
 		// The portrait starts at the origin until SetTex applies its offset.
 		this.charaTexture.transform.localPosition = Vector3.zero;

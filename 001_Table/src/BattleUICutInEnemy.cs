@@ -19,7 +19,7 @@ internal class BattleUICutInEnemy : BattleUIEffect
 
 	private readonly string charaTexture3Path = "reverse/Mask/chara_lowhead3/null_tex/Texture";
 
-	private UITexture[] charaTexture = new UITexture[3];
+	private UITexture[] charaTexture = new UITexture[NUMBER_OF_TEXTURE];
 
 	private string numberSuffix = string.Empty;
 

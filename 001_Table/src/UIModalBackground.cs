@@ -125,7 +125,7 @@ public class UIModalBackground
 	/// </summary>
 	public IEnumerator Closing()
 	{
-		yield return new WaitForSeconds(0.1f);
+		yield return new WaitForSeconds(ClosingWait);
 		if (UIModalBase._stack.Count <= 0)
 		{
 			Close();

@@ -9,7 +9,7 @@ public class UIModalBase : UIBase
 
 	public static Stack<UIModalBase> _stack;
 
-	public virtual int Depth => 252;
+	public virtual int Depth => DefaultBgDepth;
 
 	/// <summary>
 	/// Each modal pushes itself and raises the shared background to its own depth.
