@@ -20,7 +20,7 @@ public class UIModalBg : UIBase
 	{
 		get
 		{
-			if ((UnityEngine.Object)_panel != (UnityEngine.Object)null)
+			if (_panel != null)
 			{
 				return _panel.depth;
 			}
@@ -28,7 +28,7 @@ public class UIModalBg : UIBase
 		}
 		set
 		{
-			if ((UnityEngine.Object)_panel != (UnityEngine.Object)null)
+			if (_panel != null)
 			{
 				_panel.depth = value;
 			}
