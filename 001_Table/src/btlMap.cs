@@ -639,13 +639,13 @@ public class btlMap
 
             foreach (Transform trans_inner in goSortParent.transform)
             {
-                TweenAlpha huga;
-                huga = trans_inner.GetComponent<TweenAlpha>();
-                if (huga == null)
+                TweenAlpha tweenAlpha;
+                tweenAlpha = trans_inner.GetComponent<TweenAlpha>();
+                if (tweenAlpha == null)
                 {
                     continue;
                 }
-                huga.enabled = isEnable;
+                tweenAlpha.enabled = isEnable;
             }
         }
     }

@@ -143,32 +143,32 @@ public abstract class netSequence<_T_RESULT> : IEnumerator
         }
 
 		
-		var cto = cmnResultCode.GetParam(result.APIDataId, result.header.result_code);
+		var ctb = cmnResultCode.GetParam(result.APIDataId, result.header.result_code);
 
 		// A code with no table row is handled the same as the unknown-error code. The switch is
 		// skipped.
-		if (cto == null || cto.selfId == eResponseCodeTable.UnknownErrorCode)
+		if (ctb == null || ctb.selfId == eResponseCodeTable.UnknownErrorCode)
 		{
 		    UnknownErrorDialog(result.header.result_code);
             return;
 		}
 
-		if (cto.selfId == eResponseCodeTable.ServiceEnd)
+		if (ctb.selfId == eResponseCodeTable.ServiceEnd)
 		{
-			SimpleErrorDialog(cto, Title);
+			SimpleErrorDialog(ctb, Title);
 		}
 
-		NativeLog.nPrintI("ErrorHandling_error_code = " + error_code + ", behavior_type=" + cto.behavior_type + ", ctb.selfId=" + cto.selfId);
+		NativeLog.nPrintI("ErrorHandling_error_code = " + error_code + ", behavior_type=" + ctb.behavior_type + ", ctb.selfId=" + ctb.selfId);
 
 		{
 			// 通信関係のベース処理
 
-			        switch ((BEHAVIOR)cto.behavior_type)
+			        switch ((BEHAVIOR)ctb.behavior_type)
 			        {
 				        case BEHAVIOR.NULL:
 					        {
 						        NativeLog.nPrintE("通信関係のベース処理 動作タイプ 無し");
-						        SimpleErrorDialog(cto, Title);
+						        SimpleErrorDialog(ctb, Title);
 					        }
 					        break;
 
@@ -184,7 +184,7 @@ public abstract class netSequence<_T_RESULT> : IEnumerator
 				        // リトライ
 				        case BEHAVIOR.RETRY:
 					        {
-						        RetryDialog(cto);
+						        RetryDialog(ctb);
 					        }
 					        break;
 
@@ -220,14 +220,14 @@ public abstract class netSequence<_T_RESULT> : IEnumerator
 				        // タイトルへ戻る
 				        case BEHAVIOR.TITLE:
 					        {
-						        SimpleErrorDialog(cto, Title);
+						        SimpleErrorDialog(ctb, Title);
 					        }
 					        break;
 
 				        // エラー表示のみ
 				        case BEHAVIOR.DISP_ERROR_MESSAGE:
 					        {
-						        SimpleErrorDialog(cto, ErrorThrough);
+						        SimpleErrorDialog(ctb, ErrorThrough);
 					        }
 					        break;
 
@@ -245,7 +245,7 @@ public abstract class netSequence<_T_RESULT> : IEnumerator
 				        // 個別処理
 				        case BEHAVIOR.INDIVIDUAL:
 					        {
-						        if (cto.selfId == eResponseCodeTable.NeedClientUpdate)
+						        if (ctb.selfId == eResponseCodeTable.NeedClientUpdate)
 						        {
 							        string downloadUrl = string.Empty;
 
@@ -261,9 +261,9 @@ public abstract class netSequence<_T_RESULT> : IEnumerator
 							                UnityEngine.Application.OpenURL(downloadUrl);
 								        });
 						        }
-						        else if (cto.selfId == 13)// ゲーム終了によるエラー(バトル終了時のみ)
+						        else if (ctb.selfId == 13)// ゲーム終了によるエラー(バトル終了時のみ)
 						        {
-							        SimpleErrorDialog(cto, Title);
+							        SimpleErrorDialog(ctb, Title);
 						        }
 						        else
 						        {
@@ -277,7 +277,7 @@ public abstract class netSequence<_T_RESULT> : IEnumerator
 				        // 不正アクセス
 				        case BEHAVIOR.SESSION:
 					        {
-						        SimpleErrorDialog(cto, Title);
+						        SimpleErrorDialog(ctb, Title);
 					        }
 					        break;
 
@@ -292,7 +292,7 @@ public abstract class netSequence<_T_RESULT> : IEnumerator
 
 	protected void UnknownErrorDialog(string code)
 	{
-        var byci = bsSingleton<gdTable>.Instance.ResponseCode.Item(eResponseCodeTable.UnknownErrorCode);
+        var ctb = bsSingleton<gdTable>.Instance.ResponseCode.Item(eResponseCodeTable.UnknownErrorCode);
 
         var replace = new UIDialogHolder.DialogReplaceText();
         // Format parameters are filled in this order: result code first, then friend code.
@@ -307,7 +307,7 @@ public abstract class netSequence<_T_RESULT> : IEnumerator
                 Title();
             });
         // The table row's behavior_value is used as the dialog ID.
-        UIDialogHolder.Open(byci.behavior_value, replace, callback);
+        UIDialogHolder.Open(ctb.behavior_value, replace, callback);
     }
 
 	/// <summary>

@@ -206,21 +206,21 @@ namespace Table
 		{
 			get
 			{
-				int vslt = 0;
+				int result = 0;
 				var list = gdMasterData.GetParamList<AssetBundleTable.Data>();
 				// Master data is not loaded yet. Fall back to the last listed ID (5743) plus one.
 				// This literal must be raised whenever an ID is added above.
 				if(null == list)
 				{
-					vslt = 5744;
+					result = 5744;
 				}
 				else
 				{
 					// The master data count can differ from 5744 when the server adds or drops
 					// rows.
-					vslt = list.VirtualCount();
+					result = list.VirtualCount();
 				}
-				return vslt;
+				return result;
 			}
 		}
 	}
