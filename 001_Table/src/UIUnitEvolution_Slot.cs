@@ -44,7 +44,7 @@ public class UIUnitEvolution_Slot : UIBase
 			return;
 		}
 
-		_shortage.gameObject.SetActive (data.isEnoughMaterial);
+		_shortage.gameObject.SetActive (data.isMaterialShort);
 		_tex.gameObject.SetActive (true);
 		cmnUIUtility.SetFractionString (_num, data.Count, data.useCnt);
 

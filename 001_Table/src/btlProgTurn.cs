@@ -1339,7 +1339,7 @@ public class btlProgTurn
 			int correctNum = GetPutCardCorrectInt(ePut, iNum);
 
 			//召喚対象を選択する
-			int minCharaIndexOfSummon = -1;
+			int maxCharaIndexOfSummon = -1;
 			foreach(btlCharaSummon charaSummon in player.m_charaSummon)
 			{
 				//after summon (action ready + motion_walk)
@@ -1347,15 +1347,15 @@ public class btlProgTurn
 				{
 					continue;
 				}
-				// Despite its name, this keeps the highest index among summons that are not in the
+				// This keeps the highest index among summons that are not in the
 				// NULL state, so new summons only fill empty slots above every occupied one. With
 				// occupied indices 0 and 2, only empty slots 3 and up are candidates.
-				minCharaIndexOfSummon = Mathf.Max(minCharaIndexOfSummon,charaSummon.CharaIndex);
+				maxCharaIndexOfSummon = Mathf.Max(maxCharaIndexOfSummon,charaSummon.CharaIndex);
 			}
 			List<int> listEmptyCharaIndex = new List<int>();
 			foreach(btlCharaSummon charaSummon in player.m_charaSummon)
 			{
-				if( minCharaIndexOfSummon >= charaSummon.CharaIndex )
+				if( maxCharaIndexOfSummon >= charaSummon.CharaIndex )
 				{
 					continue;
 				}

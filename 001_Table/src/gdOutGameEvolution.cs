@@ -17,10 +17,10 @@ public class EvolutionStatus
         public int useCnt;
         public Texture tex;
         /// <summary>
-        /// Despite the name, this is true when the player is short of the material: owned count
-        /// below the required count. Unset or unknown materials report false.
+        /// True when the player is short of the material: owned count below the required count.
+        /// Unset or unknown materials report false.
         /// </summary>
-        public bool isEnoughMaterial
+        public bool isMaterialShort
         {
             get
             {
