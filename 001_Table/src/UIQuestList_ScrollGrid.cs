@@ -199,21 +199,21 @@ public abstract class UIQuestList_ScrollGrid<TData, TButton> : UIComponentBase w
 		UIScrollViewEx scrollViewEx = this._scrollEx;
 		UnityEngine.Vector3[] worldCorners = scrollViewEx.panel.worldCorners;
 		// The panel centre is the midpoint of opposite corners 0 and 2.
-		UnityEngine.Vector3 b = (worldCorners[2] + worldCorners[0]) * 0.5f;
+		UnityEngine.Vector3 panelCenter = (worldCorners[2] + worldCorners[0]) * 0.5f;
 		UnityEngine.Transform cachedTransform = scrollViewEx.panel.cachedTransform;
-		UnityEngine.Vector3 vector = cachedTransform.InverseTransformPoint(target);
-		UnityEngine.Vector3 vector2 = cachedTransform.InverseTransformPoint(b);
-		UnityEngine.Vector3 vector3 = vector - vector2;
+		UnityEngine.Vector3 targetLocal = cachedTransform.InverseTransformPoint(target);
+		UnityEngine.Vector3 centerLocal = cachedTransform.InverseTransformPoint(panelCenter);
+		UnityEngine.Vector3 localOffset = targetLocal - centerLocal;
 		if (!scrollViewEx.canMoveHorizontally)
 		{
-			vector3.x = 0f;
+			localOffset.x = 0f;
 		}
 		if (!scrollViewEx.canMoveVertically)
 		{
-			vector3.y = 0f;
+			localOffset.y = 0f;
 		}
-		vector3.z = 0f;
-		SpringPanel.Begin(scrollViewEx.panel.cachedGameObject, cachedTransform.localPosition - vector3, 8f);
+		localOffset.z = 0f;
+		SpringPanel.Begin(scrollViewEx.panel.cachedGameObject, cachedTransform.localPosition - localOffset, 8f);
 	}
 
 	public void Reflesh()

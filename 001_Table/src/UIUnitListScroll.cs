@@ -339,23 +339,23 @@ public class UIUnitListScroll : UIBase
 		UIScrollViewEx uIScrollViewEx = this.scrollEx;
 		Vector3[] worldCorners = uIScrollViewEx.panel.worldCorners;
 		// Panel centre is the midpoint of corners 0 and 2.
-		Vector3 vector = (worldCorners[2] + worldCorners[0]) * 0.5f;
+		Vector3 panelCenter = (worldCorners[2] + worldCorners[0]) * 0.5f;
 		Transform cachedTransform = uIScrollViewEx.panel.cachedTransform;
-		Vector3 vector2 = cachedTransform.InverseTransformPoint(target);
-		Vector3 vector3 = cachedTransform.InverseTransformPoint(vector);
-		Vector3 vector4 = vector2 - vector3;
+		Vector3 targetLocal = cachedTransform.InverseTransformPoint(target);
+		Vector3 centerLocal = cachedTransform.InverseTransformPoint(panelCenter);
+		Vector3 localOffset = targetLocal - centerLocal;
 		if (!uIScrollViewEx.canMoveHorizontally)
 		{
-			vector4.x = 0f;
+			localOffset.x = 0f;
 		}
 		if (!uIScrollViewEx.canMoveVertically)
 		{
-			vector4.y = 0f;
+			localOffset.y = 0f;
 		}
-		vector4.z = 0f;
+		localOffset.z = 0f;
 		// Springs the panel so the target reaches its centre, only along axes the view can move
 		// on.
-		SpringPanel.Begin(uIScrollViewEx.panel.cachedGameObject, cachedTransform.localPosition - vector4, 8f);
+		SpringPanel.Begin(uIScrollViewEx.panel.cachedGameObject, cachedTransform.localPosition - localOffset, 8f);
 	}
 
 	private void OnUnitTapped(UIUnitListIcon icon)
