@@ -42,7 +42,7 @@ namespace GameServer
 
 		static JsonNode Copy(JsonNode n) { return n == null ? null : JsonNode.Parse(n.ToJsonString()); }
 
-		JsonObject U(params string[] keys)
+		JsonObject UserFields(params string[] keys)
 		{
 			JsonObject o = new JsonObject();
 			foreach (string k in keys) o[k] = Copy(User[k]);
@@ -72,13 +72,13 @@ namespace GameServer
 					User["user_key"] = key;
 					Created = true;
 					SessionId = Guid.NewGuid().ToString("N");
-					JsonObject r = U("user_key", "user_id", "player_id", "user_name", "user_level", "user_exp", "birthday", "vitality", "property", "tutorial_step", "option");
+					JsonObject r = UserFields("user_key", "user_id", "player_id", "user_name", "user_level", "user_exp", "birthday", "vitality", "property", "tutorial_step", "option");
 					r["review_environment_flg"] = 0;
 					return r;
 				}
 			case "UserInfo":
 				{
-					JsonObject r = U("user_key", "user_id", "player_id", "user_name", "birthday", "user_level", "user_exp", "vitality", "property", "support_point", "chara", "friend", "boost_effect", "sys_battle_boost_effect", "sys_unit_boost_effect", "tutorial_step", "option", "information_list", "chat_word");
+					JsonObject r = UserFields("user_key", "user_id", "player_id", "user_name", "birthday", "user_level", "user_exp", "vitality", "property", "support_point", "chara", "friend", "boost_effect", "sys_battle_boost_effect", "sys_unit_boost_effect", "tutorial_step", "option", "information_list", "chat_word");
 					r["_login_bonus_recept"] = LoginBonusDue();
 					return r;
 				}
@@ -166,7 +166,7 @@ namespace GameServer
 				}
 			default:
 				// Anything else is answered with the player's current parameters.
-				return U("vitality", "property");
+				return UserFields("vitality", "property");
 			}
 		}
 
