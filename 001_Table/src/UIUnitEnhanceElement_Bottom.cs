@@ -33,18 +33,18 @@ public class UIUnitEnhanceElement_Bottom : UIUnitListBottomMenu
   protected override void OnStart()
   {
     base.OnStart();
-    ((Component) this.disableWin01).gameObject.SetActive(true);
-    ((Component) this.disableBtn).gameObject.SetActive(false);
-    EventDelegate.Set(((UIButton) this._removeBtn).onClick, new EventDelegate.Callback(this.unitList.RemoveButtonEvent));
-    EventDelegate.Set(((UIButton) this._okBtn).onClick, new EventDelegate.Callback(this.unitList.OkButtonEvent));
+    this.disableWin01.gameObject.SetActive(true);
+    this.disableBtn.gameObject.SetActive(false);
+    EventDelegate.Set(this._removeBtn.onClick, new EventDelegate.Callback(this.unitList.RemoveButtonEvent));
+    EventDelegate.Set(this._okBtn.onClick, new EventDelegate.Callback(this.unitList.OkButtonEvent));
     // Plays the bar's entry tweens forward.
-    Array.ForEach<UITweener>(((Component) this.disableWin01).GetComponentsInChildren<UITweener>(), (Action<UITweener>) (tw => tw.PlayForward()));
+    Array.ForEach<UITweener>(this.disableWin01.GetComponentsInChildren<UITweener>(), tw => tw.PlayForward());
     // In the tutorial both buttons start locked; OK is enabled by the picker once all required
     // materials are chosen.
     if (!this.Tutorial.IsTutorial)
       return;
-    ((UIButton) this._removeBtn).isEnabled = false;
-    ((UIButton) this._okBtn).isEnabled = false;
+    this._removeBtn.isEnabled = false;
+    this._okBtn.isEnabled = false;
   }
 
   public void UpdateText()
@@ -57,11 +57,11 @@ public class UIUnitEnhanceElement_Bottom : UIUnitListBottomMenu
 
   public void SetOkBtnEnabled(bool enable)
   {
-    ((UIButton) this._okBtn).isEnabled = enable;
+    this._okBtn.isEnabled = enable;
   }
 
   public Transform GetOkBtnTrans()
   {
-    return ((Component) this._okBtn).transform;
+    return this._okBtn.transform;
   }
 }
