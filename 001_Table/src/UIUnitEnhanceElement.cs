@@ -39,16 +39,16 @@ public class UIUnitEnhanceElement : UIUnitList
     // A stashed list is used once and cleared so a later fresh open snapshots the current slots.
     if (UIUnitEnhanceElement._backup_detail_now == null)
     {
-      this.backup = new List<long>((IEnumerable<long>) this.enhance.material_ids);
+      this.backup = new List<long>(this.enhance.material_ids);
     }
     else
     {
       this.backup = UIUnitEnhanceElement._backup_detail_now;
-      UIUnitEnhanceElement._backup_detail_now = (List<long>) null;
+      UIUnitEnhanceElement._backup_detail_now = null;
     }
     GameObject prefab = cmnUIUtility.CreatePrefab(Table.eResourceTable.bottom_menu, false, gdResource.SCOPE.SCENE);
-    ((UnityEngine.Object) prefab).name = "bottom_menu";
-    cmnUtilities.InitGameObject(prefab, ((Component) this).transform);
+    prefab.name = "bottom_menu";
+    cmnUtilities.InitGameObject(prefab, this.transform);
     this.bottomMenu = prefab.AddComponent<UIUnitEnhanceElement_Bottom>();
     this.bottomMenu.unitList = this;
     this.bottomMenu.UpdateText();
@@ -64,20 +64,20 @@ public class UIUnitEnhanceElement : UIUnitList
     this.tutorialMaterialCur = bsSingleton<gdUserData>.Instance.Character.TutorialMaterials.Length - 1;
     UIDialogHolder.DialogReplaceText DialogReplace = new UIDialogHolder.DialogReplaceText();
     DialogReplace.AddFormatParam(cmnTableString.GetDescription(Table.eDescriptionTable.OUTGAME_TUTORIAL015));
-    UIDialogHolder.Open(Table.eDialogDataTable.BATTLE_TUTORIAL_COMMON, DialogReplace, new UIDialogHolder.DialogCallback((UIDialog.OnTapButton) (idx =>
+    UIDialogHolder.Open(Table.eDialogDataTable.BATTLE_TUTORIAL_COMMON, DialogReplace, new UIDialogHolder.DialogCallback(idx =>
     {
       this.Tutorial.StepSequence = 35;
       foreach (UIUnitListIcon icon in this.iconList)
       {
         if (icon.CharaData.id == bsSingleton<gdUserData>.Instance.Character.TutorialMaterials[this.tutorialMaterialCur])
         {
-          UITutorialArrow.ShowArrowAutoHeight(((Component) icon).transform, 0.0f);
+          UITutorialArrow.ShowArrowAutoHeight(icon.transform, 0.0f);
           icon.isEnabled = true;
         }
         else
           icon.isEnabled = false;
       }
-    }), (UIDialog.OnTapButton) null, (UIDialog.OnTapButton) null), 252);
+    }, null, null), 252);
   }
 
   public override void OnScrollChangeIcon(
@@ -157,7 +157,7 @@ public class UIUnitEnhanceElement : UIUnitList
     {
       if (icon1.CharaData.id == bsSingleton<gdUserData>.Instance.Character.TutorialMaterials[this.tutorialMaterialCur])
       {
-        UITutorialArrow.ShowArrowAutoHeight(((Component) icon1).transform, 0.0f);
+        UITutorialArrow.ShowArrowAutoHeight(icon1.transform, 0.0f);
         icon1.isEnabled = true;
       }
       else
@@ -167,14 +167,14 @@ public class UIUnitEnhanceElement : UIUnitList
 
   private void ResetNumber()
   {
-    this.iconList.ForEach((Action<UIUnitListIcon>) (icon =>
+    this.iconList.ForEach(icon =>
     {
       if (this.isInability(icon.CharaData))
         return;
       int num = this.enhance.SlotIndex(icon.CharaData.id);
       icon.SetDisabledInfo(num >= 0, string.Empty + (object) (num + 1));
       icon.isCursored = num >= 0;
-    }));
+    });
   }
 
   public void RemoveButtonEvent()
@@ -209,7 +209,7 @@ public class UIUnitEnhanceElement : UIUnitList
     if (this.isSuccess)
       return;
     this.enhance.SlotReset();
-    this.backup.ForEach((Action<long>) (data => this.enhance.SlotAddElement(data)));
+    this.backup.ForEach(data => this.enhance.SlotAddElement(data));
   }
 
   /// <summary>
