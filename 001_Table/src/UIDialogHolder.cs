@@ -134,7 +134,7 @@ public class UIDialogHolder : MonoBehaviour
 	public static UIDialogHolder GetHolder()
 	{
 		Transform transform = cmnUIManager.Gui2d.transform.Find("DialogHolder");
-		if ((UnityEngine.Object)transform != (UnityEngine.Object)null)
+		if (transform != null)
 		{
 			return transform.GetComponent<UIDialogHolder>();
 		}
@@ -145,7 +145,7 @@ public class UIDialogHolder : MonoBehaviour
 		transform2.localPosition = Vector3.zero;
 		UIDialogHolder uIDialogHolder = gameObject.AddComponent<UIDialogHolder>();
 		GameObject gameObject2 = GameObject.Find("_exe");
-		if ((UnityEngine.Object)gameObject2 != (UnityEngine.Object)null)
+		if (gameObject2 != null)
 		{
 			_viewHolder = gameObject2.GetComponent<UIViewHolder>();
 		}
@@ -187,7 +187,7 @@ public class UIDialogHolder : MonoBehaviour
 		set
 		{
 			loading = value;
-			if ((UnityEngine.Object)_viewHolder != (UnityEngine.Object)null)
+			if (_viewHolder != null)
 			{
 				_viewHolder.IsDisableChange = loading;
 			}
