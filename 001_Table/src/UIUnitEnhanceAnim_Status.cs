@@ -78,13 +78,13 @@ public class UIUnitEnhanceAnim_Status : UIBase
     // The calculator walks from the pre-enhance experience to the server's resulting experience,
     // so the gauge replays the real gain.
     this.nowExp = new EnhanceCalculator(this.start.Master, this.start.exp, this.finish.data.exp, this.finish.data.extend);
-    Array.ForEach<UITweener>(((Component) this).GetComponentsInChildren<UITweener>(), (Action<UITweener>) (tw => tw.PlayForward()));
+    Array.ForEach<UITweener>(this.GetComponentsInChildren<UITweener>(), tw => tw.PlayForward());
     this._addExp.text = string.Format("{0}", (object) 0);
     // Level shows the starting level against the final max level, so the max is right even if
     // awakening raised it.
     this._nowLv.text = string.Format("{0}/{1}", (object) this.start.level, (object) this.finish.maxLevel);
     this._nextExp.text = string.Format("あと {0}", (object) this.nowExp.NowLevel._restExp);
-    ((UIProgressBar) this._expGauge).value = this.nowExp.NowLevel._gaugePer00;
+    this._expGauge.value = this.nowExp.NowLevel._gaugePer00;
     this._awakeStars.SetStars(this.Parent.finish.data.extend_limit, this.Parent.finish.data.extend);
     this._baseLuck.text = string.Format("{0}", (object) this.Parent.finish.data.luck);
     this._addLuck.text = string.Empty;
@@ -108,9 +108,9 @@ public class UIUnitEnhanceAnim_Status : UIBase
       this._skillName.text = string.Empty;
       this._skillLevel.text = string.Format(string.Empty);
     }
-    EventDelegate.Set(((UIButton) this._btn).onClick, (EventDelegate.Callback) (() => this.SkipButtonEvent()));
-    ((Behaviour) this).enabled = false;
-    this._tw.SetOnFinished((EventDelegate.Callback) (() => this.StartCoroutine(this.Coroutine())));
+    EventDelegate.Set(this._btn.onClick, () => this.SkipButtonEvent());
+    this.enabled = false;
+    this._tw.SetOnFinished(() => this.StartCoroutine(this.Coroutine()));
   }
 
   /// <summary>
@@ -121,7 +121,7 @@ public class UIUnitEnhanceAnim_Status : UIBase
   {
     if (this.start.skill_level < this.finish.skill_level)
     {
-      ((Component) ((Component) this.Parent).transform.FindChild("leveluP_txt_skill")).gameObject.SetActive(true);
+      this.Parent.transform.FindChild("leveluP_txt_skill").gameObject.SetActive(true);
       bsSingleton<bsAudioManager>.Instance.SE_Play(Table.eSoundSETable.SE_101);
     }
     float addExp = 0.0f;
@@ -142,11 +142,11 @@ public class UIUnitEnhanceAnim_Status : UIBase
     // and the new level's stats are shown.
     while (!this.isFinish)
     {
-      if ((UnityEngine.Object) this.lvupObj != (UnityEngine.Object) null)
+      if (this.lvupObj != null)
       {
-        if (!((Behaviour) this.lvupAnim).isActiveAndEnabled)
+        if (!this.lvupAnim.isActiveAndEnabled)
         {
-          UnityEngine.Object.Destroy((UnityEngine.Object) this.lvupObj);
+          UnityEngine.Object.Destroy(this.lvupObj);
           if (!this.nowExp.NowLevel.IsFinish)
             bsSingleton<bsAudioManager>.Instance.SE_Play(Table.eSoundSETable.SE_100);
           this.UpdateText3();
@@ -165,11 +165,11 @@ public class UIUnitEnhanceAnim_Status : UIBase
     if (this.Tutorial.IsTutorial && this.Tutorial.StepSequence == 37)
     {
       this.Tutorial.StepSequence = 0;
-      ((UIButton) this._btn).isEnabled = false;
-      UITutorialArrow.ShowArrow(((Component) this).transform, new Vector2(0.0f, -228f));
+      this._btn.isEnabled = false;
+      UITutorialArrow.ShowArrow(this.transform, new Vector2(0.0f, -228f));
       UIDialogHolder.DialogReplaceText DialogReplace = new UIDialogHolder.DialogReplaceText();
       DialogReplace.AddFormatParam(cmnTableString.GetDescription(Table.eDescriptionTable.OUTGAME_TUTORIAL016));
-      UIDialogHolder.Open(Table.eDialogDataTable.BATTLE_TUTORIAL_COMMON, new Vector2(0.0f, 128f), DialogReplace, new UIDialogHolder.DialogCallback((UIDialog.OnTapButton) (idx => this.OpenTutorialBattleDialog()), (UIDialog.OnTapButton) null, (UIDialog.OnTapButton) null), 200);
+      UIDialogHolder.Open(Table.eDialogDataTable.BATTLE_TUTORIAL_COMMON, new Vector2(0.0f, 128f), DialogReplace, new UIDialogHolder.DialogCallback(idx => this.OpenTutorialBattleDialog(), null, null), 200);
     }
   }
 
@@ -180,11 +180,11 @@ public class UIUnitEnhanceAnim_Status : UIBase
   {
     UIDialogHolder.DialogReplaceText DialogReplace = new UIDialogHolder.DialogReplaceText();
     DialogReplace.AddFormatParam(cmnTableString.GetDescription(Table.eDescriptionTable.OUTGAME_TUTORIAL017));
-    UIDialogHolder.Open(Table.eDialogDataTable.BATTLE_TUTORIAL_COMMON, new Vector2(0.0f, 128f), DialogReplace, new UIDialogHolder.DialogCallback((UIDialog.OnTapButton) (idx =>
+    UIDialogHolder.Open(Table.eDialogDataTable.BATTLE_TUTORIAL_COMMON, new Vector2(0.0f, 128f), DialogReplace, new UIDialogHolder.DialogCallback(idx =>
     {
       gdOutGame.Instance.QuestList.SetBattle_PvE(bsSingleton<gdTable>.Instance.Battle.Item(Table.eBattleTable.TUTORIAL_01));
       gdOutGame.Instance.GotoBattleScene(this, 0);
-    }), (UIDialog.OnTapButton) null, (UIDialog.OnTapButton) null), 200);
+    }, null, null), 200);
   }
 
   /// <summary>
@@ -199,9 +199,9 @@ public class UIUnitEnhanceAnim_Status : UIBase
       // skipping still shows it.
       if (this.server.levelup_flg != 0 && this.nowExp.NowLevel._nextExp <= this.nowExp.NowLevel._finishExp)
       {
-        UnityEngine.Object.Destroy((UnityEngine.Object) this.lvupObj);
+        UnityEngine.Object.Destroy(this.lvupObj);
         this.lvupObj = cmnUIUtility.CreatePrefab(Table.eResourceTable.levelup_txt, false, gdResource.SCOPE.SCENE);
-        cmnUtilities.InitGameObject(this.lvupObj, ((Component) this.Parent).transform.FindChild("leveluP_txt"));
+        cmnUtilities.InitGameObject(this.lvupObj, this.Parent.transform.FindChild("leveluP_txt"));
         bsSingleton<bsAudioManager>.Instance.SE_Play(Table.eSoundSETable.SE_101);
       }
       this.UpdateText4();
@@ -222,7 +222,7 @@ public class UIUnitEnhanceAnim_Status : UIBase
   private void UpdateText1()
   {
     this._nextExp.text = string.Format("あと {0}", (object) (int) this.nowExp.NowLevel._restExp);
-    ((UIProgressBar) this._expGauge).value = this.nowExp.NowLevel._gaugePer00;
+    this._expGauge.value = this.nowExp.NowLevel._gaugePer00;
   }
 
   /// <summary>
@@ -233,7 +233,7 @@ public class UIUnitEnhanceAnim_Status : UIBase
   {
     this._nowLv.text = string.Format("{0}/{1}", (object) this.nowExp.NowLevel._nowLevel, (object) this.finish.data.maxLevel);
     this._nextExp.text = string.Format("あと {0}", (object) 0);
-    ((UIProgressBar) this._expGauge).value = 1f;
+    this._expGauge.value = 1f;
     this.nowExp.NowLevel._prevLevelMode = true;
     this._addHP.text = cmnUtilities.ToSignedString(this.nowExp.NextHp - this.nowExp.NowHp, "±０");
     this._addAT.text = cmnUtilities.ToSignedString(this.nowExp.NextAtk - this.nowExp.NowAtk, "±０");
@@ -241,7 +241,7 @@ public class UIUnitEnhanceAnim_Status : UIBase
     this.nowExp.NowLevel._prevLevelMode = false;
     // Stored so the coroutine waits for this effect's tween before resuming.
     this.lvupObj = cmnUIUtility.CreatePrefab(Table.eResourceTable.levelup_txt, false, gdResource.SCOPE.SCENE);
-    cmnUtilities.InitGameObject(this.lvupObj, ((Component) this.Parent).transform.FindChild("leveluP_txt"));
+    cmnUtilities.InitGameObject(this.lvupObj, this.Parent.transform.FindChild("leveluP_txt"));
     this.lvupAnim = this.lvupObj.GetComponentInChildren<UITweener>();
     bsSingleton<bsAudioManager>.Instance.SE_Play(Table.eSoundSETable.SE_101);
   }
