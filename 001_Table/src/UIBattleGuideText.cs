@@ -220,7 +220,7 @@ internal class UIBattleGuideText : MonoBehaviour
         {
             // Unity's bool conversion treats a destroyed button set as false, so the lookup runs
             // again on first use and again whenever the set has been destroyed.
-            if (!(bool)(Object)btnSet)
+            if (!btnSet)
             {
                 SetLinkedButton();
             }

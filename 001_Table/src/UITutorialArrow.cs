@@ -15,7 +15,7 @@ public class UITutorialArrow : MonoBehaviour
 		UITutorialArrow value = null;
 		_instance.TryGetValue(id, out value);
 		GameObject gameObject;
-		if ((Object)value == (Object)null)
+		if (value == null)
 		{
 			gameObject = cmnUIUtility.CreatePrefab(Table.eResourceTable.tutorial_arrow, false, gdResource.SCOPE.SCENE);
 			value = gameObject.AddComponent<UITutorialArrow>();
@@ -49,7 +49,7 @@ public class UITutorialArrow : MonoBehaviour
 	{
 		foreach (KeyValuePair<string, UITutorialArrow> item in _instance)
 		{
-			if ((bool)(Object)item.Value)
+			if (item.Value)
 			{
 				item.Value.gameObject.SetActive(value: false);
 			}
