@@ -83,8 +83,7 @@ internal class BattleUICutInEnemy : BattleUIEffect
 			}
 			Vector3 pos = (param == null) ? new Vector3(0f, 0f, 0f) : new Vector3((float)param.ofs_x, (float)param.ofs_y, (float)param.ofs_z);
 			Vector3 scale = (param == null) ? new Vector3(1000f, 1000f, 1f) : new Vector3((float)param.ofs_w, (float)param.ofs_h, 1f);
-			UITexture[] array = charaTexture;
-			foreach (UITexture uITexture in array)
+			foreach (UITexture uITexture in charaTexture)
 			{
 				uITexture.width = (int)(tex.width * (scale.x / 1000f));
 				uITexture.height = (int)(tex.height * (scale.y / 1000f));

@@ -26,16 +26,14 @@ public class UIFriendListSubtitle : UISubtitle
 
 	protected override List<UIComponentBase.Data> GetInitialData()
 	{
-		// list and initialData are the same object, so AddRange appends to the base entries and
-		// returning initialData returns the combined list.
+		// AddRange appends to the base entries, so returning initialData returns the combined list.
 		List<UIComponentBase.Data> initialData = base.GetInitialData();
-		List<UIComponentBase.Data> list = initialData;
 		List<UIComponentBase.Data> datas = new List<UIComponentBase.Data>();
 		datas.Add(new UIComponentBase.Data(this.windowName + "/sub_title_win/Label_friend_num", "friendNumLabel", typeof(UILabel), UIComponentBase.Data.Mode.Get));
 		datas.Add(new UIComponentBase.Data(this.windowName + "/sub_title_win/Label_txt00", "friendSort", typeof(UILabel), UIComponentBase.Data.Mode.Get));
 		datas.Add(new UIComponentBase.Data(this.windowName + "/btn_00/Label_btn_txt00", "nextSort", typeof(UILabel), UIComponentBase.Data.Mode.Get));
 		datas.Add(new UIComponentBase.Data(this.windowName + "/btn_00", "sortBtn", typeof(UICommonButton), UIComponentBase.Data.Mode.Add));
-		list.AddRange(datas);
+		initialData.AddRange(datas);
 		return initialData;
 	}
 

@@ -21,12 +21,11 @@ public class UIUnitEnhanceElement_Bottom : UIUnitListBottomMenu
   protected override List<UIComponentBase.Data> GetInitialData()
   {
     List<UIComponentBase.Data> initialData = base.GetInitialData();
-    List<UIComponentBase.Data> dataList = initialData;
-    dataList.Add(new UIComponentBase.Data("menu_win_set01/btn_set01", "disableBtn", typeof (Transform), UIComponentBase.Data.Mode.Get, false));
-    dataList.Add(new UIComponentBase.Data("menu_win_set01/infor_win/Label_txt00_num", "_addExp", typeof (UILabel), UIComponentBase.Data.Mode.Get, false));
-    dataList.Add(new UIComponentBase.Data("menu_win_set01/infor_win/Label_txt01_num", "_useGold", typeof (UILabel), UIComponentBase.Data.Mode.Get, false));
-    dataList.Add(new UIComponentBase.Data("menu_win_set01/btn_set00/btn_00", "_removeBtn", typeof (UIButtonEx), UIComponentBase.Data.Mode.Get, false));
-    dataList.Add(new UIComponentBase.Data("menu_win_set01/btn_set00/btn_01", "_okBtn", typeof (UIButtonEx), UIComponentBase.Data.Mode.Get, false));
+    initialData.Add(new UIComponentBase.Data("menu_win_set01/btn_set01", "disableBtn", typeof (Transform), UIComponentBase.Data.Mode.Get, false));
+    initialData.Add(new UIComponentBase.Data("menu_win_set01/infor_win/Label_txt00_num", "_addExp", typeof (UILabel), UIComponentBase.Data.Mode.Get, false));
+    initialData.Add(new UIComponentBase.Data("menu_win_set01/infor_win/Label_txt01_num", "_useGold", typeof (UILabel), UIComponentBase.Data.Mode.Get, false));
+    initialData.Add(new UIComponentBase.Data("menu_win_set01/btn_set00/btn_00", "_removeBtn", typeof (UIButtonEx), UIComponentBase.Data.Mode.Get, false));
+    initialData.Add(new UIComponentBase.Data("menu_win_set01/btn_set00/btn_01", "_okBtn", typeof (UIButtonEx), UIComponentBase.Data.Mode.Get, false));
     return initialData;
   }
 
