@@ -259,13 +259,7 @@ namespace Game.Tests
 		public void TheRecommendedDeckByAttackPutsAUnitWithALeaderSkillFirst()
 		{
 			// Unit 1101 (chara 4, no leader skill) has the most attack; the seed's 1002 (chara 2, attack 60) is the strongest with one.
-			HomeSteps.StartAtHome(atServer: () => Server.State.Charas.Add(new JsonObject { ["user_chara_id"] = 1101, ["chara_id"] = 4, ["level"] = 1, ["max_level"] = 40, ["exp"] = 0, ["hp"] = 100, ["attack"] = 100, ["defence"] = 50, ["luck"] = 10, ["ex_count"] = 0, ["skill_level"] = 1, ["favorite_flg"] = 0 }));
-			HomeSteps.Footer("btn_02");
-			HomeSteps.WaitView<UIUnitTopView>();
-			Menu(HomeSteps.WaitFor<UIUnitTopList>(l => l.gameObject.activeInHierarchy), 4);
-			HomeSteps.WaitView<UIDeckEditView>();
-			HomeSteps.Until(() => { QuestTests.TapPopups(); return cmnUIPopupManager.IsAlreadyDisplayed(Table.eTutorialPopupGroupTable.DECK_EDIT_LESSON_000) && Object.FindObjectOfType<UITextDialog>() == null; });
-			StandIn.RunUntil(() => { QuestTests.TapPopups(); return false; }, 30);
+			OpenDeckEdit(() => Server.State.Charas.Add(new JsonObject { ["user_chara_id"] = 1101, ["chara_id"] = 4, ["level"] = 1, ["max_level"] = 40, ["exp"] = 0, ["hp"] = 100, ["attack"] = 100, ["defence"] = 50, ["luck"] = 10, ["ex_count"] = 0, ["skill_level"] = 1, ["favorite_flg"] = 0 }));
 
 			// The deck edit's recommended button, then its attack ranking.
 			HomeSteps.Tap<UIDeckEditMain>("btn_set/deck_edit_btn/btn_deck_edit_00");
@@ -278,18 +272,24 @@ namespace Game.Tests
 			Assert.Contains(slots.GetSlots(), s => s.CharaId == 1101);
 		}
 
-		/// <summary>A new user with a second disk of the seed's kind (2002, holding no slots, as the server gives disks),
-		/// from deck 1's edit to its board select.</summary>
-		static UIDeckBoardSelect OpenBoardSelect()
+		/// <summary>From home (the server state changed first by atServer) through the unit top to the deck edit, its
+		/// lesson popups tapped away as a player does.</summary>
+		static void OpenDeckEdit(System.Action atServer)
 		{
-			HomeSteps.StartAtHome(atServer: () => Server.State.DeckDisks.Add(new JsonObject { ["user_deck_disk_id"] = 2002, ["deck_disk_id"] = 1, ["level"] = 1, ["exp"] = 0, ["hp"] = 100, ["skill_level1"] = 1, ["skill_level2"] = 1, ["skill_level3"] = 1, ["deck_set"] = new JsonArray() }));
+			HomeSteps.StartAtHome(atServer: atServer);
 			HomeSteps.Footer("btn_02");
 			HomeSteps.WaitView<UIUnitTopView>();
 			Menu(HomeSteps.WaitFor<UIUnitTopList>(l => l.gameObject.activeInHierarchy), 4);
 			HomeSteps.WaitView<UIDeckEditView>();
-			// The deck edit's lesson popups, tapped away as a player does.
 			HomeSteps.Until(() => { QuestTests.TapPopups(); return cmnUIPopupManager.IsAlreadyDisplayed(Table.eTutorialPopupGroupTable.DECK_EDIT_LESSON_000) && Object.FindObjectOfType<UITextDialog>() == null; });
 			StandIn.RunUntil(() => { QuestTests.TapPopups(); return false; }, 30);
+		}
+
+		/// <summary>A new user with a second disk of the seed's kind (2002, holding no slots, as the server gives disks),
+		/// from deck 1's edit to its board select.</summary>
+		static UIDeckBoardSelect OpenBoardSelect()
+		{
+			OpenDeckEdit(() => Server.State.DeckDisks.Add(new JsonObject { ["user_deck_disk_id"] = 2002, ["deck_disk_id"] = 1, ["level"] = 1, ["exp"] = 0, ["hp"] = 100, ["skill_level1"] = 1, ["skill_level2"] = 1, ["skill_level3"] = 1, ["deck_set"] = new JsonArray() }));
 			Assert.True(Program.Tap(HomeSteps.WaitFor<UIDeckEditBoard>(b => b.gameObject.activeInHierarchy).gameObject, "slot_base/btn_deck_select"));
 			HomeSteps.WaitView<UIDeckBoardSelectView>();
 			return HomeSteps.WaitFor<UIDeckBoardSelect>(m => m.gameObject.activeInHierarchy);
