@@ -122,10 +122,6 @@ public class btlDamage
 
     public static void CalcPlayerAttack(AttackData atkData, btlOpePlayer opePlayer, btlTargetEnemy targetEnemy, List<btlCharaSummon> listCharaAttackInvalid)
     {
-        // 計算用の乱数生成
-        int seed = battleMain.Instance.GetSeedForRoundDamage(opePlayer.CardCtrlOwner);
-        var rand = new btlRand(seed);
-
         // Cleared before the null checks, so the caller gets an empty result when the player or
         // target is missing.
         atkData.Clear();
@@ -139,6 +135,10 @@ public class btlDamage
         {
             return;
         }
+
+        // 計算用の乱数生成
+        int seed = battleMain.Instance.GetSeedForRoundDamage(opePlayer.CardCtrlOwner);
+        var rand = new btlRand(seed);
 
         var main = battleMain.Instance;
         var opeEnemy = main.GetOpeEnemy();

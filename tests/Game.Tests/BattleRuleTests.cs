@@ -8,7 +8,7 @@ using CC = cCARD_CTRL;
 namespace Game.Tests
 {
 	/// <summary>The rules that need a battle running (its operators, rounds and seeds): suit lock, J-back and the
-	/// round's put type over plays, the enemy AI's choice, and damage with a buff.</summary>
+	/// round's put type over plays, the enemy AI's choice, damage with a buff, and no damage with no player.</summary>
 	public class BattleRuleTests
 	{
 		/// <summary>A quest battle from the home view, stopped at the first turn's card select; battle 1's master row
@@ -182,6 +182,16 @@ namespace Game.Tests
 			// the attack used: attack x (100 + level x ATTACK_DEFENCE_LEVEL_RATIO 10) / 100
 			dealt(1);
 			Assert.Equal(foes[0].GetAttack() * 120 / 100, foes[0].GetAttackNow());
+		}
+
+		[Fact]
+		public void PlayerAttackWithNoPlayerIsEmpty()
+		{
+			InBattle();
+			var atk = new btlDamage.AttackData();
+			atk.listAtkData.Add(new btlDamage.AttackCharaData());
+			btlDamage.CalcPlayerAttack(atk, null, new btlTargetEnemy(), new List<btlCharaSummon>());
+			Assert.Empty(atk.listAtkData);
 		}
 
 		[Fact]
