@@ -1588,11 +1588,10 @@ public sealed class bsAssetBundle : bsSingleton<bsAssetBundle>
 		{
 			return;
 		}
-        // The count is not lowered here. The bundle is released only when refCount covers the
-        // whole current count. For example, with a count of 3, a refCount of 3 unloads it, while a
-        // refCount of 1 leaves it loaded at 3. Unload(false) keeps assets already taken from the
-        // bundle alive.
-        if (bundle.ReferencedCount - refCount <= 0)
+        // The count is lowered by refCount, and the bundle is released when it reaches 0. For
+        // example, with a count of 3, a refCount of 3 unloads it, while a refCount of 1 leaves it
+        // loaded at 2. Unload(false) keeps assets already taken from the bundle alive.
+        if ((bundle.ReferencedCount -= refCount) <= 0)
 		{
 			bundle.AssetBundle.Unload(false);
 			m_loadedAssetBundles.Remove(assetBundleName.ToLower());

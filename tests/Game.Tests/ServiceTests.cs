@@ -117,6 +117,14 @@ namespace Game.Tests
 			bsLoadHandler load = bsSingleton<bsAssetBundle>.Instance.LoadAssetAsync(Table.eAssetGroupTable.FIRST_DOWNLOAD_ASSETS, "card_chr_0107", "card_chr_0107", typeof(TextAsset));
 			Assert.True(StandIn.RunUntil(() => load.IsFinish(), 60));
 			Assert.Equal(File.ReadAllBytes(Path.Combine(served, "android", "card_chr_0107.0107aa00000000000000000000000001")), load.GetAsset<TextAsset>().bytes);
+
+			// Loaded twice, the bundle stays in memory until it is released twice.
+			load = bsSingleton<bsAssetBundle>.Instance.LoadAssetAsync(Table.eAssetGroupTable.FIRST_DOWNLOAD_ASSETS, "card_chr_0107", "card_chr_0107", typeof(TextAsset));
+			Assert.True(StandIn.RunUntil(() => load.IsFinish(), 60));
+			bsSingleton<bsAssetBundle>.Instance.UnloadAssetBundle(Table.eAssetGroupTable.FIRST_DOWNLOAD_ASSETS, "card_chr_0107", 1);
+			Assert.True(bsSingleton<bsAssetBundle>.Instance.IsAssetBundleLoadedMemory("card_chr_0107"));
+			bsSingleton<bsAssetBundle>.Instance.UnloadAssetBundle(Table.eAssetGroupTable.FIRST_DOWNLOAD_ASSETS, "card_chr_0107", 1);
+			Assert.False(bsSingleton<bsAssetBundle>.Instance.IsAssetBundleLoadedMemory("card_chr_0107"));
 		}
 	
 		[Fact]
