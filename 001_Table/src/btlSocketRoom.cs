@@ -948,8 +948,8 @@ public class btlSocketRoom
         {
             battleMain bl = battleMain.Instance;
             yield return bl.StartCoroutine(NetEvBoostList());
-            // The flag is cleared only after the request ends, so an update raised during the
-            // request is lost.
+            // The flag is cleared after the request ends; an update raised during the request
+            // starts its own fetch (btlSocketRecvUtil.RecvNotifyBoostUpdate), so it is not lost.
             IsBoostUpdate = false;
         }
     }
