@@ -363,13 +363,13 @@ public sealed class AttributeTable : UnityEngine.ScriptableObject
 		{
 			AttributeTable.Data d = (AttributeTable.Data)gdMasterData.MasterItem<AttributeTable.Data>(i);
 			// An absent slot gets a blank placeholder whose selfId is its index and which is
-			// marked alive. For example, with VirtualCount 5 and no row at 2, index 2 holds an
+			// marked deleted. For example, with VirtualCount 5 and no row at 2, index 2 holds an
 			// empty row with selfId 2, and indices 3 and 4 stay aligned.
 			if(d == null)
 			{
 				d = new AttributeTable.Data();
 				d.selfId = i;
-				d.delete_flg = (sbyte)DelFlgID.ALIVE;
+				d.delete_flg = 1;
 			}
 			listParam.Add(new AttributeTable.Param(d));
 		}

@@ -244,13 +244,13 @@ public sealed class BattleAvatarTable : UnityEngine.ScriptableObject
 		for( int i = 0; i < totalCount; ++i )
 		{
 			BattleAvatarTable.Data d = (BattleAvatarTable.Data)gdMasterData.MasterItem<BattleAvatarTable.Data>(i);
-			// Missing slots become alive placeholders whose selfId equals the index, which keeps
+			// Missing slots become deleted placeholders whose selfId equals the index, which keeps
 			// later rows at the right position.
 			if(d == null)
 			{
 				d = new BattleAvatarTable.Data();
 				d.selfId = i;
-				d.delete_flg = (sbyte)DelFlgID.ALIVE;
+				d.delete_flg = 1;
 			}
 			listParam.Add(new BattleAvatarTable.Param(d));
 		}

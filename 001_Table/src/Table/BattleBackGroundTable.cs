@@ -327,13 +327,13 @@ public sealed class BattleBackGroundTable : UnityEngine.ScriptableObject
 		for( int i = 0; i < totalCount; ++i )
 		{
 			BattleBackGroundTable.Data d = (BattleBackGroundTable.Data)gdMasterData.MasterItem<BattleBackGroundTable.Data>(i);
-			// Missing slots get alive placeholders whose selfId is their index. For example, with
+			// Missing slots get deleted placeholders whose selfId is their index. For example, with
 			// slots 0 to 10 and slot 4 absent, index 4 is a blank row with selfId 4.
 			if(d == null)
 			{
 				d = new BattleBackGroundTable.Data();
 				d.selfId = i;
-				d.delete_flg = (sbyte)DelFlgID.ALIVE;
+				d.delete_flg = 1;
 			}
 			listParam.Add(new BattleBackGroundTable.Param(d));
 		}
