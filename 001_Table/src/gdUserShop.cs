@@ -87,10 +87,10 @@ public class gdCurrencyList : gdCommonList<gdCurrency>
 	public void Update( bsNetCurrency item )
 	{
 		// Matches by product key, which is never changed here; a key that is not in the list
-		// leaves the list unchanged.
+		// is added as a new currency.
 		gdCurrency orderQuest = _list.Find( data => data._productKey == item.product_key );
 		if( orderQuest == null ) {
-			orderQuest = new gdCurrency( item );
+			Add( item );
 			return;
 		}
 
@@ -109,7 +109,7 @@ public class gdCurrencyList : gdCommonList<gdCurrency>
 	public void Update( List<bsNetCurrency> items )
 	{
 		// Each item goes through the single-item Update, so keys that are not in the list are
-		// skipped.
+		// added.
 		foreach( var item in items ) {
 			Update( item );
 		}

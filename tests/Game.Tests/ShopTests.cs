@@ -56,5 +56,21 @@ namespace Game.Tests
 			OpenPurchaseList();
 			Assert.Equal(2, Server.Received.Count(r => r.Key == "RegistBirthday"));
 		}
+
+		/// <summary>An update of the currency list changes a known pack and adds one whose product key is new.</summary>
+		[Fact]
+		public void ACurrencyUpdateAddsAPackWithANewProductKey()
+		{
+			var list = new gdCurrencyList();
+			list.Replace(new System.Collections.Generic.List<bsNetCurrency> { new bsNetCurrency { product_key = "currency_001", quantity = 10, price = 120 } });
+			list.Update(new System.Collections.Generic.List<bsNetCurrency> {
+				new bsNetCurrency { product_key = "currency_001", quantity = 12, price = 120 },
+				new bsNetCurrency { product_key = "currency_002", quantity = 50, price = 480 },
+			});
+
+			Assert.Equal(2, list.Count);
+			Assert.Equal(12, list.Single(c => c._productKey == "currency_001")._quantity);
+			Assert.Equal(480, list.Single(c => c._productKey == "currency_002")._price);
+		}
 	}
 }
