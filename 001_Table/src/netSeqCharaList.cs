@@ -34,10 +34,13 @@ public sealed class netSeqCharaList : netSequence<bsNetReqCharaList.Result>
 			isSuccess = m_callback(result);
 		}
 
-		// A false return here leaves Result unset and calls no error handling.
 		if (isSuccess)
 		{
 			Result = RESULT.SUCCESS;
+		}
+		else
+		{
+			ErrorHandling(result);
 		}
 		yield break;
 	}

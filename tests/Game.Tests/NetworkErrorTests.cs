@@ -28,5 +28,18 @@ namespace Game.Tests
 			Assert.Null(Fresh.HomeView());
 			Assert.Equal(1, Server.Received.Count(r => r.Key == "UserInfo"));
 		}
+
+		/// <summary>A caller whose callback turns the character list down: the sequence takes the error path and ends
+		/// once its dialog is answered, instead of waiting for ever.</summary>
+		[Fact]
+		public void CharaListTurnedDownByItsCallbackEndsThroughTheErrorDialog()
+		{
+			HomeSteps.StartAtHome();
+			netSeqCharaList seq = new netSeqCharaList(result => false);
+			Object.FindObjectOfType<UIHomeMain>().StartCoroutine(seq);
+			HomeSteps.Answer("btn_dialog_c");
+			Assert.True(StandIn.RunUntil(() => seq.IsFinish(), 300));
+			Assert.NotEqual(netSequence<bsNetReqCharaList.Result>.RESULT.SUCCESS, seq.Result);
+		}
 	}
 }
