@@ -81,15 +81,14 @@ public class gdOption {
 		return _optionList;
 	}
 
-	public List<bsReqUpdateOption> GetRequestData() {
+	public Dictionary<string, bsReqUpdateOption> GetRequestData() {
 		return _optionList
-			.Select(kvp => {
+			.ToDictionary(kvp => kvp.Key.ToString(), kvp => {
 					bsReqUpdateOption data = new bsReqUpdateOption();
 					data.option_value = kvp.Value;
 					return data;
 				}
-			)
-			.ToList();
+			);
 	}
 
 	private string OptionPath {

@@ -75,5 +75,21 @@ namespace Game.Tests
 			Assert.True(Fresh.RunToHome(Program.FrameBudget));
 			Assert.Equal(0.25f, bsSingleton<gdUserData>.Instance.Option.VolumeBGM, 2);
 		}
+
+		/// <summary>The option update's request data names the option id of each value, as the option_list the server reads.</summary>
+		[Fact]
+		public void TheOptionRequestDataKeysEachValueByItsOptionId()
+		{
+			gdOption option = new gdOption();
+			option.Set(1, gdOption.OptionId.IsSound);
+			option.Set(25, gdOption.OptionId.BGM_X00, gdOption.OptionId.BGM_0X0, gdOption.OptionId.BGM_00X);
+
+			System.Text.Json.Nodes.JsonObject sent = System.Text.Json.Nodes.JsonNode.Parse(bsJsonMapper.ToJson(option.GetRequestData())) as System.Text.Json.Nodes.JsonObject;
+			Assert.NotNull(sent);
+			Assert.Equal(new[] { "1", "2", "3", "4" }, sent.Select(o => o.Key).OrderBy(k => k));
+			Assert.Equal(1, (int)sent["1"]["option_value"]);
+			Assert.Equal(2, (int)sent["3"]["option_value"]);
+			Assert.Equal(5, (int)sent["4"]["option_value"]);
+		}
 	}
 }
