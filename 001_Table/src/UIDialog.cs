@@ -100,6 +100,11 @@ public class UIDialog : UIModalBase
 	protected List<KeyValuePair<string, string>> replaceParams = new List<KeyValuePair<string,string>> ();
 
 	/// <summary>
+	/// The message as SetText gave it, which the format parameters fill.
+	/// </summary>
+	private string template = null;
+
+	/// <summary>
 	/// 押下済みフラグ
 	/// </summary>
 	protected bool isClose = false;
@@ -150,8 +155,9 @@ public class UIDialog : UIModalBase
 		SetButtonMode (data.mode);
 		SetButtonLabel (data.center_label, data.left_label, data.right_label);
 		SetButtonColor (data.center_col, data.left_col, data.right_col);
-		// Format and replace parameters act on the label's current text when they are added. This
-		// call resets the text, so the stored parameters are applied again after it.
+		// Replace parameters act on the label's current text when they are added. This call resets
+		// the text (and the template the format parameters fill), so the stored parameters are
+		// applied again after it.
 		SetText (cmnTableString.GetDescription (data.description_id));
 		UpdateText ();
 
@@ -275,6 +281,7 @@ public class UIDialog : UIModalBase
 	/// <param name="text"></param>
 	public void SetText(string text)
 	{
+		template = text;
 		mainLabel.text = text;
 	}
 
@@ -428,15 +435,20 @@ public class UIDialog : UIModalBase
 	private void ExecFormat ()
 	{
 		// An empty list leaves the text as it is. Placeholders are {0}, {1} and so on; for
-		// example, "Get {0} x{1}" with ["Potion","3"] gives "Get Potion x3". A stray brace makes
-		// string.Format throw FormatException.
+		// example, "Get {0} x{1}" with ["Potion","3"] gives "Get Potion x3". Each update formats
+		// the template that SetText gave (the label's text before it), so parameters added one at
+		// a time fill it in turn.
 		if (formatParams.Count <= 0) {
 			return;
 		}
-		var origin = mainLabel.text;
-		// The formatted result replaces the template, so later updates format text that no longer
-		// has placeholders.
-		mainLabel.text = string.Format (origin, formatParams.ToArray ());
+		var origin = template ?? mainLabel.text;
+		try {
+			mainLabel.text = string.Format (origin, formatParams.ToArray ());
+		} catch (FormatException) {
+			// Until a parameter is there for every placeholder (or with a stray brace), the
+			// template is shown as it is.
+			mainLabel.text = origin;
+		}
 	}
 
 	/// <summary>

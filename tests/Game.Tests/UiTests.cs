@@ -45,5 +45,21 @@ namespace Game.Tests
 			StandIn.RunUntil(() => false, 30);
 			Assert.Equal(new[] { 0f, 100f, 200f }, children.ConvertAll(c => c.localPosition.x).ToArray());
 		}
+
+		[Fact]
+		public void DialogFormatParametersAddedOneAtATimeFillTheMessage()
+		{
+			Fresh.StartTitle(Fresh.NewDir());
+			HomeSteps.WaitFor<UITitleMain>();
+			// A dialog whose message has two placeholders.
+			bsSingleton<gdTable>.Instance.Description.Item(1).data.description = "Get {0} x{1}";
+			bsSingleton<gdTable>.Instance.DialogData.Item(Table.eDialogDataTable.FRIENDPOINT_NOTICE).data.description_id = 1;
+			UIDialogHolder.Open(Table.eDialogDataTable.FRIENDPOINT_NOTICE);
+			UIDialog dialog = HomeSteps.WaitFor<UIDialog>();
+
+			dialog.AddFormatParam("Potion");
+			dialog.AddFormatParam("3");
+			Assert.Equal("Get Potion x3", Fresh.Label<UIDialog>("dialog_00/dialog_win/Label_dialog"));
+		}
 	}
 }
