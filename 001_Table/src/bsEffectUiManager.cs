@@ -102,6 +102,9 @@ public class bsEffectUiManager : bsSingleton<bsEffectUiManager>
 
 		// 大きさを調整
 		Vector3 SetScale = new Vector3(effUiInfo.scale / 100f, effUiInfo.scale / 100f, 1f);
+		// The handle's Awake keeps the art's own values, which its Scale setter multiplies, so it
+		// is added before the loop below scales them.
+		bsEffectHandle handle = obj.AddComponent<bsEffectHandle>();
 		var effectss = obj.GetComponentsInChildren<ParticleSystem>();
 		foreach(var es in effectss) {
 			Vector3 startScale = es.transform.localScale;
@@ -112,7 +115,6 @@ public class bsEffectUiManager : bsSingleton<bsEffectUiManager>
 			es.gravityModifier *= SetScale.x;
 		}
 		{
-			bsEffectHandle handle = obj.AddComponent<bsEffectHandle>();
 			if( effUiInfo.scale != 1.0f ) {
 				handle.Scale = Vector3.one * (float)effUiInfo.scale / 100.0f;
 			}

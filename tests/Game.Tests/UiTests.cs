@@ -61,5 +61,23 @@ namespace Game.Tests
 			dialog.AddFormatParam("3");
 			Assert.Equal("Get Potion x3", Fresh.Label<UIDialog>("dialog_00/dialog_win/Label_dialog"));
 		}
+
+		[Fact]
+		public void AnEffectIsScaledOnceByItsTableScale()
+		{
+			Fresh.StartTitle(Fresh.NewDir());
+			HomeSteps.WaitFor<UITitleMain>();
+			bsSingleton<gdTable>.Instance.CreateTableDownloadAfter();	// the effect manager loads the effects' art
+			// The heal effect's art holds a particle system (size 1, speed 5); its table row gives half size.
+			Table.EffUiTable.Param heal = bsSingleton<gdTable>.Instance.EffUi.Item(Table.eEffUiTable.heal);
+			Resources.Load<GameObject>(bsSingleton<gdTable>.Instance.Resource.Item(heal.resource_id).path).AddComponent<ParticleSystem>();
+			heal.data.scale = 50;
+
+			bsEffectHandle handle = bsSingleton<bsEffectUiManager>.Instance.PutEffect(Table.eEffUiTable.heal, new GameObject("parent"));
+			ParticleSystem ps = handle.GetComponentInChildren<ParticleSystem>();
+			Assert.Equal(0.5f, ps.startSize, 3);
+			Assert.Equal(2.5f, ps.startSpeed, 3);
+			Assert.Equal(0.5f, ps.transform.localScale.x, 3);
+		}
 	}
 }
