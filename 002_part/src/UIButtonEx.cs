@@ -360,13 +360,13 @@ public class UIButtonEx : UIButton
     }
 
     /// <summary>
-    /// Index 0 means use the colours set on this button rather than presetData[0]. Any other value
-    /// must be a valid index into presetData. In that case the preset's colours replace this
-    /// button's per-state fields.
+    /// Index 0 means use the colours set on this button rather than presetData[0], and so does an
+    /// index that presetData lacks (as when the presets failed to load). Any other value is a
+    /// preset whose colours replace this button's per-state fields.
     /// </summary>
     public void ApplyPreset()
     {
-        if (preset == 0)
+        if (preset == 0 || preset >= presetData.Count)
         {
             ApplyCurrent();
             return;

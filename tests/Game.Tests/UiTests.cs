@@ -79,5 +79,30 @@ namespace Game.Tests
 			Assert.Equal(2.5f, ps.startSpeed, 3);
 			Assert.Equal(0.5f, ps.transform.localScale.x, 3);
 		}
+
+		[Fact]
+		public void AButtonWithAPresetWakesWhenThePresetsFailToLoad()
+		{
+			StandIn.Reset();
+			UIButtonEx.presetData.Clear();
+			System.Environment.SetEnvironmentVariable("UNITY_RESOURCES_DIR", Fresh.NewDir());
+			try
+			{
+				// A button set to preset 1 with its own colours wakes while no preset can be loaded.
+				GameObject btnObj = new GameObject("btn");
+				btnObj.SetActive(false);
+				UIButtonEx button = btnObj.AddComponent<UIButtonEx>();
+				button.preset = 1;
+				button.normalGradientTop = Color.red;
+				btnObj.SetActive(true);
+				Assert.Empty(UIButtonEx.presetData);
+				Assert.Equal(Color.red, button.normalColorSet._gradientTop);
+			}
+			finally
+			{
+				System.Environment.SetEnvironmentVariable("UNITY_RESOURCES_DIR", null);
+				UIButtonEx.presetData.Clear();
+			}
+		}
 	}
 }
