@@ -451,6 +451,7 @@ public class UIDownLoadPage : UIBase {
                 {
                     gdOutGame.Instance.QuestList.SetBattle_PvE(bsSingleton<gdTable>.Instance.Battle.Item(Table.eBattleTable.TUTORIAL_01));
                     gdOutGame.Instance.GotoBattleScene(this);
+                    yield break;
                 }
                 else
                 {

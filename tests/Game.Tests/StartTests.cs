@@ -105,6 +105,25 @@ namespace Game.Tests
 			Assert.Equal(bsSingleton<gdUserData>.Instance.Character.TutorialMaterials.OrderBy(m => m), enhance["material_list"].AsArray().Select(m => (long)m["user_chara_id"]).OrderBy(m => m));
 		}
 
+		/// <summary>A new account cut off once its unit enhance step is done, its second tutorial battle next, starts again
+		/// with the first group's bundle missing: the download page leads into that battle once and goes nowhere else.</summary>
+		[Fact]
+		public void NewAccountCutOffBeforeItsSecondBattleResumesIntoIt()
+		{
+			string dir = Fresh.NewDir();
+			Fresh.StartTitle(dir, newAccount: true);
+			Assert.True(Fresh.RunToHome(Program.FrameBudget, () => gdUserData.Common.TutorialStep.nowStep == gdTutorialStep.Step.BATTLE_SECOND, FollowTheTutorial));
+			Directory.Delete(bsAssetBundle.DownloadLocalPath + "first", true);
+			Fresh.StartTitle(dir, sameServer: true);
+			Assert.True(Fresh.RunToHome(Program.FrameBudget, () => battleMain.Instance != null));
+			Assert.Equal(Table.eBattleTable.TUTORIAL_01, gdUserData.Battle.BattleId);
+			// Mid-tutorial the second group waits for the last prologue: the page fetches nothing more once it has led into the battle.
+			Assert.False(Directory.Exists(bsAssetBundle.DownloadLocalPath + "second"));
+			// The tutorial plays on from the battle to the home view, the battle's step and the last prologue's done.
+			HomeSteps.Until(() => { FollowTheTutorial(); return Fresh.HomeView() != null; }, Program.FrameBudget);
+			Assert.Equal(gdTutorialStep.Step.CONST_FINAL_WORLDMAP, gdUserData.Common.TutorialStep.nowStep);
+		}
+
 		[Fact]
 		public void TheLoginBonusComesUpOnTheFirstHomeOfTheDayOnly()
 		{
