@@ -432,14 +432,16 @@ public class UIDownLoadPage : UIBase {
                 // INIT_13クエストチュートリアル終了
                 // INIT_20プロローグ
                 if (gdUserData.Common.TutorialStep.IsLongVersion)
+                {
                     UIViewHolder.defaultView = Table.eViewSettingsTable.UIQuestMapView;
+                    ViewHolder.ChangeView(Table.eViewSettingsTable.UIQuestMapView);
+                }
                 else
                 {
                     gdOutGame.Instance.StoryList.FromTitle(tutorial.PrologueIds[3], gdOutGameStoryList.Timing.End);
                     ViewHolder.ChangeView(Table.eViewSettingsTable.UiScenarioView);
-                    yield break;
                 }
-                break;
+                yield break;
             case gdTutorialStep.Step.CONST_FINAL_WORLDMAP:
                 break;
             case gdTutorialStep.Step.CONST_GACHA:

@@ -174,6 +174,25 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void QuestMapComesUpThroughTheDownloadPageAtItsTutorialStep()
+		{
+			// As above, a long-tutorial user at its quest map step, but the device lacks the first group's bundle (a new
+			// version on the download server): the title goes through the download page, which leads to the quest map too.
+			string dir = Fresh.NewDir();
+			Fresh.StartTitle(dir);
+			Assert.True(Fresh.RunToHome(Program.FrameBudget));
+			JsonObject steps = (JsonObject)Server.State.User["tutorial_step"];
+			steps.Remove(((int)gdTutorialStep.Step.CONST_PROLOGUE4).ToString());
+			steps.Remove(((int)gdTutorialStep.Step.CONST_FINAL_WORLDMAP).ToString());
+			System.IO.Directory.Delete(bsAssetBundle.DownloadLocalPath + "first", true);
+			Fresh.StartTitle(dir, true);
+			bsSingleton<gdTable>.Instance.ConstantProperty.Item(Table.eConstantPropertyTable.TUTORIAL_TYPE).data.value = 1;
+			Assert.True(Fresh.RunToHome(Program.FrameBudget, () => Fresh.HomeView() != null || Object.FindObjectOfType<UIViewHolder>() != null && Object.FindObjectOfType<UIViewHolder>().Current is UIQuestMapView));
+			Assert.True(System.IO.Directory.Exists(bsAssetBundle.DownloadLocalPath + "first"));
+			HomeSteps.WaitView<UIQuestMapView>();
+		}
+
+		[Fact]
 		public void LeavingDuringATabChangeLeavesTheListWorkingOnReturn()
 		{
 			// The tab is tapped, and the item button at once, while the tabs still move.
