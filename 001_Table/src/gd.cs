@@ -15,6 +15,7 @@ public class gd : MonoBehaviour
 			// The table is created before the user data, which reads constant-table values while
 			// it is built.
 			bsSingleton<gdTable>.Instance.CreateRegident ();
+			bsSingleton<gdTable>.Instance.CreateTableDownloadAfter ();
 
 			if (bsSingleton<gdUserData>.Instance == null)
 			{

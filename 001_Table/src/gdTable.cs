@@ -269,8 +269,9 @@ public class gdTable : bsSingleton<gdTable>
 	}
 
 	/// <summary>
-	/// Runs after the download tables exist. Create is called on the effect UI manager only here,
-	/// not from CreateRegident or CreateDownload.
+	/// Runs once, from gd.Awake after CreateRegident: the effect UI manager's Create reads EffUi and
+	/// Resource, which are resident tables. Create is called only here, not from CreateRegident or
+	/// CreateDownload, which run again after a cache clear.
 	/// </summary>
 	public void CreateTableDownloadAfter()
 	{

@@ -67,7 +67,6 @@ namespace Game.Tests
 		{
 			Fresh.StartTitle(Fresh.NewDir());
 			HomeSteps.WaitFor<UITitleMain>();
-			bsSingleton<gdTable>.Instance.CreateTableDownloadAfter();	// the effect manager loads the effects' art
 			// The heal effect's art holds a particle system (size 1, speed 5); its table row gives half size.
 			Table.EffUiTable.Param heal = bsSingleton<gdTable>.Instance.EffUi.Item(Table.eEffUiTable.heal);
 			Resources.Load<GameObject>(bsSingleton<gdTable>.Instance.Resource.Item(heal.resource_id).path).AddComponent<ParticleSystem>();
@@ -78,6 +77,17 @@ namespace Game.Tests
 			Assert.Equal(0.5f, ps.startSize, 3);
 			Assert.Equal(2.5f, ps.startSpeed, 3);
 			Assert.Equal(0.5f, ps.transform.localScale.x, 3);
+		}
+
+		[Fact]
+		public void TheHealEffectIsPutOnceTheGameHasStarted()
+		{
+			HomeSteps.StartAtHome();
+			// As a battle's heal or buff guide puts it on its text.
+			GameObject parent = new GameObject("parent");
+			bsEffectHandle handle = bsSingleton<bsEffectUiManager>.Instance.PutEffect(Table.eEffUiTable.heal, parent);
+			Assert.NotNull(handle);
+			Assert.Same(parent.transform, handle.transform.parent);
 		}
 
 		[Fact]
