@@ -143,21 +143,29 @@ namespace Game.Tests
 			Assert.Null(GameObject.Find("transparent_collider"));
 		}
 
-		[Fact]
-		public void QuestMapComesUpWithItsStagesAtItsTutorialStep()
+		/// <summary>A device whose downloads are done (a first start) starts again as a user of the long tutorial
+		/// (TUTORIAL_TYPE 1) at its quest map step: CONST_PROLOGUE4 and the final world map not done. With
+		/// <paramref name="firstGroupGone"/> the first group's bundle is missing (a new version on the download server), so
+		/// the title goes through the download page. Runs until the home view or the quest map is up.</summary>
+		static void RestartAtQuestMapStep(bool firstGroupGone)
 		{
-			// A device whose downloads are done (a first start) ...
 			string dir = Fresh.NewDir();
 			Fresh.StartTitle(dir);
 			Assert.True(Fresh.RunToHome(Program.FrameBudget));
-			// ... starts again as a user of the long tutorial (TUTORIAL_TYPE 1) at its quest map step: CONST_PROLOGUE4 and the
-			// final world map not done.
 			JsonObject steps = (JsonObject)Server.State.User["tutorial_step"];
 			steps.Remove(((int)gdTutorialStep.Step.CONST_PROLOGUE4).ToString());
 			steps.Remove(((int)gdTutorialStep.Step.CONST_FINAL_WORLDMAP).ToString());
+			if (firstGroupGone)
+				System.IO.Directory.Delete(bsAssetBundle.DownloadLocalPath + "first", true);
 			Fresh.StartTitle(dir, true);
 			bsSingleton<gdTable>.Instance.ConstantProperty.Item(Table.eConstantPropertyTable.TUTORIAL_TYPE).data.value = 1;
-			Assert.True(Fresh.RunToHome(Program.FrameBudget, () => Object.FindObjectOfType<UIViewHolder>() != null && Object.FindObjectOfType<UIViewHolder>().Current is UIQuestMapView));
+			Assert.True(Fresh.RunToHome(Program.FrameBudget, () => Fresh.HomeView() != null || Object.FindObjectOfType<UIViewHolder>() != null && Object.FindObjectOfType<UIViewHolder>().Current is UIQuestMapView));
+		}
+
+		[Fact]
+		public void QuestMapComesUpWithItsStagesAtItsTutorialStep()
+		{
+			RestartAtQuestMapStep(false);
 			HomeSteps.WaitView<UIQuestMapView>();
 
 			// The tutorial's prompt, then the area its arrow points at: area 1 of world 1.
@@ -176,18 +184,8 @@ namespace Game.Tests
 		[Fact]
 		public void QuestMapComesUpThroughTheDownloadPageAtItsTutorialStep()
 		{
-			// As above, a long-tutorial user at its quest map step, but the device lacks the first group's bundle (a new
-			// version on the download server): the title goes through the download page, which leads to the quest map too.
-			string dir = Fresh.NewDir();
-			Fresh.StartTitle(dir);
-			Assert.True(Fresh.RunToHome(Program.FrameBudget));
-			JsonObject steps = (JsonObject)Server.State.User["tutorial_step"];
-			steps.Remove(((int)gdTutorialStep.Step.CONST_PROLOGUE4).ToString());
-			steps.Remove(((int)gdTutorialStep.Step.CONST_FINAL_WORLDMAP).ToString());
-			System.IO.Directory.Delete(bsAssetBundle.DownloadLocalPath + "first", true);
-			Fresh.StartTitle(dir, true);
-			bsSingleton<gdTable>.Instance.ConstantProperty.Item(Table.eConstantPropertyTable.TUTORIAL_TYPE).data.value = 1;
-			Assert.True(Fresh.RunToHome(Program.FrameBudget, () => Fresh.HomeView() != null || Object.FindObjectOfType<UIViewHolder>() != null && Object.FindObjectOfType<UIViewHolder>().Current is UIQuestMapView));
+			// The download page leads to the quest map too.
+			RestartAtQuestMapStep(true);
 			Assert.True(System.IO.Directory.Exists(bsAssetBundle.DownloadLocalPath + "first"));
 			HomeSteps.WaitView<UIQuestMapView>();
 		}
