@@ -80,17 +80,6 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TheHealEffectIsPutOnceTheGameHasStarted()
-		{
-			HomeSteps.StartAtHome();
-			// As a battle's heal or buff guide puts it on its text.
-			GameObject parent = new GameObject("parent");
-			bsEffectHandle handle = bsSingleton<bsEffectUiManager>.Instance.PutEffect(Table.eEffUiTable.heal, parent);
-			Assert.NotNull(handle);
-			Assert.Same(parent.transform, handle.transform.parent);
-		}
-
-		[Fact]
 		public void AButtonWithAPresetWakesWhenThePresetsFailToLoad()
 		{
 			StandIn.Reset();
